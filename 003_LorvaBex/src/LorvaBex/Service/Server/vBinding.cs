@@ -1,0 +1,14 @@
+namespace LorvaBex.Service.Server {
+	/// <summary>
+	/// Members take implicit values 0 to 6, so reordering renumbers them.
+	/// </summary>
+	public enum vBinding {
+		BasicHttpBinding,
+		NetNamedPipeBinding,
+		NetPeerTcpBinding,
+		NetTcpBinding,
+		WSDualHttpBinding,
+		WSFederationHttpBinding,
+		WSHttpBinding,
+	}
+}

@@ -1,0 +1,267 @@
+namespace LMS.Operation.ChildDispatch
+{
+    partial class CarrierDetailsForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.CTitle = new DevComponents.DotNetBar.LabelX();
+            this.bar1 = new DevComponents.DotNetBar.Bar();
+            this.CreateButtonItem = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem2 = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
+            this.OutFileButtonItem = new DevComponents.DotNetBar.ButtonItem();
+            this.buttonItem3 = new DevComponents.DotNetBar.ButtonItem();
+            this.FormProgressItem = new DevComponents.DotNetBar.CircularProgressItem();
+            this.CarrierDetailsGridControl = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
+            this.PagePanex = new DevComponents.DotNetBar.PanelEx();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.MaxPageCountBox = new DevComponents.Editors.IntegerInput();
+            this.UpButtonX = new DevComponents.DotNetBar.ButtonX();
+            this.FirstPageButton = new DevComponents.DotNetBar.ButtonX();
+            this.NextButtonX = new DevComponents.DotNetBar.ButtonX();
+            this.LastButtonX = new DevComponents.DotNetBar.ButtonX();
+            ((System.ComponentModel.ISupportInitialize)(this.bar1)).BeginInit();
+            this.PagePanex.SuspendLayout();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MaxPageCountBox)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // CTitle
+            // 
+            this.CTitle.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.CTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.CTitle.Image = global::LMS.Operation.Properties.Resources.right;
+            this.CTitle.Location = new System.Drawing.Point(0, 0);
+            this.CTitle.Name = "CTitle";
+            this.CTitle.Size = new System.Drawing.Size(1154, 46);
+            this.CTitle.TabIndex = 0;
+            this.CTitle.Text = "分供方信息管理";
+            // 
+            // bar1
+            // 
+            this.bar1.AntiAlias = true;
+            this.bar1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.bar1.Font = new System.Drawing.Font("Microsoft YaHei UI", 9F);
+            this.bar1.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.CreateButtonItem,
+            this.buttonItem2,
+            this.buttonItem1,
+            this.FormProgressItem});
+            this.bar1.Location = new System.Drawing.Point(0, 46);
+            this.bar1.Name = "bar1";
+            this.bar1.Size = new System.Drawing.Size(1154, 29);
+            this.bar1.Stretch = true;
+            this.bar1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.bar1.TabIndex = 1;
+            this.bar1.TabStop = false;
+            this.bar1.Text = "bar1";
+            // 
+            // CreateButtonItem
+            // 
+            this.CreateButtonItem.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            this.CreateButtonItem.Image = global::LMS.Operation.Properties.Resources.Add;
+            this.CreateButtonItem.ImageFixedSize = new System.Drawing.Size(20, 20);
+            this.CreateButtonItem.Name = "CreateButtonItem";
+            this.CreateButtonItem.Text = "创建分供方信息";
+            this.CreateButtonItem.Click += new System.EventHandler(this.CreateButtonItem_Click);
+            // 
+            // buttonItem2
+            // 
+            this.buttonItem2.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+            this.buttonItem2.Image = global::LMS.Operation.Properties.Resources.close;
+            this.buttonItem2.ImageFixedSize = new System.Drawing.Size(20, 20);
+            this.buttonItem2.Name = "buttonItem2";
+            this.buttonItem2.Text = "删除分供方信息";
+            this.buttonItem2.Click += new System.EventHandler(this.buttonItem2_Click);
+            // 
+            // buttonItem1
+            // 
+            this.buttonItem1.Name = "buttonItem1";
+            this.buttonItem1.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.OutFileButtonItem,
+            this.buttonItem3});
+            this.buttonItem1.Text = "导入分供方信息";
+            this.buttonItem1.Visible = false;
+            // 
+            // OutFileButtonItem
+            // 
+            this.OutFileButtonItem.Name = "OutFileButtonItem";
+            this.OutFileButtonItem.Text = "导出分供方信息";
+            // 
+            // buttonItem3
+            // 
+            this.buttonItem3.Name = "buttonItem3";
+            this.buttonItem3.Text = "获取导入模板";
+            // 
+            // FormProgressItem
+            // 
+            this.FormProgressItem.Name = "FormProgressItem";
+            // 
+            // CarrierDetailsGridControl
+            // 
+            this.CarrierDetailsGridControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.CarrierDetailsGridControl.FilterExprColors.SysFunction = System.Drawing.Color.DarkRed;
+            this.CarrierDetailsGridControl.Location = new System.Drawing.Point(0, 75);
+            this.CarrierDetailsGridControl.Name = "CarrierDetailsGridControl";
+            this.CarrierDetailsGridControl.Size = new System.Drawing.Size(1154, 510);
+            this.CarrierDetailsGridControl.TabIndex = 4;
+            this.CarrierDetailsGridControl.Text = "superGridControl1";
+            // 
+            // PagePanex
+            // 
+            this.PagePanex.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PagePanex.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PagePanex.Controls.Add(this.panel1);
+            this.PagePanex.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.PagePanex.Location = new System.Drawing.Point(0, 585);
+            this.PagePanex.Name = "PagePanex";
+            this.PagePanex.Size = new System.Drawing.Size(1154, 36);
+            this.PagePanex.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PagePanex.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PagePanex.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.PagePanex.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.PagePanex.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PagePanex.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PagePanex.Style.GradientAngle = 90;
+            this.PagePanex.TabIndex = 6;
+            this.PagePanex.Text = "共:{0}条数据 当前第:{1}页 共:{2}页";
+            this.PagePanex.Visible = false;
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.MaxPageCountBox);
+            this.panel1.Controls.Add(this.UpButtonX);
+            this.panel1.Controls.Add(this.FirstPageButton);
+            this.panel1.Controls.Add(this.NextButtonX);
+            this.panel1.Controls.Add(this.LastButtonX);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(402, 36);
+            this.panel1.TabIndex = 0;
+            // 
+            // MaxPageCountBox
+            // 
+            this.MaxPageCountBox.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.MaxPageCountBox.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.MaxPageCountBox.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
+            this.MaxPageCountBox.Location = new System.Drawing.Point(187, 8);
+            this.MaxPageCountBox.MinValue = 1;
+            this.MaxPageCountBox.Name = "MaxPageCountBox";
+            this.MaxPageCountBox.Size = new System.Drawing.Size(29, 21);
+            this.MaxPageCountBox.TabIndex = 1;
+            this.MaxPageCountBox.Value = 1;
+            this.MaxPageCountBox.ValueChanged += new System.EventHandler(this.MaxPageCountBox_ValueChanged);
+            // 
+            // UpButtonX
+            // 
+            this.UpButtonX.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.UpButtonX.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.UpButtonX.Location = new System.Drawing.Point(105, 8);
+            this.UpButtonX.Name = "UpButtonX";
+            this.UpButtonX.Size = new System.Drawing.Size(75, 21);
+            this.UpButtonX.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.UpButtonX.TabIndex = 0;
+            this.UpButtonX.Text = "上一页";
+            this.UpButtonX.Click += new System.EventHandler(this.UpButtonX_Click);
+            // 
+            // FirstPageButton
+            // 
+            this.FirstPageButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.FirstPageButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.FirstPageButton.Location = new System.Drawing.Point(24, 8);
+            this.FirstPageButton.Name = "FirstPageButton";
+            this.FirstPageButton.Size = new System.Drawing.Size(75, 21);
+            this.FirstPageButton.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.FirstPageButton.TabIndex = 0;
+            this.FirstPageButton.Text = "第一页";
+            this.FirstPageButton.Click += new System.EventHandler(this.FirstPageButton_Click);
+            // 
+            // NextButtonX
+            // 
+            this.NextButtonX.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.NextButtonX.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.NextButtonX.Location = new System.Drawing.Point(222, 8);
+            this.NextButtonX.Name = "NextButtonX";
+            this.NextButtonX.Size = new System.Drawing.Size(75, 21);
+            this.NextButtonX.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.NextButtonX.TabIndex = 0;
+            this.NextButtonX.Text = "下一页";
+            this.NextButtonX.Click += new System.EventHandler(this.NextButtonX_Click);
+            // 
+            // LastButtonX
+            // 
+            this.LastButtonX.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.LastButtonX.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.LastButtonX.Location = new System.Drawing.Point(303, 8);
+            this.LastButtonX.Name = "LastButtonX";
+            this.LastButtonX.Size = new System.Drawing.Size(75, 21);
+            this.LastButtonX.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.LastButtonX.TabIndex = 0;
+            this.LastButtonX.Text = "最后一页";
+            this.LastButtonX.Click += new System.EventHandler(this.LastButtonX_Click);
+            // 
+            // CarrierDetailsForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1154, 621);
+            this.Controls.Add(this.CarrierDetailsGridControl);
+            this.Controls.Add(this.PagePanex);
+            this.Controls.Add(this.bar1);
+            this.Controls.Add(this.CTitle);
+            this.DoubleBuffered = true;
+            this.Name = "CarrierDetailsForm";
+            this.Text = "分供方信息列表";
+            ((System.ComponentModel.ISupportInitialize)(this.bar1)).EndInit();
+            this.PagePanex.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.MaxPageCountBox)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevComponents.DotNetBar.LabelX CTitle;
+        private DevComponents.DotNetBar.Bar bar1;
+        private DevComponents.DotNetBar.ButtonItem CreateButtonItem;
+        private DevComponents.DotNetBar.ButtonItem buttonItem2;
+        private DevComponents.DotNetBar.SuperGrid.SuperGridControl CarrierDetailsGridControl;
+        private DevComponents.DotNetBar.ButtonItem buttonItem1;
+        private DevComponents.DotNetBar.ButtonItem buttonItem3;
+        private DevComponents.DotNetBar.PanelEx PagePanex;
+        private System.Windows.Forms.Panel panel1;
+        private DevComponents.Editors.IntegerInput MaxPageCountBox;
+        private DevComponents.DotNetBar.ButtonX UpButtonX;
+        private DevComponents.DotNetBar.ButtonX FirstPageButton;
+        private DevComponents.DotNetBar.ButtonX NextButtonX;
+        private DevComponents.DotNetBar.ButtonX LastButtonX;
+        private DevComponents.DotNetBar.CircularProgressItem FormProgressItem;
+        private DevComponents.DotNetBar.ButtonItem OutFileButtonItem;
+    }
+}
