@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Builds the whole solution and runs every test under Mono (Xvfb for the forms),
+# then prints "N passed, N failed, N skipped" as its last line.
+set -u
+cd "$(dirname "$0")/.."
+export LANG=C.UTF-8 MONO_IOMAP=all
+dotnet build LMS.sln -nologo -v q || { echo "0 passed, 1 failed, 0 skipped"; exit 1; }
+out=$(mktemp -d)
+xvfb-run -a -s "-screen 0 1280x1024x24" \
+  dotnet test LMS.sln --no-build -nologo --logger trx --results-directory "$out"
+python3 - "$out" <<'PY'
+import glob, re, sys
+p = f = s = 0
+for name in glob.glob(sys.argv[1] + '/*.trx'):
+    m = re.search(r'<Counters [^>]*', open(name, encoding='utf-8').read())
+    if m:
+        c = dict(re.findall(r'(\w+)="(\d+)"', m.group(0)))
+        p += int(c.get('passed', 0)); f += int(c.get('failed', 0)) + int(c.get('error', 0)) + int(c.get('timeout', 0))
+        s += int(c.get('notExecuted', 0))
+print(f'{p} passed, {f} failed, {s} skipped')
+sys.exit(1 if f or not p else 0)
+PY
