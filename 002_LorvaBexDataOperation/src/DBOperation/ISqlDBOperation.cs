@@ -8,7 +8,7 @@ namespace LorvaBex.Data.Operation.DBOperation
     /// 提供数据库操作接口，其他类型数据库（SqlServer、MySql、Oracle等）的操作都要继承该接口
     /// 它提供了最基础封装的数据库操作。
     /// </summary>
-    public interface ISqlDBOperation : IDBOperation
+    public interface ISqlDBOperation : IDBOperation, IDisposable
     {
         /// <summary>
         /// 执行查询操作，并返回执行的数据所形成的DataTable
@@ -78,7 +78,7 @@ namespace LorvaBex.Data.Operation.DBOperation
         /// <param name="tbl">用于接收过程返回值的数据表对象</param>
         /// <param name="dbParams">用于过程传入值的DbParameter的数组</param>
         /// <returns></returns>
-        DataTable GetSpTable(string spName, DataTable tbl, params DbParameter[] dbParams);
+        DataTable GetSpTable(string spName, DataTable tbl = null, params DbParameter[] dbParams);
 
         /// <summary>
         /// 调用存储过程，并返回数据集对象，dataTable中将有一个名称为RetTables的列.
