@@ -1,6 +1,6 @@
 namespace LorvaBex.Service.Server {
 	/// <summary>
-	/// Members take implicit values 0 to 6, so reordering renumbers them.
+	/// Members take implicit values 0 to 8, so reordering renumbers them.
 	/// </summary>
 	public enum vBinding {
 		BasicHttpBinding,
@@ -10,5 +10,7 @@ namespace LorvaBex.Service.Server {
 		WSDualHttpBinding,
 		WSFederationHttpBinding,
 		WSHttpBinding,
+		TCPNoSecurity,
+		tcp,
 	}
 }
