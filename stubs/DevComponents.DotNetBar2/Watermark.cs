@@ -1,0 +1,55 @@
+// Stand-in for DevComponents DotNetBar: the grey hint text its text boxes show while they are empty.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>Shows a hint label over an edit control while the control's text is empty.</summary>
+    internal sealed class Watermark
+    {
+        private readonly Control host;
+        private readonly Func<bool> isEmpty;
+        private readonly Label label;
+
+        public Watermark(Control host, Func<bool> isEmpty)
+        {
+            this.host = host;
+            this.isEmpty = isEmpty;
+            label = new Label
+            {
+                AutoSize = false,
+                BackColor = SystemColors.Window,
+                ForeColor = SystemColors.GrayText,
+                TextAlign = ContentAlignment.MiddleLeft,
+                Visible = false,
+                Cursor = Cursors.IBeam,
+            };
+            label.Click += (s, e) => host.Focus();
+            label.MouseDown += (s, e) => host.Focus();
+            host.Controls.Add(label);
+            host.TextChanged += (s, e) => Update();
+            host.Resize += (s, e) => Update();
+            host.EnabledChanged += (s, e) => Update();
+            host.FontChanged += (s, e) => { label.Font = host.Font; Update(); };
+        }
+
+        public string Text { get { return label.Text; } set { label.Text = value; Update(); } }
+        public Color Color { get { return label.ForeColor; } set { label.ForeColor = value.IsEmpty ? SystemColors.GrayText : value; } }
+
+        /// <summary>Space at the right the label must leave free (drop-down button).</summary>
+        public int RightReserve { get; set; }
+
+        public void Update()
+        {
+            bool show = !string.IsNullOrEmpty(label.Text) && isEmpty();
+            if (show)
+            {
+                label.BackColor = host.Enabled ? (host.BackColor.IsEmpty ? SystemColors.Window : host.BackColor) : SystemColors.Control;
+                label.Bounds = new Rectangle(2, 1, Math.Max(0, host.ClientSize.Width - 4 - RightReserve), Math.Max(0, host.ClientSize.Height - 2));
+                label.BringToFront();
+            }
+            label.Visible = show;
+        }
+    }
+}
