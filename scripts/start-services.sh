@@ -1,0 +1,51 @@
+#!/usr/bin/env bash
+# Starts the services LMS needs beside its own programs, on loopback only, and waits until they answer:
+#  - MariaDB with a private data directory ($LMS_RUN_DIR/mariadb, default run/mariadb in the checkout);
+#    on its first start the databases LMS and LMS_Test are created from LMSServer/Database/schema.sql,
+#    with the login $LMS_DB_USER/$LMS_DB_PASSWORD (default sa/lms) that SqlClient's connection strings use;
+#  - SqlServerStandIn (stubs/SqlServer), which stands in for Microsoft SQL Server: TDS on $LMS_SQLSERVER_PORT.
+# Running again reuses what is already running. scripts/stop-services.sh stops both.
+set -eu
+cd "$(dirname "$0")/.."
+RUN=${LMS_RUN_DIR:-$PWD/run}
+DATA=$RUN/mariadb
+MARIADB_PORT=${LMS_MARIADB_PORT:-13306}
+SQLSERVER_PORT=${LMS_SQLSERVER_PORT:-14330}
+DB_USER=${LMS_DB_USER:-sa}
+DB_PASSWORD=${LMS_DB_PASSWORD:-lms}
+SOCK=$DATA/mysqld.sock
+mkdir -p "$RUN"
+
+answers() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+wait_for() { for _ in $(seq 1 150); do "$@" && return 0; sleep 0.2; done; echo "start-services: no answer from: $*" >&2; return 1; }
+ping_db() { mariadb-admin --no-defaults --socket="$SOCK" -uroot ping >/dev/null 2>&1; }
+sql() { mariadb --no-defaults --socket="$SOCK" -uroot "$@"; }
+
+if ! ping_db; then
+  if [ ! -d "$DATA/mysql" ]; then
+    mariadb-install-db --no-defaults --datadir="$DATA" --user=root --auth-root-authentication-method=normal \
+      --skip-test-db >"$RUN/mariadb-install.log" 2>&1
+  fi
+  nohup mariadbd --no-defaults --user=root --datadir="$DATA" --socket="$SOCK" --pid-file="$DATA/mysqld.pid" \
+    --port="$MARIADB_PORT" --bind-address=127.0.0.1 --character-set-server=utf8mb4 --collation-server=utf8mb4_unicode_ci \
+    --lower-case-table-names=1 --skip-log-bin >"$RUN/mariadb.log" 2>&1 &
+  wait_for ping_db
+fi
+for db in LMS LMS_Test; do
+  if [ -z "$(sql -N -e "SHOW DATABASES LIKE '${db,,}'")" ]; then
+    sql -e "CREATE DATABASE $db CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci"
+    sql "$db" < LMSServer/Database/schema.sql
+  fi
+done
+for host in localhost 127.0.0.1; do
+  sql -e "CREATE USER IF NOT EXISTS '$DB_USER'@'$host' IDENTIFIED BY '$DB_PASSWORD'; GRANT ALL ON *.* TO '$DB_USER'@'$host'"
+done
+
+if ! answers "$SQLSERVER_PORT"; then
+  EXE=stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe
+  [ -f "$EXE" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -nologo -v q >/dev/null
+  nohup mono "$EXE" "$SQLSERVER_PORT" "$MARIADB_PORT" >"$RUN/sqlserver.log" 2>&1 &
+  echo $! >"$RUN/sqlserver.pid"
+  wait_for answers "$SQLSERVER_PORT"
+fi
+echo "MariaDB on 127.0.0.1:$MARIADB_PORT, SQL Server stand-in on 127.0.0.1:$SQLSERVER_PORT"

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Stops what scripts/start-services.sh started: the SQL Server stand-in (by its pid file) and MariaDB.
+set -u
+cd "$(dirname "$0")/.."
+RUN=${LMS_RUN_DIR:-$PWD/run}
+if [ -f "$RUN/sqlserver.pid" ]; then
+  kill "$(cat "$RUN/sqlserver.pid")" 2>/dev/null
+  rm -f "$RUN/sqlserver.pid"
+fi
+mariadb-admin --no-defaults --socket="$RUN/mariadb/mysqld.sock" -uroot shutdown 2>/dev/null
+exit 0
