@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Diagnostics;
-using ExcelInterop;
+using LorvaBex.Code.ExcelOperation.ExcelInterop;
 
 namespace LorvaBex.Code.vData
 {
-    public abstract class DataTableOperation
+    public static class DataTableOperation
     {
         #region 表与文件间的操作
         [DebuggerStepThrough]
@@ -63,7 +63,7 @@ namespace LorvaBex.Code.vData
         #region 表关系子关系的表导出功能
 
         [DebuggerStepThrough]
-        public static DataTable GetRelationTable(DataRelation vRelation, string[] nColumn)
+        public static DataTable GetRelationTable(this DataRelation vRelation, params string[] nColumn)
         {
             if (vRelation == null) return null;
             DataTable tableParent = vRelation.ParentTable;

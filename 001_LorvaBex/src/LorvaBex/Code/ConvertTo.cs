@@ -4,32 +4,32 @@ using System.Globalization;
 using System.Reflection;
 using LorvaBex.Code.DataCheck;
 
-namespace DataAccess.SqlGeneration
+namespace LorvaBex.Code
 {
-    class SqlStatementBuilder
+    public static partial class ConvertTo
     {
-        public string FormatCurrentDateTime()
+        public static string FormatCurrentDateTime()
         {
             return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", DateTimeFormatInfo.InvariantInfo);
         }
 
-        public string FormatDateTime(DateTime value)
+        public static string FormatDateTime(DateTime value)
         {
             return value.ToString("yyyy-MM-dd HH:mm:ss", DateTimeFormatInfo.InvariantInfo);
         }
 
-        public string FormatDate(DateTime value)
+        public static string FormatDate(DateTime value)
         {
             return value.ToString("yyyy-MM-dd", DateTimeFormatInfo.InvariantInfo);
         }
 
-        public string FormatCurrentDate()
+        public static string FormatCurrentDate()
         {
             return DateTime.Now.ToString("yyyy-MM-dd", DateTimeFormatInfo.InvariantInfo);
         }
 
         //Model类持久化到数据库中
-        public string BuildInsertSql(object entity, Type entityType, bool bracketNames = false)
+        public static string BuildInsertSql(object entity, Type entityType, bool bracketNames = false)
         {
             string sql;
             PropertyInfo[] properties = entityType.GetProperties();//获得类型的属性存储为PropertyInfo类数组
@@ -75,7 +75,7 @@ namespace DataAccess.SqlGeneration
         /// <param name="entityType">领域模型的类型</param>
         /// <param name="whereClause">追加在字段表后的条件语句</param>
         /// <param name="plainNames">字段名是否不加方括号</param>
-        public string BuildUpdateSql(object entity, Type entityType, string whereClause, bool plainNames = false)
+        public static string BuildUpdateSql(object entity, Type entityType, string whereClause, bool plainNames = false)
         {
             string sql;
             PropertyInfo[] properties = entityType.GetProperties();
@@ -124,7 +124,7 @@ namespace DataAccess.SqlGeneration
             return sql;
         }
 
-        public string BuildInsertSqlFromRow(DataRow row, bool sqlServerSyntax = false, int startColumn = 1, params string[] parameterColumns)
+        public static string ConvertToSQLInsert(this DataRow row, bool sqlServerSyntax = false, int startColumn = 1, params string[] parameterColumns)
         {
             DataTable table = row.Table;
             bool isParameter = false;//该列以@参数形式插入
@@ -163,6 +163,11 @@ namespace DataAccess.SqlGeneration
                         continue;
                     }
                 }
+                if (row[h] == DBNull.Value && table.Columns[h].DataType != typeof(string))
+                {
+                    sql = sql + "NULL,";//未赋值的数字/日期列:直接拼接会得到",,"或在(DateTime)处抛异常
+                    continue;
+                }
                 if (table.Columns[h].DataType == typeof(string))
                 {
                     string text = row[h].ToString().Replace("'", "''");
@@ -175,8 +180,8 @@ namespace DataAccess.SqlGeneration
                 {
                     if (sqlServerSyntax)
                         sql = sql + "'" + FormatDateTime((DateTime)row[h]) + "',";
-                    else
-                        sql = sql + "#" + FormatDateTime((DateTime)row[h]) + "#,";
+                    else//#…#只有Access认得,送到SQL Server是语法错误;两者都认'yyyy-MM-dd HH:mm:ss'
+                        sql = sql + "'" + FormatDateTime((DateTime)row[h]) + "',";
                 }
                 else
                 {
@@ -187,7 +192,7 @@ namespace DataAccess.SqlGeneration
             return sql;
         }
 
-        public string BuildUpdateSqlFromRow(DataRow row, string whereClause, bool sqlServerSyntax = false, int startColumn = 1, params string[] parameterColumns)
+        public static string ConvertToSQLUpDate(this DataRow row, string whereClause, bool sqlServerSyntax = false, int startColumn = 1, params string[] parameterColumns)
         {
             DataTable table = row.Table;
             bool isParameter = false;//该列以@参数形式更新
@@ -215,6 +220,11 @@ namespace DataAccess.SqlGeneration
                         continue;
                     }
                 }
+                if (row[h] == DBNull.Value && table.Columns[h].DataType != typeof(string))
+                {
+                    sql = sql + "NULL,";//未赋值的数字/日期列:直接拼接会得到",,"或在(DateTime)处抛异常
+                    continue;
+                }
                 if (table.Columns[h].DataType == typeof(string))//列名是字符串类型
                 {
                     string text = row[h].ToString().Replace("'", "''");
@@ -227,8 +237,8 @@ namespace DataAccess.SqlGeneration
                 {
                     if (sqlServerSyntax)
                         sql = sql + "'" + FormatDateTime((DateTime)row[h]) + "',";
-                    else
-                        sql = sql + "#" + FormatDateTime((DateTime)row[h]) + "#,";
+                    else//#…#只有Access认得,送到SQL Server是语法错误;两者都认'yyyy-MM-dd HH:mm:ss'
+                        sql = sql + "'" + FormatDateTime((DateTime)row[h]) + "',";
                 }
                 else
                 {
