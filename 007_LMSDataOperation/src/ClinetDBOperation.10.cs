@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 
-using LorvaBex.Service.Data;
 using LorvaBex.Data.Operation;
-using LMS.Data.WorkInfo;
 using System.Data.SqlClient;
 using LorvaBex.Code;
 using LorvaBex.Code.vData;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using LorvaBex.Code;
 using LMS.Frame.SystemFrame;
+using SystemFrame = LMS.Frame.SystemFrame;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Data.OleDb;

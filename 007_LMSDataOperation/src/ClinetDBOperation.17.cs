@@ -5,7 +5,7 @@ using LorvaBex.Data.Operation;
 using LorvaBex.Code;
 using LorvaBex.Code.vData;
 using LMS.Frame;
-using LMS.Frame.DbTableToClass;
+using SystemFrame = LMS.Frame.SystemFrame;
 using System.Linq;
 
 namespace LMS.Data.Operation
@@ -146,7 +146,7 @@ namespace LMS.Data.Operation
 
                 else
                 {
-                    List<string> vList = GetCreateSignReceiptDetails(OrderID,OrderNo, ReceiptCount, Operator, NetWorkID, "已签");
+                    List<string> vList = GetCreateSignReceiptDetails(OrderID,OrderNo, ReceiptCount, Operator, NetWorkID, "已签", Remark);
                     if (vList != null)
                     {
                         MyList.AddRange(vList);
@@ -420,7 +420,7 @@ namespace LMS.Data.Operation
 
                 else
                 {
-                    List<string> vList = GetCreateSignReceiptDetails(OrderID,OrderNo, ReceiptCount, Operator, NetWorkID, "已签");
+                    List<string> vList = GetCreateSignReceiptDetails(OrderID,OrderNo, ReceiptCount, Operator, NetWorkID, "已签", Remark);
                     if (vList != null)
                     {
                         MyList.AddRange(vList);

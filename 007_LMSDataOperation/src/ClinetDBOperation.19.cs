@@ -42,6 +42,34 @@ namespace LMS.Data.Operation
             Null=-1,
             PlanOrder = 0,
             FormalOrder = 1,
+            // 以下为调用方使用的名称 (窗体模式与 LMS_Order_Info.OrderType 的取值), 值取自 OrderTypeTable: 0 电话订单, 1 正式订单
+            /// <summary>
+            /// 新建运单 (CreateOrderForm 的初始模式 -1)
+            /// </summary>
+            CreateOrder = Null,
+            /// <summary>
+            /// 修改运单 (与承运订单明细打开的正式订单同值)
+            /// </summary>
+            EditOrder = FormalOrder,
+            /// <summary>
+            /// 承运订单 (正式订单)
+            /// </summary>
+            INOrder = FormalOrder,
+            正式订单 = FormalOrder,
+            所有托运单 = FormalOrder,
+            /// <summary>
+            /// 转为正式订单后的订单类型
+            /// </summary>
+            Convert = FormalOrder,
+            /// <summary>
+            /// 电话订单 (计划订单)
+            /// </summary>
+            Note = PlanOrder,
+            /// <summary>
+            /// 接货配载中待接货的电话订单
+            /// </summary>
+            送货 = PlanOrder,
+            GoodsSend = 送货,
         
         }
         /// <summary>
@@ -55,7 +83,28 @@ namespace LMS.Data.Operation
             Hitch = 4,
             CloseTrans = 5,
             SendTrans = 6,
-            AcceptTrans = 7
+            AcceptTrans = 7,
+            // 以下为调用方使用的名称, 值取自 TransStatusTable (1 待命中, 2 发运中, 3 已到货, 4 发运故障, 5 取消发运, 6 派送中)
+            /// <summary>
+            /// 待接货明细 (发车时据此将订单置为待确认)
+            /// </summary>
+            NAccept = AcceptTrans,
+            Transing = Transport,
+            Leave = CloseTrans,
+            待配载 = Standby,
+            装卸货 = Standby,
+            已调度 = Standby,
+            已配载 = Standby,
+            已发车 = Transport,
+            已到货 = Arrival,
+            已到站 = Arrival,
+            在途 = SendTrans,
+            /// <summary>
+            /// 车辆已到货, 司机可再次调用 (GetTransDriverTable)
+            /// </summary>
+            Send = Arrival,
+            Idle = Arrival,
+            NoOut = Arrival,
         
         }
         /// <summary>
@@ -75,7 +124,23 @@ namespace LMS.Data.Operation
             /// <summary>
             /// 订单已转换为发运单
             /// </summary>
-            OrderTrans = 6
+            OrderTrans = 6,
+            // 以下为调用方使用的名称, 值取自 SignStatusTable (0 未签收, 1 已签收, 2 部份签收, 3 待接货, 4 待确认, 5 已完成, 6 配载中)
+            未签收 = NSign,
+            /// <summary>
+            /// 接货配载列表中的待接货订单
+            /// </summary>
+            有货配载 = NAccept,
+            /// <summary>
+            /// 可转为正式订单的电话订单 (待确认)
+            /// </summary>
+            Cancel = Accept,
+            /// <summary>
+            /// 转为正式订单后的状态 (未签收)
+            /// </summary>
+            Ready = NSign,
+            Send = NSign,
+            Trans = OrderTrans,
 
         }
         /// <summary>
@@ -200,7 +265,19 @@ namespace LMS.Data.Operation
             /// <summary>
             /// 停车费
             /// </summary>
-            Park
+            Park,
+            // 以下为调用方使用的名称, 与上面同值 (ClearTypeTable 的 TypeNo)
+            Prepaid = PrePay,
+            Collection = CollectPay,
+            Arrival = Arrivepay,
+            Backhand = BackPay,
+            MonthCost = MonthlyPay,
+            Dilivery = MakeCarrgoCost,
+            Shipment = TransPrice,
+            AgentCost = AgencyPay,
+            Other = OtherPay,
+            OilCard = OilCarPay,
+            CostingDeduct = DeductPay,
         }
         /// <summary>
         /// 收支类型
@@ -222,7 +299,16 @@ namespace LMS.Data.Operation
             /// <summary>
             /// 油卡
             /// </summary>
-            OliCarD
+            OliCarD,
+            // 以下为调用方使用的名称 (DocumTypeTable: 0 承运订单, 1 发运单, 2 日常费用单)
+            OrderPayment = OrderType,
+            出库结算类型 = OrderType,
+            TransactionType = TransType,
+            DailyExpense = Daily,
+            /// <summary>
+            /// 往来费用单 (无写入方)
+            /// </summary>
+            TransatctionExpen = 4,
         }
         /// <summary>
         /// 款项状态
@@ -264,7 +350,20 @@ namespace LMS.Data.Operation
             /// <summary>
             /// 不能审核
             /// </summary>
-            NAudit
+            NAudit,
+            // 以下为调用方使用的名称, 值取自 ClearEnabledTable (0 待收, 1 已收, 2 已付, 3 待付, 4 待返款, 5 已结清, 6 未结清)
+            /// <summary>
+            /// 收款单 (LMS_Payment_Info.PayType)
+            /// </summary>
+            Create = Done,
+            /// <summary>
+            /// 付款单 (LMS_Payment_Info.PayType)
+            /// </summary>
+            All = Pay,
+            AllClear = Pay,
+            NoClear = Uncollected,
+            WaitClear = BackPay,
+            PartlyClear = NClear,
         }
         /// <summary>
         /// 审核状态
@@ -309,7 +408,19 @@ namespace LMS.Data.Operation
             /// <summary>
             /// 维修车辆
             /// </summary>
-            Repair=3
+            Repair=3,
+            // 以下为调用方使用的名称
+            /// <summary>
+            /// 可配载车辆 (闲置)
+            /// </summary>
+            CarryCar = Standby,
+            Idle = Standby,
+            NoOut = Standby,
+            /// <summary>
+            /// 关闭发运窗体时车辆回到使用中
+            /// </summary>
+            ReleaseCar = Use,
+            Busy = Use,
         
          
         }
@@ -352,7 +463,27 @@ namespace LMS.Data.Operation
             Salesman = 3,
             Operation = 1,
             Driver = 4,
-            Admin = 2
+            Admin = 2,
+            // 以下为调用方使用的名称 (LMS_Personnel_Info.PersonnelType)
+            /// <summary>
+            /// 一般职员
+            /// </summary>
+            PERSONNEL = Operation,
+            /// <summary>
+            /// 系统管理员
+            /// </summary>
+            Administrator = Admin,
+            ReportManager = Admin,
+            /// <summary>
+            /// 业务人员
+            /// </summary>
+            SALESMAN = Salesman,
+            SalesmanLevel = Salesman,
+            /// <summary>
+            /// 驾驶人员
+            /// </summary>
+            DRIVER = Driver,
+            Transport = Driver,
         }
 
 
@@ -362,7 +493,89 @@ namespace LMS.Data.Operation
             Null=0,
             Enabled=1,
             Close=2,
-            Lost=3
+            Lost=3,
+            // 以下为调用方使用的名称 (LMS_Personnel_Info.UserStatus)
+            启用中 = Enabled,
+            /// <summary>
+            /// 取消登录权限后的状态
+            /// </summary>
+            禁用 = Close,
+            离职 = Lost,
+            /// <summary>
+            /// 无登录帐户 (如新建司机)
+            /// </summary>
+            UnEnabled = Null,
+            NoEnabled = Null,
+        }
+
+        /// <summary>
+        /// 订单费用类型 (写入 LMS_ExpenDetails_Info.ClearType, 与 ClearType 同值)
+        /// </summary>
+        public enum ExpensesType
+        {
+            PrePay = ClearType.PrePay,
+            /// <summary>
+            /// 代收货款
+            /// </summary>
+            Gathering = ClearType.CollectPay,
+            ArrivePay = ClearType.Arrivepay,
+            BackPay = ClearType.BackPay,
+            Monthly = ClearType.MonthlyPay,
+            Agency = ClearType.AgencyPay,
+            Deduct = ClearType.DeductPay
+        }
+        /// <summary>
+        /// 订单类型 (LMS_Order_Info.OrderType; 电话订单为0)
+        /// </summary>
+        public enum OrderType
+        {
+            /// <summary>
+            /// 网点开具的正式订单
+            /// </summary>
+            NetWorkOrder = TOrderType.FormalOrder,
+            /// <summary>
+            /// 货物已在本网点库存的订单 (按库存装车; 其余为上门接货)
+            /// </summary>
+            PickUp = NetWorkOrder
+        }
+        /// <summary>
+        /// 发运明细的配载状态 (LMS_TransferDetails_Info.ArrivalStatus)
+        /// </summary>
+        public enum TransArriveStatus
+        {
+            已配载 = TransStatus.Transport,
+            等待派送 = TransStatus.SendTrans,
+            已接货 = TransStatus.AcceptTrans
+        }
+        /// <summary>
+        /// 发运明细的到货状态 (LMS_TransferDetails_Info.ArrivalStatus)
+        /// </summary>
+        public enum ArrivalStatus
+        {
+            已收货 = TransStatus.Arrival,
+            已拒收 = TransStatus.Hitch
+        }
+        /// <summary>
+        /// 订单收款类型 (LMS_PaymentDetails_Info.ClearType)
+        /// </summary>
+        public enum OrderClearType
+        {
+            /// <summary>
+            /// 代收货款
+            /// </summary>
+            ReceiveMoney = ClearType.CollectPay,
+            /// <summary>
+            /// 到付
+            /// </summary>
+            ToPayment = ClearType.Arrivepay
+        }
+        /// <summary>
+        /// 可登录人员类型 (LMS_Personnel_Info.PersonnelType)
+        /// </summary>
+        public enum PersonnelType
+        {
+            业务员 = PersonnelLevel.Operation,
+            系统管理员 = PersonnelLevel.Admin
         }
 
 

@@ -5,9 +5,6 @@ using System.Data;
 using LMS.Frame;
 using LorvaBex.Code;
 using LorvaBex.Code.vData;
-using LorvaBex.Code.Verify;
-using LorvaBex.vData.Transaction;
-using LorvaBex.Data.Service;
 using LorvaBex.Service;
 
 namespace LMS.Data.Operation

@@ -6,14 +6,10 @@ using System.Data;
 using LMS.Frame;
 using LorvaBex.Data.Operation;
 using LorvaBex.Code;
-using LorvaBex.Code.Security;
 using LorvaBex.Code.Encrypt;
-using LorvaBex.Code.Diagnostics;
 using LorvaBex.Code.vData;
-using LorvaBex.Data.Tables;
 using LMS.Frame.TableFrame;
 using LMS.Data.Operation;
-using LMS.Data.Client;
 
 namespace LMS.Data.Operation
 {
@@ -925,6 +921,8 @@ namespace LMS.Data.Operation
         }
         #endregion
 
+        // 与 ClinetDBOperation.cs 中的 EscapeSqlText 重复 (同一 partial 类, 行为相同); 保留该处较完整的一份, 此份不参与编译。
+#if false
         /// <summary>
         /// 转义SQL字符串中的单引号
         /// </summary>
@@ -932,5 +930,6 @@ namespace LMS.Data.Operation
         {
             return vValue == null ? null : vValue.Replace("'", "''");
         }
+#endif
     }
 }

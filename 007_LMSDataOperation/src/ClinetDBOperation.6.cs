@@ -6,6 +6,7 @@ using LorvaBex;
 using LorvaBex.Code;
 using LorvaBex.Code.vData;
 using LMS.Frame;
+using SystemFrame = LMS.Frame.SystemFrame;
 
 using System.Collections.Generic;
 

@@ -7,6 +7,7 @@ using LorvaBex.Code;
 using LorvaBex.Code.vData;
 using LorvaBex.vAssembly;
 using LMS.Frame;
+using SystemFrame = LMS.Frame.SystemFrame;
 
 
 namespace LMS.Data.Operation

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using LorvaBex.Code;
-using LMS.Frame.ModleData;
 using LMS.Frame;
 using LMS.Frame.TableFrame;
 using LMS.Frame.SystemFrame;
@@ -183,9 +182,9 @@ namespace LMS.Data.Operation
             vSet.Tables.Add(vTable);
             vSet.Tables.Add(GetNetWorkTable());
             DataRelation Relation = vSet.Relations.Add("DetailsRelation", vSet.Tables["LMS_TransferArrival_Info"].Columns["TransDetailsID"], vSet.Tables["LMS_TransferDetails_Info"].Columns["ID"], false);
-            vTable = DataTableOperation.GetRelationTable(Relation, "OrderNo", "CargoName", "CargoNo",
+            vTable = DataTableOperation.GetRelationTable(Relation, new string[] { "OrderNo", "CargoName", "CargoNo",
                 "Specifi", "Packing", "CargoWeight", "CargoCube",
-                "CargoType", "CargoLevel", "CargoUnit", "CargoCount");
+                "CargoType", "CargoLevel", "CargoUnit", "CargoCount" });
             vTable.TableName = "LMS_TransferArrival_Info";
             vSet.Relations.Clear();
             vSet.Tables.Remove("LMS_TransferArrival_Info");
@@ -208,9 +207,9 @@ namespace LMS.Data.Operation
             vSet.Tables.Add(vTable);
             vSet.Tables.Add(GetNetWorkTable());
             DataRelation Relation = vSet.Relations.Add("DetailsRelation", vSet.Tables["LMS_TransferArrival_Info"].Columns["TransDetailsID"], vSet.Tables["LMS_TransferDetails_Info"].Columns["ID"], false);
-            vTable = DataTableOperation.GetRelationTable(Relation, "OrderNo", "CargoName", "CargoNo",
+            vTable = DataTableOperation.GetRelationTable(Relation, new string[] { "OrderNo", "CargoName", "CargoNo",
                 "Specifi", "Packing", "CargoWeight", "CargoCube",
-                "CargoType", "CargoLevel", "CargoUnit", "CargoCount");
+                "CargoType", "CargoLevel", "CargoUnit", "CargoCount" });
             vTable.TableName = "LMS_TransferArrival_Info";
             vSet.Relations.Clear();
             vSet.Tables.Remove("LMS_TransferArrival_Info");

@@ -835,5 +835,76 @@ namespace LMS.Data.Operation
             tTable.Rows.Add(tRow);
             _SystemParameTable = tTable;
         }
+
+        #region 表名与列名常量
+        // 表名: 与 FillToDataTable 之后手工设置的 TableName 相同; 列名: <表>_<列> 即数据库列名
+        public const string OrderTable = "LMS_Order_Info";
+        public const string NetWorkTable = "LMS_NetWork_Info";
+        public const string CustomerTable = "LMS_Customer_Info";
+        public const string ReceiverTable = "LMS_Receiver_Info";
+        public const string OrderTable_AgencyPay = "AgencyPay";
+        public const string OrderTable_AgencyPrice = "AgencyPrice";
+        public const string OrderTable_ArrivePay = "ArrivePay";
+        public const string OrderTable_BackPay = "BackPay";
+        public const string OrderTable_CreateTime = "CreateTime";
+        public const string OrderTable_CustomerAddress = "CustomerAddress";
+        public const string OrderTable_CustomerID = "CustomerID";
+        public const string OrderTable_CustomerLinkMan = "CustomerLinkMan";
+        public const string OrderTable_CustomerName = "CustomerName";
+        public const string OrderTable_CustomerPhone = "CustomerPhone";
+        public const string OrderTable_DataCount = "DataCount";
+        public const string OrderTable_DeductPay = "DeductPay";
+        public const string OrderTable_DeliveryTerm = "DeliveryTerm";
+        public const string OrderTable_DestAddress = "DestAddress";
+        public const string OrderTable_DestNetWorkID = "DestNetWorkID";
+        public const string OrderTable_EditTime = "EditTime";
+        public const string OrderTable_ID = "ID";
+        public const string OrderTable_MonthlyPay = "MonthlyPay";
+        public const string OrderTable_NetWorkID = "NetWorkID";
+        public const string OrderTable_Operator = "Operator";
+        public const string OrderTable_OrderLevel = "OrderLevel";
+        public const string OrderTable_OrderNo = "OrderNo";
+        public const string OrderTable_OrderType = "OrderType";
+        public const string OrderTable_PrePay = "PrePay";
+        public const string OrderTable_ReceiptCount = "ReceiptCount";
+        public const string OrderTable_ReceiptDate = "ReceiptDate";
+        public const string OrderTable_ReceiptType = "ReceiptType";
+        public const string OrderTable_ReceiverAddress = "ReceiverAddress";
+        public const string OrderTable_ReceiverID = "ReceiverID";
+        public const string OrderTable_ReceiverLinkMan = "ReceiverLinkMan";
+        public const string OrderTable_ReceiverName = "ReceiverName";
+        public const string OrderTable_ReceiverPhone = "ReceiverPhone";
+        public const string OrderTable_SalesMan = "SalesMan";
+        public const string OrderTable_SecurePay = "SecurePay";
+        public const string OrderTable_SignStatus = "SignStatus";
+        public const string OrderTable_TotalAmount = "TotalAmount";
+        public const string OrderTable_TotalCollectValue = "TotalCollectValue";
+        public const string OrderTable_TotalCube = "TotalCube";
+        public const string OrderTable_TotalPrice = "TotalPrice";
+        public const string OrderTable_TotalWeight = "TotalWeight";
+        public const string OrderTable_TransMode = "TransMode";
+        public const string OrderDetailTable_CargoCube = "CargoCube";
+        public const string OrderDetailTable_CargoWeight = "CargoWeight";
+        public const string OrderDetailTable_ID = "ID";
+        public const string OrderDetailTable_OrderID = "OrderID";
+        public const string OrderDetailTable_OrderNo = "OrderNo";
+        public const string OrderDetailTable_TotalTransPrice = "TotalTransPrice";
+        public const string OrderDetailTable_UnitTransPrice = "UnitTransPrice";
+        public const string OrderExpensesTable_ExpenID = "ExpenID";
+        public const string OrderExpensesTable_ID = "ID";
+        public const string OrderPlanDetailsTable_OrderID = "OrderID";
+        public const string OrderTypeTable_ID = "ID";
+        public const string OrderLevelTable_ID = "ID";
+        public const string SignStatusTable_ID = "ID";
+        public const string TransDetailTable_TransID = "TransID";
+        public const string NetWorkTable_ID = "ID";
+        public const string NetWorkTable_NetWorkName = "NetWorkName";
+        public const string CustomerTable_CityID = "CityID";
+        public const string CustomerTable_ID = "ID";
+        public const string CustomerTable_ProvinceID = "ProvinceID";
+        public const string ReceiverTable_CityID = "CityID";
+        public const string ReceiverTable_ID = "ID";
+        public const string ReceiverTable_ProvinceID = "ProvinceID";
+        #endregion
     }
 }

@@ -1,7 +1,6 @@
 using LorvaBex.Data.Operation.DBOperation;
 using System.Data.Common;
 using System.ServiceModel;
-using LorvaBex.Data.Operation.DBOperation.CDataBase;
 using LMS.Frame.vService;
 using LMS.Frame.TableFrame;
 

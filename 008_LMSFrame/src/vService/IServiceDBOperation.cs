@@ -2,7 +2,6 @@ using System;
 using LorvaBex.Data.Operation.DBOperation;
 using System.Data.Common;
 using System.ServiceModel;
-using LorvaBex.Data.Operation.DBOperation.CDataBase;
 using System.Data;
 using LMS.Frame.vService;
 using LMS.Frame.TableFrame;
