@@ -375,12 +375,7 @@ namespace SqlServerStandIn
             foreach (List<Tok> stmt in TsqlTranslator.Split(sql))
             {
                 if (Attended())
-                {
-                    output.SetLength(0);
-                    lastDone = -1;
-                    Done(0xFD, DoneAttn, 0, 0);
-                    return false;
-                }
+                    return Abandon();
                 string first = TsqlTranslator.FirstWord(stmt);
                 ushort cmd = (ushort)(first == "SELECT" ? 0xC1 : first == "INSERT" ? 0xC3 : first == "DELETE" ? 0xC4 : first == "UPDATE" ? 0xC5 : 0);
                 try
@@ -410,7 +405,18 @@ namespace SqlServerStandIn
                     return false;
                 }
             }
-            return true;
+            return Attended() ? Abandon() : true;
+        }
+
+        /// <summary>
+        /// 收到 Attention：丢弃已缓冲的结果，只回 DONE_ATTN
+        /// </summary>
+        bool Abandon()
+        {
+            output.SetLength(0);
+            lastDone = -1;
+            Done(0xFD, DoneAttn, 0, 0);
+            return false;
         }
 
         /// <summary>

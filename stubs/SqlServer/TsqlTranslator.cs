@@ -364,7 +364,7 @@ namespace SqlServerStandIn
             if (v is bool f)
                 return f ? "1" : "0";
             if (v is DateTime dt)
-                return dt.ToString("\\'yyyy-MM-dd HH:mm:ss.ffffff\\'", CultureInfo.InvariantCulture);
+                return dt.ToString("'TIMESTAMP'\\'yyyy-MM-dd HH:mm:ss.ffffff\\'", CultureInfo.InvariantCulture);
             if (v is double dbl)
                 return dbl.ToString("R", CultureInfo.InvariantCulture);
             if (v is float flt)
