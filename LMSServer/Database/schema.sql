@@ -91,13 +91,13 @@ CREATE TABLE LMS_City_Info (
 
 CREATE TABLE LMS_CommonCargo_Info (
   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CargoCube DOUBLE,
-  CargoLevel VARCHAR(255),
+  CargoCube DECIMAL(18,2),
+  CargoLevel INT,
   CargoName VARCHAR(255),
   CargoNo VARCHAR(255),
   CargoType VARCHAR(255),
   CargoUnit VARCHAR(255),
-  CargoWeight DOUBLE,
+  CargoWeight DECIMAL(18,2),
   ChargeType VARCHAR(255),
   CustomerID INT,
   NetWorkID INT,
