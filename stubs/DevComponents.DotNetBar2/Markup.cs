@@ -45,9 +45,22 @@ namespace DevComponents.DotNetBar
             return sb.ToString();
         }
 
+        /// <summary>Decodes entities and drops mnemonic ampersands ("&File" shows "File", "&&" shows "&").</summary>
         private static string Entities(string s)
         {
-            return s.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&nbsp;", " ").Replace("&amp;", "&");
+            if (s.IndexOf('&') < 0) return s;
+            var sb = new StringBuilder(s.Length);
+            for (int i = 0; i < s.Length; i++)
+            {
+                if (s[i] != '&') { sb.Append(s[i]); continue; }
+                string rest = s.Substring(i);
+                if (rest.StartsWith("&lt;")) { sb.Append('<'); i += 3; }
+                else if (rest.StartsWith("&gt;")) { sb.Append('>'); i += 3; }
+                else if (rest.StartsWith("&amp;")) { sb.Append('&'); i += 4; }
+                else if (rest.StartsWith("&nbsp;")) { sb.Append(' '); i += 5; }
+                else if (rest.StartsWith("&&")) { sb.Append('&'); i += 1; }
+            }
+            return sb.ToString();
         }
 
         private static string Attr(string tag, string name)

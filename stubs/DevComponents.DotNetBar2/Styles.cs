@@ -13,7 +13,7 @@ namespace DevComponents.DotNetBar
     public enum eBorderType { None, SingleLine, DoubleLine, Etched, Raised, Sunken, Bump }
     public enum eBorderSide { None = 0, Left = 1, Right = 2, Top = 4, Bottom = 8, All = 15 }
     public enum eButtonColor { Orange, OrangeWithBackground, Blue, BlueWithBackground, Magenta, MagentaWithBackground, BlueOrb, Office2007WithBackground, Flat }
-    public enum eButtonStyle { Default, TextOnlyAlways, ImageAndText }
+    public enum eButtonStyle { Default, TextOnlyAlways, ImageAndText, Image }
     public enum eCheckBoxStyle { CheckBox, RadioButton }
     public enum eColorSchemePart
     {

@@ -25,8 +25,13 @@ namespace DevComponents.DotNetBar
                 Visible = false,
                 Cursor = Cursors.IBeam,
             };
-            label.Click += (s, e) => host.Focus();
-            label.MouseDown += (s, e) => host.Focus();
+            label.MouseDown += (s, e) =>
+            {
+                host.Focus();
+                // A click on the hint of a drop-down list opens the list, as a click on the list itself does.
+                var combo = host as ComboBox;
+                if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList) combo.DroppedDown = true;
+            };
             host.Controls.Add(label);
             host.TextChanged += (s, e) => Update();
             host.Resize += (s, e) => Update();
