@@ -64,7 +64,7 @@ namespace LorvaBex.vControl.Operation
         /// <summary>
         /// 设置列标头对齐方式
         /// </summary>
-        void SetSuperGridColumnStyle(GridPanel vGrid, Alignment vType);
+        void SetSuperGridColumnStyle(GridPanel vGrid, Alignment vType = Alignment.MiddleCenter);
 
         /// <summary>
         /// 关闭表格过滤

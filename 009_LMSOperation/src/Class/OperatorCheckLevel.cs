@@ -93,7 +93,7 @@ namespace LMS.Operation.Class
         /// 设置界面权限操作
         /// </summary>
         /// <param name="vForm"></param>
-        public void CheckLevel(LorvaBexSoftForm vForm)
+        public void CheckLevel(ZenneZoForm vForm)
         {
             string Text = vForm.Text;
             // Entry forms are mapped to the module names used in the level table, so they share
