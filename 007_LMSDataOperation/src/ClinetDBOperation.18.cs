@@ -716,10 +716,7 @@ namespace LMS.Data.Operation
                     case 8: OrderExpRow["AgencyPay"] = _ClearPay; break;
                     case 2: OrderExpRow["ArrivePay"] = _ClearPay; break;
                     case 3: OrderExpRow["BackPay"] = _ClearPay; break;
-                    // The column name here is "MakeCarrgoCost", while CreateTransExpenses and the
-                    // TransExpRow total use "MakeCargoCost". The row must have a column with this
-                    // exact name or the indexer throws.
-                    case 6: OrderExpRow["MakeCarrgoCost"] = _ClearPay; break;
+                    case 6: OrderExpRow["MakeCargoCost"] = _ClearPay; break;
                     case 4: OrderExpRow["MonthlyPay"] = _ClearPay; break;
                     case 9: OrderExpRow["OtherPay"] = _ClearPay; break;
                     case 0: OrderExpRow["PrePay"] = _ClearPay; break;
@@ -811,7 +808,7 @@ namespace LMS.Data.Operation
                     case 8: OrderExpRow["AgencyPay"] = _ClearPay; break;
                     case 2: OrderExpRow["ArrivePay"] = _ClearPay; break;
                     case 3: OrderExpRow["BackPay"] = _ClearPay; break;
-                    case 6: OrderExpRow["MakeCarrgoCost"] = _ClearPay; break;
+                    case 6: OrderExpRow["MakeCargoCost"] = _ClearPay; break;
                     case 4: OrderExpRow["MonthlyPay"] = _ClearPay; break;
                     case 9: OrderExpRow["OtherPay"] = _ClearPay; break;
                     case 0: OrderExpRow["PrePay"] = _ClearPay; break;
