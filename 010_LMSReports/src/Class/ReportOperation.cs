@@ -157,6 +157,7 @@ namespace LMS.Reports.Class {
                 vPrintLocalReport.ReportPath = ReportPath;
                 vPrintLocalReport.DataSources.Add(new ReportDataSource(ReportObj.ToString(), ReportData));
                 vPrintLocalReport.EnableExternalImages = true;
+                vPrintLocalReport.SubreportProcessing += LocalReport_SubreportProcessing;
                 foreach (var Item in vParamete) {
                     vPrintLocalReport.SetParameters(Item);
                 }
