@@ -310,8 +310,10 @@ namespace LMS.Reports.LogisticsMSDataSetTableAdapters {
             }
             this._adapter.TableMappings.Add(tableMapping);
             string table = "[" + this.TableName + "]";
-            insert.CommandText = names.Count == 0 ? "INSERT INTO " + table + " DEFAULT VALUES"
-                : "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", values) + ")";
+            // The new row takes the ID the database gave it, as the designer's "refresh the data table" does.
+            insert.CommandText = (names.Count == 0 ? "INSERT INTO " + table + " DEFAULT VALUES"
+                : "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", values) + ")")
+                + "; SELECT [ID] FROM " + table + " WHERE ([ID] = SCOPE_IDENTITY())";
             // A table with no column but its key has nothing to update.
             update.CommandText = "UPDATE " + table + " SET " + (sets.Count == 0 ? "[ID] = [ID]" : string.Join(", ", sets)) + " WHERE ([ID] = @Original_ID)";
             update.Parameters.Add(Parameter("@Original_ID", this._schema.Columns["ID"], DataRowVersion.Original));
