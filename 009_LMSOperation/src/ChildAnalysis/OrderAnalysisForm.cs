@@ -2,7 +2,6 @@
 
 using LorvaBex.vControl.Forms;
 using LMS.Data.Operation;
-using LMS.Data.Operation.DataSetTableAdapters;
 using LMS.Frame.SystemFrame;
 using LMS.Operation.Class;
 using System;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using LMS.Data.Operation;
 using System.Dynamic;
-using LMS.Frame.UserFrame;
 using LMS.Frame.TableFrame;
 using LMS.Frame.SystemFrame;
 using LorvaBex.vControl.Operation;
@@ -21,7 +20,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
-using LMS.Frame.MetroEventArgs;
 
 namespace LMS.Operation.ChildArrival
 {

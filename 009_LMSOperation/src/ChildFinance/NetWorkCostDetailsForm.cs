@@ -8,7 +8,6 @@ using LorvaBex.vControl.vControlsMenu;
 using LMS.Data.Operation;
 using LMS.Frame.SystemFrame;
 using LMS.Operation.Class;
-using LMS.Operation.Class.TagObject;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -154,7 +153,7 @@ namespace LMS.Operation.ChildFinance
             NetWorkCostGridControl.PrimaryGrid.DataMember = null;
             NetWorkCostGridControl.PrimaryGrid.Columns.Clear();
             // A copy is paged so that the full table in FormSet stays intact for later pages.
-            DataTable dt = DataPageOperation(FormSet.Tables["LMS_NetWorkCost_Info"].Copy(), MaxPageCountBox.Value, Operation.Class.ClinetConfigFrame.PageCount);
+            DataTable dt = DataPageOperation(FormSet.Tables["LMS_NetWorkCost_Info"].Copy(), MaxPageCountBox.Value, LMS.Operation.Class.ClinetConfigFrame.PageCount);
             NetWorkCostGridControl.PrimaryGrid.DataSource = dt;
             // DataMember is set after DataSource, naming the table the grid should show.
             NetWorkCostGridControl.PrimaryGrid.DataMember = "LMS_NetWorkCost_Info";

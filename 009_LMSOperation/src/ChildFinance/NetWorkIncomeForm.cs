@@ -5,6 +5,7 @@ using System.Linq;
 using LorvaBex.vControl.Operation;
 using System.Data.OleDb;
 using LMS.Frame.SystemFrame;
+using SystemFrame = LMS.Frame.SystemFrame;
 using LMS.Data.Operation;
 using LorvaBex.Code.vData;
 using DevComponents.DotNetBar.SuperGrid;

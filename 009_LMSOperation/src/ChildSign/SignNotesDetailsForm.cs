@@ -6,7 +6,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar;
 using LorvaBex.vControl.Operation;
 using LorvaBex.vControl.vControlsMenu;
-using LorvaBex.Code.AccessConfig;
 using LMS.Data.Operation;
 using LMS.Frame.SystemFrame;
 using LorvaBex.vControl.Forms;

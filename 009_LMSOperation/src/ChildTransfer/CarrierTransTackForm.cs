@@ -11,7 +11,6 @@ using LMS.Data.Operation;
 using LMS.Frame.SystemFrame;
 using LMS.Operation.Class;
 using LMS.Operation.Class.ChildControl;
-using LMS.Operation.Class.FormEvent;
 using DevComponents.DotNetBar.SuperGrid;
 using LorvaBex.Code.vData;
 using LorvaBex.vControl.Class.Collect;
@@ -79,7 +78,7 @@ namespace LMS.Operation.ChildTransfer
         {
             InitializeComponent();
             CarrierTackGridControl.DataBindingComplete += CarrierTackGridControl_DataBindingComplete;
-            Text = TableFrame.vTableFrame.OutFormSetting[Name];
+            Text = LMS.Frame.TableFrame.vTableFrame.OutFormSetting[Name];
             FormHeadOperation.SetHeadLabelX(CTitle, Text);
             FormProgressItem.IsRunning = true;
             STimeInput.Value = DateTime.Now.AddDays(-30);
@@ -109,7 +108,7 @@ namespace LMS.Operation.ChildTransfer
                     e.GridPanel.Columns["CreateTime"].Visible = false;
                     e.GridPanel.Columns["EditTime"].Visible = false;
                     PanelHeadOperation.ClosePanelFilter(e.GridPanel);
-                    PanelHeadOperation.SetPanelHeadValue(e.GridPanel, TableFrame.vTableFrame.OutTransfer);
+                    PanelHeadOperation.SetPanelHeadValue(e.GridPanel, LMS.Frame.TableFrame.vTableFrame.OutTransfer);
                     MenuStripOperation.LoadMenuStripHead(e.GridPanel);
                     MyContextMeun.CreateGridContextMenu(e.GridPanel, MenuStripClick);
 
@@ -137,7 +136,7 @@ namespace LMS.Operation.ChildTransfer
                         TotalTransPrice = TotalTransPrice + (decimal)row["TotalTransPrice"].Value;
                     }
                     e.GridPanel.Footer.Text = string.Format(TransDetailsString, CargoWeight, CargoCube, CargoCount, TotalTransPrice);
-                    PanelHeadOperation.SetPanelHeadValue(e.GridPanel, TableFrame.vTableFrame.OutTransferDetails);
+                    PanelHeadOperation.SetPanelHeadValue(e.GridPanel, LMS.Frame.TableFrame.vTableFrame.OutTransferDetails);
                     break;
                 case "LMS_TransLog_Info":
                     e.GridPanel.Columns["ID"].Visible = false;

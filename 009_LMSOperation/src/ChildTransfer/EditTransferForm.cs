@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using LMS.Data;
 using LMS.Frame.SockFrame;
 using LMS.Frame;
+using SystemFrame = LMS.Frame.SystemFrame;
 
 using LMS.Operation.Class;
 

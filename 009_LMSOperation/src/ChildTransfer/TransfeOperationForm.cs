@@ -17,7 +17,6 @@ using LMS.Frame;
 using LMS.Frame.TableFrame;
 using LMS.Frame.SystemFrame;
 using LMS.Frame.SockFrame;
-using LMS.Frame.SockFrame.CommandOption;
 using LMS.Data.Operation;
 using LMS.Reports;
 using LMS.Operation.ChildTransfer;

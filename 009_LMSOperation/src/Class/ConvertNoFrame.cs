@@ -10,7 +10,6 @@ using LorvaBex.vControl.ChildControl;
 using LorvaBex.Code;
 using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar.Gantt;
-using LorvaBex.Code.vData.AccessCode;
 using DevComponents.DotNetBar.SuperGrid;
 
 namespace LMS.Operation.Class

@@ -3,13 +3,13 @@ using DevComponents.DotNetBar;
 namespace LMS.Operation.Class
 {
     //CreatePerpose:用来操作找到表头信息
-    internal abstract class FormHeadOperation
+    internal static class FormHeadOperation
     {
         public static string GetHeadLabel(string vStr)
         {
             return "<font size='+4'><b>" + vStr + "</b></font>";
         }
-        public static void SetHeadLabelX(LabelX vLabel, string value)
+        public static void SetHeadLabelX(this LabelX vLabel, string value)
         {
             vLabel.Text = "<font size='+4'><b>" + value + "</b></font>";
             vLabel.Height = 40;

@@ -18,7 +18,7 @@ namespace LMS.Operation.Class
     /// <summary>
     /// 右击菜单操作
     /// </summary>
-    abstract class MenuStripOperation
+    static class MenuStripOperation
     {
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace LMS.Operation.Class
         /// 保存GridHead操作
         /// </summary>
         /// <param name="vPanel"></param>
-        public static void SaveMenuStripHead(GridPanel vPanel)
+        public static void SaveMenuStripHead(this GridPanel vPanel)
         {
             // The same DES instance decodes the old file and encodes the new one, so both sides
             // use one cipher.
@@ -140,7 +140,7 @@ namespace LMS.Operation.Class
         /// 读取GridHead操作
         /// </summary>
         /// <param name="vPanel"></param>
-        public static bool LoadMenuStripHead(GridPanel vPanel)
+        public static bool LoadMenuStripHead(this GridPanel vPanel)
         {
             DES MENUS = new DES();
             ContextMenuStrip MyContextMenu = vPanel.SuperGrid.ContextMenuStrip;

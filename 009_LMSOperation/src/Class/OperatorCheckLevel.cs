@@ -52,11 +52,11 @@ namespace LMS.Operation.Class
             List<string> MyModuleList = new List<string>();
             // PersonnelType 2 returns before any module is set, so the control keeps whatever it
             // had before.
-            if (SystemFrame.OperationFrame.PersonnelType == 2)
+            if (LMS.Frame.SystemFrame.OperationFrame.PersonnelType == 2)
             {
                 return;
             }
-            DataRow[] vOperatorDataRow = OperatorLevelTable.Select(string.Format("GroupID={0}", SystemFrame.OperationFrame.GroupID));
+            DataRow[] vOperatorDataRow = OperatorLevelTable.Select(string.Format("GroupID={0}", LMS.Frame.SystemFrame.OperationFrame.GroupID));
             // Only modules with Power above zero are passed on; the Power value is cast straight
             // to int.
             MyModuleList.AddRange(vOperatorDataRow.Where(dbs => (int)dbs["Power"] > 0).Select(dbs => dbs["ModuleID"].ToString()).ToArray());
@@ -108,7 +108,7 @@ namespace LMS.Operation.Class
             }
             // Single quotes are doubled so a form title cannot break the DataTable filter
             // expression.
-            var WhereCollection = string.Format("GroupID={0} AND ModuleID='{1}'", SystemFrame.OperationFrame.GroupID, (Text ?? string.Empty).Replace("'", "''"));
+            var WhereCollection = string.Format("GroupID={0} AND ModuleID='{1}'", LMS.Frame.SystemFrame.OperationFrame.GroupID, (Text ?? string.Empty).Replace("'", "''"));
             DataRow[] vDatas = OperatorLevelTable.Select(WhereCollection);
             // Zero rows, or more than one, make the form invisible, so a module not granted is
             // hidden.

@@ -4,7 +4,6 @@ using System.Linq;
 
 using DevComponents.DotNetBar.SuperGrid;
 
-using LMS.Frame.ControlOperation;
 using LMS.Operation.Class.ChildControl;
 
 namespace LMS.Operation.Class
@@ -12,7 +11,7 @@ namespace LMS.Operation.Class
     /// <summary>
     /// 网格操作处理
     /// </summary>
-    internal abstract class PanelHeadOperation
+    internal static class PanelHeadOperation
     {
 
         /// <summary>
@@ -20,7 +19,7 @@ namespace LMS.Operation.Class
         /// </summary>
         /// <param name="vPanel"></param>
         /// <param name="value"></param>
-        public static void SetPanelHeadValue(GridPanel vPanel, IDictionary<string, string> value, params string[] nColumn)
+        public static void SetPanelHeadValue(this GridPanel vPanel, IDictionary<string, string> value, params string[] nColumn)
         {
             string isExists = string.Empty;
             try
@@ -67,7 +66,7 @@ namespace LMS.Operation.Class
         /// </summary>
         /// <param name="vPanel"></param>
         /// <param name="nColumn"></param>
-        public static void SetPanelHeadLabel(GridPanel vPanel, params string[] nColumn)
+        public static void SetPanelHeadLabel(this GridPanel vPanel, params string[] nColumn)
         {
             string isExists = string.Empty;
 
@@ -105,7 +104,7 @@ namespace LMS.Operation.Class
         /// 网格头部的过滤关闭
         /// </summary>
         /// <param name="vPanel"></param>
-        public static void ClosePanelFilter(GridPanel vPanel)
+        public static void ClosePanelFilter(this GridPanel vPanel)
         {
             vPanel.ColumnHeader.FilterImageVisibility = ImageVisibility.Never;
         }

@@ -10,6 +10,18 @@ namespace LMS.Operation.ServerOperation {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CompanyAddress { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CompanyMail { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CompanyName { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CompanyTell { get; set; }
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string IPField;
@@ -134,6 +146,12 @@ namespace LMS.Operation.ServerOperation {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MobleValue { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string OtherValue { get; set; }
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string BugCodeField;
@@ -245,6 +263,12 @@ namespace LMS.Operation.ServerOperation {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string VersionValue { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.Dictionary<string, string> VersionMD { get; set; }
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string CRC32Field;

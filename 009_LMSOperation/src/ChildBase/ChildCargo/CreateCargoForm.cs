@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using LorvaBex.Code.Extend;
 using LorvaBex.vControl.Forms;
 using LMS.Data.Operation;
 using LMS.Frame.SockFrame;

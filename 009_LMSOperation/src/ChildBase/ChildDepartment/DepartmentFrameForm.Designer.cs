@@ -73,7 +73,7 @@ namespace LMS.Operation.ChildBase.ChildDepartment
             bar1.BeginInit();
             panelEx1.SuspendLayout();
             DepartmentAdvTree.BeginInit();
-            FrameBox.BeginInit();
+            ((ISupportInitialize)FrameBox).BeginInit();
             SuspendLayout();
             // 
             // CTitle
@@ -243,7 +243,7 @@ namespace LMS.Operation.ChildBase.ChildDepartment
             bar1.EndInit();
             panelEx1.ResumeLayout(false);
             DepartmentAdvTree.EndInit();
-            FrameBox.EndInit();
+            ((ISupportInitialize)FrameBox).EndInit();
             ResumeLayout(false);
 
         }

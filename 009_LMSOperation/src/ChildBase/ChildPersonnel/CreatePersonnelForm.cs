@@ -7,6 +7,7 @@ namespace LMS.Operation.ChildBase.ChildPersonnel
     using LorvaBex.vControl.Forms;
     using LMS.Data.Operation;
     using LMS.Frame;
+using SystemFrame = LMS.Frame.SystemFrame;
     using LMS.Frame.SockFrame;
     using LMS.Frame.SystemFrame;
     using LMS.Operation.Class;

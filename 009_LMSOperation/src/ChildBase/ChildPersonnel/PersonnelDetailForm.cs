@@ -218,7 +218,7 @@ namespace LMS.Operation.ChildBase.ChildPersonnel
             this.FormSet = new DataSet();
             this.MyClinetDBOperation = new ClinetDBOperation();
             //从服务器获取网点列表
-            this.FormSet.Tables.Add(this.MyClinetDBOperation.GetPersonnelNetWorkTable());
+            this.FormSet.Tables.Add(this.MyClinetDBOperation.GetPersonnelNetWorkTable(null));
             //从服务器获取部门列表
             this.FormSet.Tables.Add(this.MyClinetDBOperation.GetDepartmentTable());
             //设置指定列位置

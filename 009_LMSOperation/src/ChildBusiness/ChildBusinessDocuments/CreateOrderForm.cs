@@ -14,6 +14,7 @@ using LMS.Operation.ChildControl;
 using LorvaBex.vControl.Drawing;
 using LorvaBex.Code.vBarCode;
 using LMS.Frame;
+using SystemFrame = LMS.Frame.SystemFrame;
 using LMS.Frame.SockFrame;
 using LMS.Reports.Class;
 

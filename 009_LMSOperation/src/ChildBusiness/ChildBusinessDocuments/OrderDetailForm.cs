@@ -14,7 +14,7 @@ using LorvaBex.vControl.Forms;
 using LorvaBex.vControl.Operation;
 using LorvaBex.vControl.vControlsMenu;
 using LMS.Data.Operation;
-using LMS.Data.Operation.ClinetDBOperation;
+using static LMS.Data.Operation.ClinetDBOperation;
 using LMS.Frame.SockFrame;
 using LMS.Frame.SystemFrame;
 using LMS.Frame.TableFrame;

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using LorvaBex.Service;
 using LorvaBex.vControl.Forms;
-using LMS.Frame.Caches;
 using System.Windows.Forms;
 
 namespace LMS.Operation.ChildBusiness.ChildDispatch

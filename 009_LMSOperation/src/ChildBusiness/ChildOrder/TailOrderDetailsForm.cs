@@ -14,11 +14,8 @@ using LMS.Frame;
 using LMS.Frame.SystemFrame;
 using LMS.Frame.TableFrame;
 using LMS.Operation.Class.ChildControl;
-using LMS.Operation.ChildInFrom;
 using LMS.Operation.ChildTransfer;
 using LMS.Data.Operation;
-using LMS.Data.IOperation;
-using LorvaBex.Code.vSupport;
 using LorvaBex.Code.vData;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
@@ -57,7 +54,7 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
             InitializeComponent();
             // The window title is looked up by the form's Name. The operation log entry records
             // this title.
-            this.Text = TableFrame.vTableFrame.OutFormSetting[this.Name];
+            this.Text = LMS.Frame.TableFrame.vTableFrame.OutFormSetting[this.Name];
             Class.FormHeadOperation.SetHeadLabelX(CTitle, this.Text);
             TailOrderGridControl.CellMouseDown += OrderGridControl_CellMouseDown;
             TailOrderGridControl.DataBindingComplete += OrderGridControl_DataBindingComplete;
@@ -127,7 +124,7 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
             e.GridPanel.Columns["CreateTime"].Visible = false;
             e.GridPanel.Columns["EditTime"].Visible = false;
             // Header values come from the OutOrder table setting.
-            Class.PanelHeadOperation.SetPanelHeadValue(e.GridPanel, TableFrame.vTableFrame.OutOrder);
+            Class.PanelHeadOperation.SetPanelHeadValue(e.GridPanel, LMS.Frame.TableFrame.vTableFrame.OutOrder);
             Class.MenuStripOperation.LoadMenuStripHead(e.GridPanel);
             MyContextMeun.CreateGridContextMenu(e.GridPanel, MenuStripClick);
             vGridOperation.CloseGridSelect(e.GridPanel);
@@ -178,7 +175,7 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
             // The data set is rebuilt on every load, so the tables from earlier loads are dropped.
             Formset = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
-            Formset.Tables.Add(MyClinetDBOperation.GetReplaceOrderTable(SystemFrame.OperationFrame.NetWorkID, ClinetDBOperation.TOrderType.所有托运单, STimeInput.Value, ETimeInput.Value));
+            Formset.Tables.Add(MyClinetDBOperation.GetReplaceOrderTable(LMS.Frame.SystemFrame.OperationFrame.NetWorkID, ClinetDBOperation.TOrderType.所有托运单, STimeInput.Value, ETimeInput.Value));
             // Moves SignStatus to the third column, at zero-based position 2, before the grid
             // binds.
             Formset.Tables["LMS_Order_Info"].Columns["SignStatus"].SetOrdinal(2);

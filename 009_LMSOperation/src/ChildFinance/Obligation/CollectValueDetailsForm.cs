@@ -6,6 +6,7 @@ using LorvaBex.vControl.Forms;
 using LorvaBex.vControl.Operation;
 using LMS.Data.Operation;
 using LMS.Frame.SystemFrame;
+using SystemFrame = LMS.Frame.SystemFrame;
 using LMS.Frame.TableFrame;
 using LMS.Operation.Class;
 using System;
