@@ -78,8 +78,10 @@ namespace DevComponents.DotNetBar.SuperGrid
         void IGridEditor.SetValue(object value)
         {
             string text = GridEditors.Text(value);
-            if (DropDownStyle == ComboBoxStyle.DropDownList) SelectedIndex = FindStringExact(text);
-            else Text = text;
+            int index = FindStringExact(text);
+            // A bound list selects its first entry by itself; a value not in the list selects none.
+            SelectedIndex = index;
+            if (index < 0 && DropDownStyle != ComboBoxStyle.DropDownList) Text = text;
         }
 
         object IGridEditor.GetValue() { return Text; }
