@@ -3,8 +3,9 @@
 #  - MariaDB with a private data directory ($LMS_RUN_DIR/mariadb, default run/mariadb in the checkout);
 #    on its first start the databases LMS and LMS_Test are created from LMSServer/Database/schema.sql,
 #    with the login $LMS_DB_USER/$LMS_DB_PASSWORD (default sa/lms) that SqlClient's connection strings use;
-#  - SqlServerStandIn (stubs/SqlServer), which stands in for Microsoft SQL Server: TDS on $LMS_SQLSERVER_PORT.
-# Running again reuses what is already running. scripts/stop-services.sh stops both.
+#  - SqlServerStandIn (stubs/SqlServer), which stands in for Microsoft SQL Server: TDS on $LMS_SQLSERVER_PORT;
+#  - the data server LMSServer (WCF ServiceDBOperation and the clients' socket relay), settings in its .config.
+# Running again reuses what is already running. scripts/stop-services.sh stops them.
 set -eu
 cd "$(dirname "$0")/.."
 RUN=${LMS_RUN_DIR:-$PWD/run}
@@ -48,4 +49,14 @@ if ! answers "$SQLSERVER_PORT"; then
   echo $! >"$RUN/sqlserver.pid"
   wait_for answers "$SQLSERVER_PORT"
 fi
-echo "MariaDB on 127.0.0.1:$MARIADB_PORT, SQL Server stand-in on 127.0.0.1:$SQLSERVER_PORT"
+# The data server (LMSServer): WCF, metadata and socket-relay ports and the connection string come from
+# LMSServer.exe.config (LMSServer/App.config: 65331, 65332, 65334; SQL Server stand-in on 127.0.0.1,14330, database LMS).
+SERVER_EXE=LMSServer/bin/Debug/net48/LMSServer.exe
+[ -f "$SERVER_EXE" ] || dotnet build LMSServer/LMSServer.csproj -nologo -v q >/dev/null
+SERVER_PORT=$(sed -n 's/.*key="ServicePort" value="\([0-9]*\)".*/\1/p' "$SERVER_EXE.config")
+if ! answers "$SERVER_PORT"; then
+  MONO_IOMAP=all nohup mono "$SERVER_EXE" </dev/null >"$RUN/lmsserver.log" 2>&1 &
+  echo $! >"$RUN/lmsserver.pid"
+  wait_for answers "$SERVER_PORT"
+fi
+echo "MariaDB on 127.0.0.1:$MARIADB_PORT, SQL Server stand-in on 127.0.0.1:$SQLSERVER_PORT, data server on net.tcp://127.0.0.1:$SERVER_PORT/ServiceDBOperation"

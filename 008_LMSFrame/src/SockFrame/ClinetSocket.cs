@@ -54,15 +54,14 @@ namespace LMS.Frame.SockFrame
         }
 
         /// <summary>
-        /// 消息服务器端口
+        /// 消息服务器端口，启动时取自配置
         /// </summary>
-        public static int Port
+        public static int Port { get; set; } = ConfigPort();
+
+        private static int ConfigPort()
         {
-            get
-            {
-                int vPort;
-                return int.TryParse(ConfigurationManager.AppSettings["SocketServerPort"], out vPort) ? vPort : 65334;
-            }
+            int vPort;
+            return int.TryParse(ConfigurationManager.AppSettings["SocketServerPort"], out vPort) ? vPort : 65334;
         }
 
         /// <summary>

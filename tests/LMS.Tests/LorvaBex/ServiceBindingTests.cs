@@ -2,6 +2,9 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Threading.Tasks;
+using System.Transactions;
 using LorvaBex.Service.Server;
 using Xunit;
 
@@ -30,11 +33,24 @@ namespace LMS.Tests.LorvaBex
             return port;
         }
 
-        [Fact]
-        public void TcpNoSecurityIsNetTcpWithoutSecurity()
+        /// <summary>
+        /// On mono, opening a host (its HTTP metadata endpoint) leaves an ambient transaction on the opening
+        /// thread, which SqlClient connections opened later on that thread would join: open it on a thread of its own.
+        /// </summary>
+        internal static void Start(ServerHost host)
         {
-            var binding = Assert.IsType<NetTcpBinding>(ServiceBinding.CreateBinding(vBinding.TCPNoSecurity.ToString()));
-            Assert.Equal(SecurityMode.None, binding.Security.Mode);
+            Task.Factory.StartNew(host.Start, TaskCreationOptions.LongRunning).Wait();
+        }
+
+        [Fact]
+        public void TcpNoSecurityIsNetTcpWithoutSecurityOrTransactionFlow()
+        {
+            BindingElementCollection elements = ServiceBinding.CreateBinding(vBinding.TCPNoSecurity.ToString()).CreateBindingElements();
+            Assert.NotNull(elements.Find<TcpTransportBindingElement>());
+            Assert.Null(elements.Find<StreamUpgradeBindingElement>());
+            Assert.Null(elements.Find<SecurityBindingElement>());
+            // on mono the transaction flow element leaves an ambient transaction on the thread that opens a channel
+            Assert.Null(elements.Find<TransactionFlowBindingElement>());
         }
 
         [Fact]
@@ -43,7 +59,7 @@ namespace LMS.Tests.LorvaBex
             int port = FreePort();
             var host = new ServerHost();
             host.InitServiceHost(typeof(EchoService), typeof(IEchoService), port, FreePort(), vBinding.TCPNoSecurity);
-            host.Start();
+            Start(host);
             try
             {
                 var client = ServerClient.CreateWCFServiceByURL<IEchoService>(
@@ -51,6 +67,8 @@ namespace LMS.Tests.LorvaBex
                 ((IClientChannel)client).OperationTimeout = TimeSpan.FromSeconds(20);
                 Assert.Equal("echo:中文", client.Echo("中文"));
                 ((IClientChannel)client).Close();
+                // later SqlClient connections on this thread must not join a transaction WCF left behind
+                Assert.Null(Transaction.Current);
             }
             finally
             {

@@ -44,7 +44,11 @@ namespace LorvaBex.Service.Server
                     tcp.MaxBufferSize = int.MaxValue;
                     tcp.MaxBufferPoolSize = int.MaxValue;
                     tcp.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
-                    binding = tcp;
+                    //Mono的NetTcpBinding总带TransactionFlowBindingElement，打开服务或通道时给当前线程留下一个环境事务
+                    //(Transaction.Current)，该线程之后打开的SqlClient连接都加入这个永不提交的事务；事务流本未启用，去掉它
+                    var custom = new CustomBinding(tcp);
+                    custom.Elements.Remove<TransactionFlowBindingElement>();
+                    binding = custom;
                     break;
                 default:
                     //NetTcpBinding 与 tcp
