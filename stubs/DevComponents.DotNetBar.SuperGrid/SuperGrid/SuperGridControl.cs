@@ -11,7 +11,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private readonly GridPanel _primaryGrid;
         private readonly GridPanelView _view;
         private int _updateCount;
-        private bool _refreshPending, _refreshPosted;
+        private bool _refreshPending, _refreshPosted, _refreshing;
         private GridRow _activeRow;
 
         public SuperGridControl()
@@ -100,8 +100,24 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal void RefreshNow()
         {
             if (_updateCount > 0 || IsDisposed) return;
+            // A DataBindingComplete handler may call BeginUpdate/EndUpdate while the views are being
+            // refreshed: that asks for one more refresh afterwards instead of refreshing inside.
+            if (_refreshing)
+            {
+                _refreshPending = true;
+                return;
+            }
             _refreshPending = false;
-            _view.RefreshView();
+            _refreshing = true;
+            try
+            {
+                _view.RefreshView();
+            }
+            finally
+            {
+                _refreshing = false;
+            }
+            if (_refreshPending) RequestRefresh();
         }
 
         protected override void OnHandleCreated(EventArgs e)
