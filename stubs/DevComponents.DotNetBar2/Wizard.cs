@@ -212,6 +212,13 @@ namespace DevComponents.DotNetBar
             if (SelectedPage != null) PlacePage(SelectedPage);
         }
 
+        /// <summary>The form's auto-scaling also scales the shown page: put it back in its place.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (SelectedPage != null) PlacePage(SelectedPage);
+        }
+
         private bool Raise(CancelEventHandler handler)
         {
             var args = new CancelEventArgs();
