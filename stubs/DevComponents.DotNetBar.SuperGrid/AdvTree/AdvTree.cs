@@ -315,11 +315,6 @@ namespace DevComponents.AdvTree
             EventHandler handler = NodeDoubleClick;
             if (handler != null) handler(this, EventArgs.Empty);
         }
-
-        public override string ToString()
-        {
-            return _text;
-        }
     }
 
     public class NodeCollection : IEnumerable<Node>
@@ -391,10 +386,6 @@ namespace DevComponents.AdvTree
 
     public class Cell
     {
-        public Cell()
-        {
-        }
-
         public Cell(string text)
         {
             Text = text;
