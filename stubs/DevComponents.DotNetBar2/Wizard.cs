@@ -212,10 +212,11 @@ namespace DevComponents.DotNetBar
             if (SelectedPage != null) PlacePage(SelectedPage);
         }
 
-        /// <summary>The form's auto-scaling also scales the shown page: put it back in its place.</summary>
+        /// <summary>The form's auto-scaling also scales the shown page and the buttons: put them back in their places.</summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            LayoutFooter();
             if (SelectedPage != null) PlacePage(SelectedPage);
         }
 
