@@ -9,7 +9,8 @@ namespace LMS.Server
 {
     /// <summary>
     /// 客户端消息转发：接收端(ClinetSocket.StartSocket)以vCreatePort登记，
-    /// 任一连接发来的其他消息都以BroadCast转发给每个已登记的接收端。
+    /// 任一连接发来的其他消息都以BroadCast转发给已登记的接收端：
+    /// ACTION/CLOSE/RESTART（打开、关闭本机窗体，切换用户）只回到发送消息的那台机器，其余（UPDATE等）转发给每个接收端。
     /// </summary>
     public class SocketRelay
     {
@@ -72,7 +73,9 @@ namespace LMS.Server
                     }
                     else
                     {
-                        BroadCast(vMsg.vMessage.ToString());
+                        string vVerb = vMsg.vMessage.ToString().Split(',')[0].ToUpper();
+                        bool vOwnOnly = vVerb == "ACTION" || vVerb == "CLOSE" || vVerb == "RESTART";
+                        BroadCast(vMsg.vMessage.ToString(), vOwnOnly ? ((IPEndPoint)vSocket.RemoteEndPoint).Address : null);
                     }
                 }
             }
@@ -88,14 +91,16 @@ namespace LMS.Server
         }
 
         /// <summary>
-        /// 转发给每个接收端，发送失败的接收端移除
+        /// 转发给每个接收端（vAddress不为空时只转发给该地址的接收端），发送失败的接收端移除
         /// </summary>
-        private void BroadCast(string value)
+        private void BroadCast(string value, IPAddress vAddress)
         {
             lock (Receivers)
             {
                 foreach (var vSocket in Receivers.ToArray())
                 {
+                    if (vAddress != null && !vAddress.Equals(((IPEndPoint)vSocket.RemoteEndPoint).Address))
+                        continue;
                     try
                     {
                         Frame.vSendMessage(vSocket, NetCommand.BroadCast, value);

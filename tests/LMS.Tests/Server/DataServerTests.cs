@@ -117,5 +117,33 @@ namespace LMS.Tests.Server
                 relay.Stop();
             }
         }
+
+        [Fact]
+        public void AnActionGoesBackOnlyToTheSendingMachine()
+        {
+            int port = ServiceBindingTests.FreePort();
+            var relay = new SocketRelay(port);
+            relay.Start();
+            try
+            {
+                ClinetSocket.Port = port;
+                var frame = new ClinetSocket();
+                // a client of another machine: its receiver connects from 127.0.0.2
+                using (var other = new System.Net.Sockets.TcpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("127.0.0.2"), 0)))
+                {
+                    other.Connect("127.0.0.1", port);
+                    frame.vSendMessage(other.Client, NetCommand.vCreatePort, "127.0.0.2");
+                    other.Client.ReceiveTimeout = 3000;
+                    Thread.Sleep(300);
+                    frame.ConnectSocket(NetCommand.Action, "ACTION,CreateOrderForm,A0001");
+                    frame.ConnectSocket(NetCommand.Updatedata, "UPDATE,OrderDetailForm");
+                    Assert.Equal("UPDATE,OrderDetailForm", frame.vReceiveMessage(other.Client).vMessage);
+                }
+            }
+            finally
+            {
+                relay.Stop();
+            }
+        }
     }
 }
