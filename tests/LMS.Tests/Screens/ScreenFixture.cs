@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LMS.Data.Operation;
+using LMS.Frame.SockFrame;
+using LMS.Frame.SystemFrame;
+using LMS.Frame.vService;
+using LMS.Operation.Class;
+using LMS.Server;
+using LMS.Tests.LorvaBex;
+using LorvaBex.Data.Operation.SqlOperation;
+using LorvaBex.Service.Server;
+using LorvaBex.vControl.Forms;
+using Xunit;
+
+// The screens share static state (ClinetDBOperation.DBConnectStr, OperationFrame, ClinetSocket.Port, the
+// Application's message loop): no two test collections run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LMS.Tests.Screens
+{
+    [CollectionDefinition("Screens")]
+    public class ScreenCollection : ICollectionFixture<ScreenFixture>
+    {
+    }
+
+    /// <summary>
+    /// The client as it runs after LoginForm and OperationControls.InitCompanyInfo, against the test database LMS_Test:
+    /// the data server (LMSServer's ServiceDBOperation) and the socket relay in this process on free ports, a test
+    /// outlet, the head company row and the reference tables the first start loads, and the administrator signed in
+    /// at the test outlet. MessageBoxes the screens show are answered (see Answers) and their texts kept (Messages).
+    /// </summary>
+    public class ScreenFixture : IDisposable
+    {
+        public const string TestNetWorkName = "测试网点S";
+
+        readonly ServerHost host = new ServerHost();
+        readonly SocketRelay relay;
+        readonly int relayPort = ServiceBindingTests.FreePort();
+
+        /// <summary>net.tcp address of the in-process data server.</summary>
+        public readonly string Url;
+        /// <summary>The test outlet the operator works at.</summary>
+        public readonly int NetWorkID;
+
+        /// <summary>Texts of the MessageBoxes shown (and answered) so far.</summary>
+        public readonly List<string> Messages = new List<string>();
+        /// <summary>Answers to give to the next MessageBoxes; when empty, OK / Yes.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>Exceptions raised on the UI thread (Application.ThreadException) while the screens ran.</summary>
+        public readonly List<Exception> Errors = new List<Exception>();
+
+        public ScreenFixture()
+        {
+            string port = Environment.GetEnvironmentVariable("LMS_SQLSERVER_PORT") ?? "14330";
+            string user = Environment.GetEnvironmentVariable("LMS_DB_USER") ?? "sa";
+            string password = Environment.GetEnvironmentVariable("LMS_DB_PASSWORD") ?? "lms";
+            using (var db = new SqlDBOperation())
+            {
+                // SqlDBOperation keeps the connection string for the whole process: the server's sessions use it too.
+                db.ConnectDB(string.Format("Data Source=127.0.0.1,{0};Initial Catalog=LMS_Test;User ID={1};Password={2};", port, user, password));
+                db.Open();
+                Assert.True(db.IsOpened, "the SQL Server stand-in does not answer: run scripts/start-services.sh");
+            }
+            int servicePort = ServiceBindingTests.FreePort();
+            host.InitServiceHost(typeof(ServiceDBOperation), typeof(IServiceDBOperation), servicePort, ServiceBindingTests.FreePort(), vBinding.TCPNoSecurity);
+            ServiceBindingTests.Start(host);
+            Url = "net.tcp://127.0.0.1:" + servicePort + "/ServiceDBOperation";
+            relay = new SocketRelay(relayPort);
+            relay.Start();
+            ClinetDBOperation.DBConnectStr = Url;
+            ClinetSocket.Port = relayPort;
+
+            using (var operation = new ClinetDBOperation())
+            {
+                NetWorkID = EnsureNetWork(operation, TestNetWorkName);
+                // the head company (CompanyInfoMation creates it in a new installation)
+                if (operation.GetSuperCompanyRow() == null)
+                    Assert.Null(operation.CreateCompanyInfo("测试物流公司", "test@127.0.0.1", "021-0000000", "测试地址", "127.0.0.1",
+                        "10", "021-0000001", 0, null));
+                // the reference tables the first start (CreateBaseConnect) loads
+                ClinetDBTable.OperationLevelTable = operation.GetGroupLevelTable();
+                ClinetDBTable.OperationModuleTable = operation.GetModuleRTTable();
+                ClinetDBTable.ProvinceTable = operation.GetProvinceTable();
+                ClinetDBTable.CityTable = operation.GetCityTable();
+            }
+            Login();
+            Application.Idle += AnswerMessageBoxes;
+            Application.ThreadException += KeepError;
+        }
+
+        /// <summary>
+        /// Sets the globals again as LoginForm (administrator) and OperationControls.InitCompanyInfo set them, the
+        /// operator working at the test outlet; test classes call it in their constructor.
+        /// </summary>
+        public void Login()
+        {
+            ClinetDBOperation.DBConnectStr = Url;
+            ClinetSocket.Port = relayPort;
+            OperationFrame.Operator = "系统管理员";
+            OperationFrame.PersonnelType = (int)ClinetDBOperation.PersonnelType.系统管理员;
+            OperationFrame.GroupID = 0;
+            OperationFrame.LogoID = 0;
+            OperationFrame.WorkNo = "screenadmin";
+            OperationFrame.OperatorID = 0;
+            OperationFrame.OperatiorPostID = 0;
+            OperationFrame.OperatorDepatID = 0;
+            OperationFrame.NetWorkID = NetWorkID;
+            OperationFrame.NetWorkName = TestNetWorkName;
+            using (var operation = new ClinetDBOperation())
+            {
+                DataRow company = operation.GetSuperCompanyRow();
+                OperationFrame.CompanyID = (int)company["ID"];
+                OperationFrame.CompanyName = company["CompanyName"].ToString();
+                ConvertNoFrame.OrdreNo = company["ConfigOrderNo"].ToString();
+                ConvertNoFrame.TransOrderNo = company["ConfigTransNo"].ToString();
+                ConvertNoFrame.PaymentNo = company["ConfigPaymentNo"].ToString();
+                ConvertNoFrame.PayingNo = company["ConfigPayingNo"].ToString();
+                ConvertNoFrame.DailyNo = company["ConfigDailyNo"].ToString();
+                ConvertNoFrame.EditNoLevel = Convert.ToBoolean(company["EditNoLevel"]);
+            }
+            Messages.Clear();
+            Answers.Clear();
+            Errors.Clear();
+            lock (dialogActions)
+                dialogActions.Clear();
+        }
+
+        /// <summary>The ID of the outlet of this name, created (enabled, no parent) when missing.</summary>
+        public static int EnsureNetWork(ClinetDBOperation operation, string name)
+        {
+            operation.CreateNetWorkInfo(name, 0, 0, "测试路1号", 0, "021-1234567", DateTime.Now, 1, 0, string.Empty);
+            DataTable table = operation.GetNetWorkTable();
+            return (int)table.Select("NetWorkName='" + name + "'").Single()["ID"];
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= AnswerMessageBoxes;
+            Application.ThreadException -= KeepError;
+            relay.Stop();
+            host.Stop();
+        }
+
+        void KeepError(object sender, ThreadExceptionEventArgs e)
+        {
+            Errors.Add(e.Exception);
+        }
+
+        readonly List<KeyValuePair<Type, Action<Form>>> dialogActions = new List<KeyValuePair<Type, Action<Form>>>();
+        bool inDialogAction;
+
+        /// <summary>
+        /// Once a form of type T is shown (e.g. a modal dialog a button opens with ShowDialog), runs the action on it
+        /// from inside that form's message loop; the action fills the dialog and presses its buttons.
+        /// </summary>
+        public void OnShown<T>(Action<T> action) where T : Form
+        {
+            lock (dialogActions)
+                dialogActions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => action((T)f)));
+        }
+
+        /// <summary>
+        /// Answers each MessageBox as soon as the UI thread's message loop (also a modal one) is idle, and runs the
+        /// actions waiting for a form to be shown.
+        /// </summary>
+        void AnswerMessageBoxes(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || form.DialogResult != DialogResult.None)
+                    continue;
+                var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                var buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                lock (Messages)
+                {
+                    Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
+                    form.DialogResult = Answers.Count > 0 ? Answers.Dequeue()
+                        : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                }
+            }
+            if (inDialogAction)
+                return;
+            KeyValuePair<Type, Action<Form>> pending;
+            Form shown;
+            lock (dialogActions)
+            {
+                pending = dialogActions.FirstOrDefault(a => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == a.Key && f.Visible));
+                if (pending.Key == null)
+                    return;
+                dialogActions.Remove(pending);
+                shown = Application.OpenForms.Cast<Form>().First(f => f.GetType() == pending.Key && f.Visible);
+            }
+            inDialogAction = true;
+            try
+            {
+                pending.Value(shown);
+            }
+            catch (Exception error)
+            {
+                Errors.Add(error);
+                shown.Close();
+            }
+            finally
+            {
+                inDialogAction = false;
+            }
+        }
+
+        // ---- helpers for the screen tests ----
+
+        /// <summary>Pumps the UI thread's messages until done() holds or the time is up; returns done().</summary>
+        public static bool Pump(Func<bool> done, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        /// <summary>Pumps messages for a short while (lets posted BeginInvoke calls run).</summary>
+        public static void Settle(int milliseconds = 200)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static BackgroundWorker LoadWorker(ZenneZoForm form)
+        {
+            return (BackgroundWorker)typeof(ZenneZoForm).GetField("LoadWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Shows the form and waits until its first background load (LoadDoWork → LoadWorkerCompleted) is done.</summary>
+        public static T ShowLoaded<T>(T form) where T : ZenneZoForm
+        {
+            int done = 0;
+            LoadWorker(form).RunWorkerCompleted += (s, e) => done++;
+            form.Show();
+            Assert.True(Pump(() => done > 0), form.GetType().Name + " did not finish loading");
+            Settle();
+            return form;
+        }
+
+        /// <summary>Runs the form's background load again (as an UPDATE message does) and waits until it is done.</summary>
+        public static void Reload(ZenneZoForm form)
+        {
+            int done = 0;
+            RunWorkerCompletedEventHandler handler = (s, e) => done++;
+            BackgroundWorker worker = LoadWorker(form);
+            Pump(() => !worker.IsBusy);
+            worker.RunWorkerCompleted += handler;
+            try
+            {
+                form.RunLoadWork();
+                Assert.True(Pump(() => done > 0), form.GetType().Name + " did not finish loading");
+                Settle();
+            }
+            finally
+            {
+                worker.RunWorkerCompleted -= handler;
+            }
+        }
+
+        /// <summary>A designer field of the form (control, ButtonItem, ...) by its name.</summary>
+        public static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        /// <summary>Clicks a button (ButtonX / Button) or an item (ButtonItem ...) of the form, found by its field name.</summary>
+        public static void Click(object form, string name)
+        {
+            object target = Field<object>(form, name);
+            if (target is Button button)
+                button.PerformClick();
+            else if (target is DevComponents.DotNetBar.BaseItem item)
+                item.RaiseClick();
+            else
+                throw new ArgumentException(name + " is no button");
+            Settle(50);
+        }
+
+        /// <summary>A new client DB operation on the test database (use in a using block).</summary>
+        public static ClinetDBOperation Db()
+        {
+            return new ClinetDBOperation();
+        }
+    }
+}
