@@ -4,7 +4,8 @@
 #    on its first start the databases LMS and LMS_Test are created from LMSServer/Database/schema.sql,
 #    with the login $LMS_DB_USER/$LMS_DB_PASSWORD (default sa/lms) that SqlClient's connection strings use;
 #  - SqlServerStandIn (stubs/SqlServer), which stands in for Microsoft SQL Server: TDS on $LMS_SQLSERVER_PORT;
-#  - the data server LMSServer (WCF ServiceDBOperation and the clients' socket relay), settings in its .config.
+#  - the data server LMSServer (WCF ServiceDBOperation and the clients' socket relay), settings in its .config;
+#  - OutsideServices (stubs/OutsideServices), the stand-ins for the outside services, with the /etc/hosts line for their names.
 # Running again reuses what is already running. scripts/stop-services.sh stops them.
 set -eu
 cd "$(dirname "$0")/.."
@@ -59,4 +60,17 @@ if ! answers "$SERVER_PORT"; then
   echo $! >"$RUN/lmsserver.pid"
   wait_for answers "$SERVER_PORT"
 fi
-echo "MariaDB on 127.0.0.1:$MARIADB_PORT, SQL Server stand-in on 127.0.0.1:$SQLSERVER_PORT, data server on net.tcp://127.0.0.1:$SERVER_PORT/ServiceDBOperation"
+# The outside services the client calls at names written in its code (vendor update server, apistore.baidu.com and
+# www.ip138.com web APIs, SMTP): stubs/OutsideServices on 127.0.0.1 (65333, 80, 25; ports the code fixes, so one per
+# machine), the names pointed at this machine by a marked /etc/hosts line; reports, mail and update files under $RUN.
+HOSTS_MARK="# LMS outside-service stand-ins (scripts/start-services.sh)"
+grep -qF "$HOSTS_MARK" /etc/hosts ||
+  echo "127.0.0.1 updates.example apistore.baidu.com www.ip138.com api.map.baidu.com smtp.ym.163.com $HOSTS_MARK" >>/etc/hosts
+if ! answers 65333; then
+  OUTSIDE_EXE=stubs/OutsideServices/bin/Debug/net48/OutsideServices.exe
+  [ -f "$OUTSIDE_EXE" ] || dotnet build stubs/OutsideServices/OutsideServices.csproj -nologo -v q >/dev/null
+  nohup mono "$OUTSIDE_EXE" "$RUN" </dev/null >"$RUN/outside.log" 2>&1 &
+  echo $! >"$RUN/outside.pid"
+  wait_for answers 25
+fi
+echo "MariaDB on 127.0.0.1:$MARIADB_PORT, SQL Server stand-in on 127.0.0.1:$SQLSERVER_PORT, data server on net.tcp://127.0.0.1:$SERVER_PORT/ServiceDBOperation, outside-service stand-ins on 127.0.0.1 (65333, 80, 25)"

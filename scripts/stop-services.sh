@@ -1,11 +1,16 @@
 #!/usr/bin/env bash
-# Stops what scripts/start-services.sh started: the data server and the SQL Server stand-in (by their pid files) and MariaDB.
+# Stops what scripts/start-services.sh started: the data server, the outside-service stand-ins and the SQL Server stand-in
+# (by their pid files) and MariaDB. The /etc/hosts line stays.
 set -u
 cd "$(dirname "$0")/.."
 RUN=${LMS_RUN_DIR:-$PWD/run}
 if [ -f "$RUN/lmsserver.pid" ]; then
   kill "$(cat "$RUN/lmsserver.pid")" 2>/dev/null
   rm -f "$RUN/lmsserver.pid"
+fi
+if [ -f "$RUN/outside.pid" ]; then
+  kill "$(cat "$RUN/outside.pid")" 2>/dev/null
+  rm -f "$RUN/outside.pid"
 fi
 if [ -f "$RUN/sqlserver.pid" ]; then
   kill "$(cat "$RUN/sqlserver.pid")" 2>/dev/null
