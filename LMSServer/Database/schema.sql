@@ -177,7 +177,6 @@ CREATE TABLE LMS_Department_Info (
   DepartmentFax VARCHAR(255),
   DepartmentMail VARCHAR(255),
   DepartmentName VARCHAR(255),
-  DepartmentNowCount INT,
   DepartmentTell VARCHAR(255),
   EditTime DATETIME(3),
   MangerID INT,
