@@ -152,7 +152,7 @@ namespace LMS.Tests.Screens
             Errors.Add(e.Exception);
         }
 
-        readonly List<KeyValuePair<Type, Action<Form>>> dialogActions = new List<KeyValuePair<Type, Action<Form>>>();
+        readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> dialogActions = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         bool inDialogAction;
 
         /// <summary>
@@ -161,8 +161,26 @@ namespace LMS.Tests.Screens
         /// </summary>
         public void OnShown<T>(Action<T> action) where T : Form
         {
+            OnShown(f => f.GetType() == typeof(T), f => action((T)f));
+        }
+
+        void OnShown(Func<Form, bool> match, Action<Form> action)
+        {
             lock (dialogActions)
-                dialogActions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => action((T)f)));
+                dialogActions.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(match, action));
+        }
+
+        /// <summary>Once an OpenFileDialog / SaveFileDialog is shown, enters this file name and presses its Open/Save button.</summary>
+        public void AnswerFileDialog(string path)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Func<Form, FileDialog> owner = f => f.GetType().Name == "DialogForm" ? f.GetType().GetField("owner", flags).GetValue(f) as FileDialog : null;
+            OnShown(f => owner(f) != null, f =>
+            {
+                FileDialog dialog = owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
         }
 
         /// <summary>
@@ -186,15 +204,16 @@ namespace LMS.Tests.Screens
             }
             if (inDialogAction)
                 return;
-            KeyValuePair<Type, Action<Form>> pending;
+            KeyValuePair<Func<Form, bool>, Action<Form>> pending;
             Form shown;
             lock (dialogActions)
             {
-                pending = dialogActions.FirstOrDefault(a => Application.OpenForms.Cast<Form>().Any(f => f.GetType() == a.Key && f.Visible));
+                Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+                pending = dialogActions.FirstOrDefault(a => open.Any(a.Key));
                 if (pending.Key == null)
                     return;
                 dialogActions.Remove(pending);
-                shown = Application.OpenForms.Cast<Form>().First(f => f.GetType() == pending.Key && f.Visible);
+                shown = open.First(pending.Key);
             }
             inDialogAction = true;
             try
