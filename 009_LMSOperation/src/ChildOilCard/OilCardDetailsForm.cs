@@ -96,7 +96,7 @@ namespace LMS.Operation.ChildOilCard
                 e.GridPanel.Columns[vColumn].Visible = false;
             }
             e.GridPanel.Columns["OILCARDNO"].HeaderText = "油卡编号";
-            e.GridPanel.Columns["OILCARDMONEY"].HeaderText = "领用时余额";
+            e.GridPanel.Columns["OILCARDMONEY"].HeaderText = "卡内余额";
             e.GridPanel.Columns["USEMONEY"].HeaderText = "使用金额";
             e.GridPanel.Columns["USENO"].HeaderText = "使用单号";
             e.GridPanel.Columns["BACKTIME"].HeaderText = "返还时间";

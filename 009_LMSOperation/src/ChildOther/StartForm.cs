@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -64,8 +65,8 @@ namespace LMS.Operation.ChildOther
                     }
                 }
             }
-            WelcomeLabel.Text = string.Format("<font size='+2'><b>{0}</b></font><br/>欢迎您: <b>{1}</b>    所属网点: <b>{2}</b>    今天是: {3:yyyy年MM月dd日 dddd}",
-                CompanyName, OperationFrame.Operator, OperationFrame.NetWorkName, DateTime.Now);
+            WelcomeLabel.Text = string.Format("<font size='+2'><b>{0}</b></font><br/>欢迎您: <b>{1}</b>    所属网点: <b>{2}</b>    今天是: {3}",
+                CompanyName, OperationFrame.Operator, OperationFrame.NetWorkName, DateTime.Now.ToString("yyyy年MM月dd日 dddd", CultureInfo.GetCultureInfo("zh-CN")));
         }
 
         /// <summary>

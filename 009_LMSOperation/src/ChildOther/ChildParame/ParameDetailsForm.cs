@@ -58,7 +58,6 @@ namespace LMS.Operation.ChildOther.ChildParame
             e.GridPanel.Columns["ID"].Visible = false;
             e.GridPanel.Columns["ParameType"].Visible = false;
             e.GridPanel.Columns["ParameTypeName"].HeaderText = "参数类型";
-            e.GridPanel.Columns["ParameTypeName"].DisplayIndex = 0;
             e.GridPanel.Columns["SystemParame"].HeaderText = "参数值";
             e.GridPanel.Columns["SystemParame"].AutoSizeMode = ColumnAutoSizeMode.Fill;
             vGridOperation.CloseGridSelect(e.GridPanel);
@@ -80,6 +79,7 @@ namespace LMS.Operation.ChildOther.ChildParame
                 DataRow[] TypeRows = ParameTypeTable.Select("ID=" + Convert.ToInt32(vRow["ParameType"]));
                 vRow["ParameTypeName"] = TypeRows.Length > 0 ? TypeRows[0]["ParameType"] : vRow["ParameType"];
             }
+            ParameTable.Columns["ParameTypeName"].SetOrdinal(1);
             FormSet.Tables.Add(ParameTable);
 
             //创建日志 (读取数据完成后再写)
