@@ -773,7 +773,6 @@ CREATE TABLE LMS_TStorage_Info (
   CargoUnit VARCHAR(255),
   CargoWeight DECIMAL(18,2),
   CreateTime DATETIME(3),
-  DestAddress VARCHAR(255),
   DestNetWorkID INT,
   DetailsID INT,
   EditTime DATETIME(3),
@@ -781,11 +780,9 @@ CREATE TABLE LMS_TStorage_Info (
   OrderID INT,
   OrderNo VARCHAR(255),
   Packing VARCHAR(255),
-  ReceiptType VARCHAR(255),
   SendNetWorkID INT,
   Specifi VARCHAR(255),
   TotalTransPrice DECIMAL(18,2),
-  TransMode VARCHAR(255),
   UnitTransPrice DECIMAL(18,2)
 );
 
