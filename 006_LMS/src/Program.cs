@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using LorvaBex.Code.Encrypt;
@@ -85,22 +86,40 @@ namespace LMS
         /// </summary>
         private static bool CheckServerConnect()
         {
-            try
+            // Mono 的 net.tcp 服务端偶尔漏接一个新连接, 客户端便一直等待握手:
+            // 连接在后台线程进行, 10秒未完成时再连接一次 (新连接会唤醒服务端)
+            for (int i = 0; i < 3; i++)
             {
-                using (ClinetDBOperation MyClinetDBOperation = new ClinetDBOperation())
+                bool vConnected = false;
+                Thread vConnectThread = new Thread(delegate()
                 {
-                    if (ClinetDBOperation.DBConnectStatus == ClinetDBOperation.DBStatus.DBConnect)
+                    try
                     {
-                        ClinetDBTable.OperationLevelTable = MyClinetDBOperation.GetGroupLevelTable();
-                        ClinetDBTable.OperationModuleTable = MyClinetDBOperation.GetModuleRTTable();
-                        ClinetDBTable.ProvinceTable = MyClinetDBOperation.GetProvinceTable();
-                        ClinetDBTable.CityTable = MyClinetDBOperation.GetCityTable();
+                        using (ClinetDBOperation MyClinetDBOperation = new ClinetDBOperation())
+                        {
+                            if (ClinetDBOperation.DBConnectStatus == ClinetDBOperation.DBStatus.DBConnect)
+                            {
+                                ClinetDBTable.OperationLevelTable = MyClinetDBOperation.GetGroupLevelTable();
+                                ClinetDBTable.OperationModuleTable = MyClinetDBOperation.GetModuleRTTable();
+                                ClinetDBTable.ProvinceTable = MyClinetDBOperation.GetProvinceTable();
+                                ClinetDBTable.CityTable = MyClinetDBOperation.GetCityTable();
+                                vConnected = true;
+                            }
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }) { IsBackground = true, Name = "CheckConnectThread" };
+                vConnectThread.Start();
+                if (vConnectThread.Join(TimeSpan.FromSeconds(10)))
+                {
+                    if (vConnected)
+                    {
                         return true;
                     }
+                    break;
                 }
-            }
-            catch
-            {
             }
             MessageBox.Show("服务端连接错误!请检查服务端是否开启\r\n" + ClinetDBOperation.DBConnectStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
