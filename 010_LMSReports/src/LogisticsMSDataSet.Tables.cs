@@ -253,8 +253,8 @@ namespace LMS.Reports {
 
         public partial class LMS_Department_InfoDataTable : LogisticsMSDataTable {
             public LMS_Department_InfoDataTable() : base("LMS_Department_Info",
-                "CreateTime:DateTime DepartmentFax DepartmentMail DepartmentName DepartmentNowCount:Int32 "
-                + "DepartmentTell EditTime:DateTime MangerID:Int32 Remark SuperID:Int32") { }
+                "CreateTime:DateTime DepartmentFax DepartmentMail DepartmentName DepartmentTell EditTime:DateTime "
+                + "MangerID:Int32 Remark SuperID:Int32") { }
             internal LMS_Department_InfoDataTable(DataTable table) : base(table) { }
         }
 
@@ -533,9 +533,9 @@ namespace LMS.Reports {
         public partial class LMS_TStorage_InfoDataTable : LogisticsMSDataTable {
             public LMS_TStorage_InfoDataTable() : base("LMS_TStorage_Info",
                 "CargoCount:Int32 CargoCube:Decimal CargoLevel CargoName CargoNo CargoType CargoUnit "
-                + "CargoWeight:Decimal CreateTime:DateTime DestAddress DestNetWorkID:Int32 DetailsID:Int32 "
-                + "EditTime:DateTime NetWorkID:Int32 OrderID:Int32 OrderNo Packing ReceiptType SendNetWorkID:Int32 "
-                + "Specifi TotalTransPrice:Decimal TransMode UnitTransPrice:Decimal") { }
+                + "CargoWeight:Decimal CreateTime:DateTime DestNetWorkID:Int32 DetailsID:Int32 EditTime:DateTime "
+                + "NetWorkID:Int32 OrderID:Int32 OrderNo Packing SendNetWorkID:Int32 Specifi TotalTransPrice:Decimal "
+                + "UnitTransPrice:Decimal") { }
             internal LMS_TStorage_InfoDataTable(DataTable table) : base(table) { }
         }
 
