@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
-using LorvaBex.vControl.Operation;
 using LMS.Data.Operation;
 using LMS.Frame.SystemFrame;
 using LMS.Frame.TableFrame;
@@ -149,7 +148,7 @@ namespace LMS.Operation.ChildAnalysis
             _baseSqlCase.Append(" WHERE 1=1");
             _baseSqlCase.Append(string.Format(" AND TRANSTIME>='{0:yyyy-MM-dd HH:mm:ss}'", STimeInput.Value));
             _baseSqlCase.Append(string.Format(" AND TRANSTIME<='{0:yyyy-MM-dd HH:mm:ss}'", ETimeInput.Value.AddDays(1)));
-            // 统计粒度: 日期样式 112 (yyyymmdd) 的前 4/6/8 位分别按年/月/日分组
+            // 统计粒度: 日期样式 112 (yyyymmdd) 的前 4/6/8 位分别按年/月/日分组; 标签的月取样式 101 (mm/dd/yyyy), 日取样式 105 (dd-mm-yyyy) 的前两位
             if (YearCheckBoxItem.Checked)
             {
                 _baseSqlAliasColumn.Append(" (SELECT +CONVERT(CHAR(4), A.TRANSTIME, 112)+'年')");
@@ -158,13 +157,13 @@ namespace LMS.Operation.ChildAnalysis
             }
             else if (MonthCheckBoxItem.Checked)
             {
-                _baseSqlAliasColumn.Append(" (SELECT CONVERT(CHAR(4), A.TRANSTIME, 112)+'年' + CONVERT(CHAR(2), A.TRANSTIME, 100)+'月')");
+                _baseSqlAliasColumn.Append(" (SELECT CONVERT(CHAR(4), A.TRANSTIME, 112)+'年' + CONVERT(CHAR(2), A.TRANSTIME, 101)+'月')");
                 _baseSqlCase.Append(" AND CONVERT(CHAR(6),TRANSTIME,112)=CONVERT(CHAR(6),A.TRANSTIME,112)");
                 _tabletext = MonthCheckBoxItem.Text;
             }
             else
             {
-                _baseSqlAliasColumn.Append("(SELECT CONVERT(CHAR(4), A.TRANSTIME, 112)+'年' + CONVERT(CHAR(2), A.TRANSTIME, 100)+'月' + CONVERT(CHAR(2), A.TRANSTIME, 105)+'日')");
+                _baseSqlAliasColumn.Append("(SELECT CONVERT(CHAR(4), A.TRANSTIME, 112)+'年' + CONVERT(CHAR(2), A.TRANSTIME, 101)+'月' + CONVERT(CHAR(2), A.TRANSTIME, 105)+'日')");
                 _baseSqlCase.Append(" AND CONVERT(CHAR(8),TRANSTIME,112)=CONVERT(CHAR(8),A.TRANSTIME,112)");
                 _tabletext = DayCheckBoxItem.Text;
             }
@@ -189,28 +188,13 @@ namespace LMS.Operation.ChildAnalysis
                 }
             }
 
-            vChartOperation _chartClass = new vChartOperation();
-            _chartClass.Title = string.Format("发运分析({0}表)", _tabletext);
-            _chartClass.XName = "发运时间";
-            _chartClass.YName = "发运车次";
-            _chartClass.FileName = string.Format("发运分析({0}表)", _tabletext);
-            _chartClass.PhaysicalImagePath = System.AppDomain.CurrentDomain.BaseDirectory;
-            _chartClass.PicWidth = 700;
-            _chartClass.PicHight = 500;
-            if (DisplayTypeComboBoxItem.SelectedItem.ToString() == "竖向柱状")
-            {
-                _chartClass.type = dotnetCHARTING.WinForms.ChartType.Combo;
-            }
-            else if (DisplayTypeComboBoxItem.SelectedItem.ToString() == "横向柱状")
-            {
-                _chartClass.type = dotnetCHARTING.WinForms.ChartType.ComboHorizontal;
-            }
-            else
-            {
-                _chartClass.type = (dotnetCHARTING.WinForms.ChartType)10;
-            }
-
+            // 每个统计结果 (时间, 数量) 为图上的一组数据
             TransAnalysisChart.SeriesCollection.Clear();
+            TransAnalysisChart.Title = string.Format("发运分析({0}表)", _tabletext);
+            TransAnalysisChart.XAxis.Label.Text = "发运时间";
+            TransAnalysisChart.YAxis.Label.Text = "发运车次";
+            string DisplayType = DisplayTypeComboBoxItem.SelectedItem.ToString();
+            TransAnalysisChart.Type = DisplayType == "横向柱状" ? dotnetCHARTING.WinForms.ChartType.ComboHorizontal : dotnetCHARTING.WinForms.ChartType.Combo;
             bool HasCompare = false;
             foreach (Node RootNode in CompareTree.Nodes)
             {
@@ -220,19 +204,37 @@ namespace LMS.Operation.ChildAnalysis
                     {
                         HasCompare = true;
                         string _seekStr = string.Format(" AND {0}={1}", RootNode.Name, GetConditionValue(RootNode.Name, ChildNode.Name));
-                        _chartClass.SeriseName = ChildNode.Text;
-                        _chartClass.DataSoure = MyClinetDBOperation.GetTransInfoForChartBySeek(_baseSqlCase.ToString(), _baseSqlAliasColumn.ToString(), _seekStr);
-                        _chartClass.CreateChart(TransAnalysisChart);
+                        AddChartSeries(ChildNode.Text, DisplayType, MyClinetDBOperation.GetTransInfoForChartBySeek(_baseSqlCase.ToString(), _baseSqlAliasColumn.ToString(), _seekStr));
                     }
                 }
             }
             if (!HasCompare)
             {
-                _chartClass.SeriseName = NetWorkCheckBoxItem.Checked ? "所有网点" : OperationFrame.NetWorkName;
-                _chartClass.DataSoure = MyClinetDBOperation.GetTransInfoForChartBySeek(_baseSqlCase.ToString(), _baseSqlAliasColumn.ToString(), "");
-                _chartClass.CreateChart(TransAnalysisChart);
+                AddChartSeries(NetWorkCheckBoxItem.Checked ? "所有网点" : OperationFrame.NetWorkName, DisplayType,
+                    MyClinetDBOperation.GetTransInfoForChartBySeek(_baseSqlCase.ToString(), _baseSqlAliasColumn.ToString(), ""));
             }
             TransAnalysisChart.Refresh();
+        }
+
+        /// <summary>
+        /// 统计结果的一行 (时间, 数量) 为一个数据点
+        /// </summary>
+        private void AddChartSeries(string SeriesName, string DisplayType, DataTable vTable)
+        {
+            dotnetCHARTING.WinForms.Series vSeries = new dotnetCHARTING.WinForms.Series();
+            vSeries.Name = SeriesName;
+            if (DisplayType == "曲线图")
+            {
+                vSeries.Type = dotnetCHARTING.WinForms.SeriesType.Line;
+            }
+            foreach (DataRow vRow in vTable.Select("", vTable.Columns[0].ColumnName))
+            {
+                dotnetCHARTING.WinForms.Element vElement = new dotnetCHARTING.WinForms.Element();
+                vElement.Name = vRow[0].ToString();
+                vElement.YValue = vRow[1] == DBNull.Value ? 0 : Convert.ToDouble(vRow[1]);
+                vSeries.Elements.Add(vElement);
+            }
+            TransAnalysisChart.SeriesCollection.Add(vSeries);
         }
 
         private void STimeInput_ValueChanged(object sender, EventArgs e)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using LMS.Data.Operation;
@@ -12,12 +11,12 @@ using LMS.Operation.Class;
 namespace LMS.Operation.ChildFinance
 {
     /// <summary>
-    /// 添加订单费用: 为尚无费用账目的本网点订单建立费用账目
+    /// 添加订单费用: 为尚无费用账目的本网点订单建立费用账目 (已有账目的订单不重复建立)
     /// </summary>
     public partial class CreateOrderCostForm : LorvaBex.vControl.Forms.ZenneZoForm
     {
         /// <summary>
-        /// 本网点尚无费用账目的订单
+        /// 本网点的订单 (按开单日期倒序)
         /// </summary>
         private DataTable OrderTable;
 
@@ -48,22 +47,9 @@ namespace LMS.Operation.ChildFinance
         {
             MyClinetDBOperation = new ClinetDBOperation();
             DataTable Orders = MyClinetDBOperation.GetOrderTable(OperationFrame.NetWorkID);
-            OrderTable = Orders.Clone();
-            DataRow[] Dated = Orders.Select("ReceiptDate IS NOT NULL", "ReceiptDate DESC");
-            if (Dated.Length > 0)
-            {
-                // 费用账目按开单日期查询, 取本网点订单的全部日期范围
-                DateTime STime = (DateTime)Dated[Dated.Length - 1]["ReceiptDate"];
-                DataTable Expenses = MyClinetDBOperation.GetOrderExpenTable(OperationFrame.NetWorkID, STime, DateTime.Now);
-                var HaveExpenses = new System.Collections.Generic.HashSet<int>(Expenses.Select().Select(x => (int)x["OrderID"]));
-                foreach (DataRow vRow in Dated)
-                {
-                    if (!HaveExpenses.Contains((int)vRow["ID"]))
-                    {
-                        OrderTable.ImportRow(vRow);
-                    }
-                }
-            }
+            Orders.DefaultView.Sort = "ReceiptDate DESC";
+            OrderTable = Orders.DefaultView.ToTable();
+            OrderTable.TableName = Orders.TableName;
             if (CreateOperationLog)
             {
                 MyClinetDBOperation.CreateOperationLog(DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID,
@@ -84,10 +70,6 @@ namespace LMS.Operation.ChildFinance
             OrderNoBox.ValueMember = "ID";
             OrderNoBox.SelectedIndex = -1;
             OrderNoBox.SelectedIndexChanged += new EventHandler(OrderNoBox_SelectedIndexChanged);
-            if (OrderTable.Rows.Count == 0)
-            {
-                OrderNoBox.WatermarkText = "没有待建费用的订单";
-            }
         }
 
         /// <summary>
@@ -136,7 +118,9 @@ namespace LMS.Operation.ChildFinance
             FormProgressItem.IsRunning = true;
             ThreadPool.QueueUserWorkItem((CostThread) =>
             {
-                string CallBack = MyClinetDBOperation.CreateOrderExpenses(OrderID, OrderNo, ReceiptDate, TotalPrice, CollectPay, DeductPay, AgencyPay, OperationFrame.NetWorkID);
+                // 已有账目时 CreateOrderExpenses 不写入也不报错, 先行检查
+                string CallBack = MyClinetDBOperation.GetOrderExpensesTable(OrderID).Rows.Count > 0 ? "当前订单已建立费用账目!"
+                    : MyClinetDBOperation.CreateOrderExpenses(OrderID, OrderNo, ReceiptDate, TotalPrice, CollectPay, DeductPay, AgencyPay, OperationFrame.NetWorkID);
                 if (CallBack == null)
                 {
                     ClinetSocket MyClinetSocket = new ClinetSocket();

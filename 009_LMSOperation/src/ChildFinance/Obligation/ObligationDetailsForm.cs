@@ -52,7 +52,10 @@ namespace LMS.Operation.ChildFinance.Obligation
                         String[] vColumnName = { "ID", "SubjectType", "ExpenID", "IsAudit", "AuditID", "NetWorkID", "EditTime", "ClearTime", "CostID" };
                         for (Int32 i = 0; i < vColumnName.Length; i++)
                         {
-                            e.GridPanel.Columns[vColumnName[i]].Visible = false;
+                            if (e.GridPanel.Columns[vColumnName[i]] != null)
+                            {
+                                e.GridPanel.Columns[vColumnName[i]].Visible = false;
+                            }
                         }
                         e.GridPanel.Columns["ExpenNo"].Width = 200;
                         e.GridPanel.Columns["ExpenType"].HeaderText = "结算类型";
