@@ -634,7 +634,7 @@ namespace LMS.Data.Operation
                 }
 
                 MyString = CreateNetWorkPaymentDetails(PaymentRow, null, OrderID, OrderNo, 2, 
-                ArriverPayValue, ArriverPayValue,1,DateTime.Now.ToString(), SystemFrame.OperationFrame.Operator, 
+                ArriverPayValue, ArriverPayValue,0,DateTime.Now.ToString(), SystemFrame.OperationFrame.Operator, 
                 NetWorkID, DocumType.OrderType);
                 if (MyString != null)
                 {
@@ -657,7 +657,7 @@ namespace LMS.Data.Operation
                     PaymentRow = CreateNetWorkPaymentInfo(ClearEnabled.Done, PaymentNo, SystemFrame.OperationFrame.Operator, NetWorkID, (int)vExpensesRow["NetWorkID"]);
                 }
 
-                MyString = CreateNetWorkPaymentDetails(PaymentRow,null, OrderID, OrderNo, 1, CollectValue, CollectValue, 1,
+                MyString = CreateNetWorkPaymentDetails(PaymentRow,null, OrderID, OrderNo, 1, CollectValue, CollectValue, 0,
                 DateTime.Now.ToString(), SystemFrame.OperationFrame.Operator, NetWorkID, DocumType.OrderType);
                 if (MyString != null)
                 {
