@@ -18,7 +18,7 @@ namespace LMS.Server
             int vMetadataPort = int.Parse(ConfigurationManager.AppSettings["MetadataPort"]);
             int vSocketPort = int.Parse(ConfigurationManager.AppSettings["SocketPort"]);
 
-            var vHost = new ServerHost();
+            var vHost = new DataServerHost();
             vHost.InitServiceHost(typeof(ServiceDBOperation), typeof(IServiceDBOperation), vServicePort, vMetadataPort, vBinding.TCPNoSecurity);
             vHost.Start();
             var vRelay = new SocketRelay(vSocketPort);

@@ -21,7 +21,7 @@ namespace LMS.Tests.Server
     public class DataServerTests : IDisposable
     {
         const int NetWorkID = 990002;
-        readonly ServerHost host = new ServerHost();
+        readonly ServerHost host = new DataServerHost();
         readonly string url;
 
         public DataServerTests()
@@ -63,6 +63,24 @@ namespace LMS.Tests.Server
                 Assert.Equal(150000.5, (double)cars.Rows[0]["BuyPrice"]);
                 Assert.Equal("车辆信息已存在", operation.CreateCarInfo("沪A-服务1", "", "", "", "", "", 0, "", 0, 0, 0, 0,
                     DateTime.Today, 0, (int)ClinetDBOperation.CarStatus.Standby, NetWorkID));
+            }
+        }
+
+        [Fact]
+        public void EveryScreenGetsItsSessionThoughNoneIsClosed()
+        {
+            // each screen opens a session of its own and never closes it
+            ClinetDBOperation.DBConnectStr = url;
+            var screens = new System.Collections.Generic.List<ClinetDBOperation>();
+            for (int i = 0; i < 25; i++)
+            {
+                var task = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var operation = new ClinetDBOperation();
+                    screens.Add(operation);
+                    return operation.GetCarTable(NetWorkID, ClinetDBOperation.CarStatus.Standby);
+                });
+                Assert.True(task.Wait(TimeSpan.FromSeconds(20)), "session " + (i + 1) + " did not answer");
             }
         }
 
