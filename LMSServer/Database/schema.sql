@@ -230,7 +230,8 @@ CREATE TABLE LMS_ExpenDetails_Info (
   ReceNetWorkID INT,
   ReceOperator VARCHAR(255),
   RecePay DECIMAL(18,2),
-  ReceTime VARCHAR(255)
+  ReceTime VARCHAR(255),
+  SubjectType VARCHAR(255)
 );
 
 CREATE TABLE LMS_Flow_Audit (
