@@ -58,6 +58,21 @@ namespace LorvaBex.vControl.Operation
         }
 
         /// <summary>
+        /// 數據源名稱: 為欄位或 "欄:X,欄:Sum" 描述時照用; 為畫面所給的名稱 (如 "所有网点") 時, 數據表為 (分類, 數值) 統計表,
+        /// 改為 "分類欄:Sum," 描述: 每個分類一個元素, 其值為數值欄的合計 (DataAccessObject.GetColumnValue_ByIndices),
+        /// 名稱即分類 (不設 X 項, 軸標籤由元素名稱而來); 數據表依分類排序
+        /// </summary>
+        public static string GetSeriseName(DataTable vTable, string vSeriseName)
+        {
+            if (vTable == null || vTable.Columns.Count == 0 || vTable.Columns.Contains(vSeriseName ?? string.Empty) || (vSeriseName ?? string.Empty).IndexOf(":") > -1)
+            {
+                return vSeriseName;
+            }
+            vTable.DefaultView.Sort = "[" + vTable.Columns[0].ColumnName + "]";
+            return vTable.Columns[0].ColumnName + ":Sum,";
+        }
+
+        /// <summary>
         /// 訊息轉為可放入 HTML 的文字
         /// </summary>
         public static string MakeClientMessage(string vMessage)
@@ -71,7 +86,8 @@ namespace LorvaBex.vControl.Operation
         public static class DataAccessObject
         {
             /// <summary>
-            /// 取得欄位值: vColumn 為欄位名稱或欄位索引
+            /// 取得欄位值: vColumn 為欄位名稱或欄位索引; 其他 (數據源名稱或 "欄:X,欄:Sum" 描述) 取該列最後一欄,
+            /// 即統計表 (時間, 數量/金額) 的數值欄
             /// </summary>
             public static object GetColumnValue_ByIndices(DataRow vRow, string vColumn)
             {
@@ -79,6 +95,10 @@ namespace LorvaBex.vControl.Operation
                 if (!vRow.Table.Columns.Contains(vColumn) && int.TryParse(vColumn, out vIndex))
                 {
                     return vRow[vIndex];
+                }
+                if (!vRow.Table.Columns.Contains(vColumn))
+                {
+                    return vRow[vRow.Table.Columns.Count - 1];
                 }
                 return vRow[vColumn];
             }

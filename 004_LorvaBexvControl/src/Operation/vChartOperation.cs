@@ -66,11 +66,18 @@ namespace LorvaBex.vControl.Operation
         public dotnetCHARTING.WinForms.ChartType type { get; set; }
 
         /// <summary>
+        /// 圖表 (CreateChart 所得, AppendSerise/AppendThreoE 的數據源加入其中)
+        /// </summary>
+        private dotnetCHARTING.WinForms.Chart vChart;
+
+        /// <summary>
         /// 建建圖片
         /// </summary>
         /// <param name="Chart1"></param>
         public void CreateChart(dotnetCHARTING.WinForms.Chart Chart1)
         {
+            vChart = Chart1;
+            SeriseName = constHelper.GetSeriseName(DataSoure, SeriseName);
             Chart1.Title = Title;
             String vSeriseAndXAxis = "";
             // Horizontal chart types, whose type name contains "H", turn the axis labels with the
@@ -207,9 +214,9 @@ namespace LorvaBex.vControl.Operation
                                             foreach (dotnetCHARTING.WinForms.Element element in se.Elements)
                                             {
                                                 element.ShowValue = true;
-                                                // The text shown on each element is the product of
-                                                // its Y and YValue, written out as a string.
-                                                element.Value = (element.Y * element.YValue).ToString();
+                                                // The text shown on each element is its YValue,
+                                                // written out as a string.
+                                                element.Value = (element.YValue).ToString();
                                             }
                                             vK += 1;
                                             break;
@@ -225,7 +232,7 @@ namespace LorvaBex.vControl.Operation
                                             foreach (dotnetCHARTING.WinForms.Element element in Chart1.SeriesCollection[Chart1.SeriesCollection.Count - 1].Elements)
                                             {
                                                 element.ShowValue = true;
-                                                element.Value = (element.Y * element.YValue).ToString();
+                                                element.Value = (element.YValue).ToString();
                                             }
 
                                             vK += 1;
@@ -516,6 +523,7 @@ namespace LorvaBex.vControl.Operation
                         Chart14Series.PaletteName = dotnetCHARTING.WinForms.Palette.SeaWater;
                         break;
                 }
+                vChart.SeriesCollection.Add(Chart14Series);
                 return Chart14Series;
             }
             catch (Exception x)
@@ -664,6 +672,7 @@ namespace LorvaBex.vControl.Operation
 
             // A displacement of 30 sets the depth to -6. Only 30, 40 and 50 change the depth.
             this.ChangeDimension(30, vCore);
+            vChart.SeriesCollection.Add(vCore);
         }
 
         /// <summary>

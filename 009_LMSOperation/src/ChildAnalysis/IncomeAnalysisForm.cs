@@ -357,8 +357,8 @@ namespace LMS.Operation.ChildAnalysis
                         MyLorvaBexCharting.PhaysicalImagePath = AppDomain.CurrentDomain.BaseDirectory;
                         MyLorvaBexCharting.PicWidth = 700;
                         MyLorvaBexCharting.PicHight = 500;
-                        // Any display text other than the two bar types, including "曲线图", falls
-                        // through to Combo.
+                        // Any display text other than the two bar types, such as "曲线图", falls
+                        // through to the line chart type.
                         if (DisplayTypeValue == "竖向柱状")
                         {
                             MyLorvaBexCharting.type = ChartType.Vertical;
@@ -369,7 +369,7 @@ namespace LMS.Operation.ChildAnalysis
                         }
                         else
                         {
-                            MyLorvaBexCharting.type = ChartType.Combo;
+                            MyLorvaBexCharting.type = (ChartType)10;
                         }
                         {
                             string sbCompareSql = string.Empty;
@@ -402,7 +402,7 @@ namespace LMS.Operation.ChildAnalysis
                                         dt = MyClinetDBOperation.GetExpenDetailsInfoForChartBySeek(SbSql.ToString(), SbSqlTemp.ToString(), sbCompareSql);
                                         MyLorvaBexCharting.SeriseName = cnode.Text;
                                         MyLorvaBexCharting.DataSoure = dt;
-                                        this.BeginInvoke(new Action(delegate()
+                                        this.Invoke(new Action(delegate()
                                         {
                                             MyLorvaBexCharting.CreateChart(this.TransAnalysisChart);
                                         }));

@@ -425,14 +425,13 @@ namespace LMS.Operation.ChildAnalysis
                             }
                             sourceDataTable = this.MyClinetDBOperation.GetOrderInfoForChartBySeek(SBse.ToString(), SBgr.ToString(), customersql);
 
-                            // One vChartOperation instance is reused for every series, while
-                            // CreateChart runs later on the UI thread. Its SeriseName and
-                            // DataSoure may already hold a later shipper's values when a queued
-                            // call runs.
+                            // One vChartOperation instance is reused for every series, so
+                            // CreateChart runs on the UI thread before the loop goes on and sets
+                            // the next shipper's SeriseName and DataSoure.
                             MyLorvaBexCharting.SeriseName = item.Text;
                             MyLorvaBexCharting.DataSoure = sourceDataTable;
 
-                            this.BeginInvoke(new Action(delegate()
+                            this.Invoke(new Action(delegate()
                             {
                                 MyLorvaBexCharting.CreateChart(this.AnalysisChart);
                             }));

@@ -46,10 +46,8 @@ namespace LMS.Operation.Class
             // temporary path.
             MyChartOperation.FileName = "vChartPic";
             MyChartOperation.PhaysicalImagePath = vSystemFrame.TmpPath;
-            // The chart's width goes into PicHight and its height into PicWidth; swapping these
-            // changes the rendered picture's shape.
-            MyChartOperation.PicHight = AnalysisChart.Width;
-            MyChartOperation.PicWidth = AnalysisChart.Height;
+            MyChartOperation.PicHight = AnalysisChart.Height;
+            MyChartOperation.PicWidth = AnalysisChart.Width;
             MyChartOperation.type = ChartType;
             MyChartOperation.SeriseName = string.Empty;
             MyChartOperation.IsUse3D = true;
@@ -73,8 +71,8 @@ namespace LMS.Operation.Class
             MyChartOperation.YName = string.Empty;
             MyChartOperation.FileName = "vChartPic";
             MyChartOperation.PhaysicalImagePath = vSystemFrame.TmpPath;
-            MyChartOperation.PicHight = AnalysisChart.Width;
-            MyChartOperation.PicWidth = AnalysisChart.Height;
+            MyChartOperation.PicHight = AnalysisChart.Height;
+            MyChartOperation.PicWidth = AnalysisChart.Width;
             MyChartOperation.type = ChartType;
             MyChartOperation.SeriseName = string.Empty;
             MyChartOperation.IsUse3D = true;
@@ -97,8 +95,8 @@ namespace LMS.Operation.Class
             MyChartOperation.YName = string.Empty;
             MyChartOperation.FileName = "vChartPic";
             MyChartOperation.PhaysicalImagePath = vSystemFrame.TmpPath;
-            MyChartOperation.PicHight = AnalysisChart.Width;
-            MyChartOperation.PicWidth = AnalysisChart.Height;
+            MyChartOperation.PicHight = AnalysisChart.Height;
+            MyChartOperation.PicWidth = AnalysisChart.Width;
             MyChartOperation.type = ChartType;
             MyChartOperation.SeriseName = string.Empty;
             MyChartOperation.IsUse3D = true;
