@@ -67,7 +67,11 @@ namespace LMS.Operation.ChildBase
 
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
-            MyClinetDBOperation = new ClinetDBOperation();
+            // 重新加载时沿用同一数据会话
+            if (MyClinetDBOperation == null)
+            {
+                MyClinetDBOperation = new ClinetDBOperation();
+            }
 
             // 登录后 OperationFrame.CompanyID 为总公司ID; 未载入时取总公司记录
             SelectCompanyRow = OperationFrame.CompanyID > 0 ? MyClinetDBOperation.GetCompanyInfo(OperationFrame.CompanyID) : MyClinetDBOperation.GetSuperCompanyRow();
@@ -299,6 +303,19 @@ namespace LMS.Operation.ChildBase
         public override void CloseOtherOperation()
         {
             this.LogoButton.Enabled = false;
+        }
+
+        /// <summary>
+        /// 关闭窗体时释放本窗体的数据操作对象, 窗体对象仍被引用时其会话也可回收 (服务器的会话数有限)
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (MyClinetDBOperation != null)
+            {
+                MyClinetDBOperation.Dispose();
+                MyClinetDBOperation = null;
+            }
         }
     }
 }

@@ -46,7 +46,11 @@ namespace LMS.Operation.ChildEveryday
 
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
-            MyClinetDBOperation = new ClinetDBOperation();
+            // 重新加载时沿用同一数据会话
+            if (MyClinetDBOperation == null)
+            {
+                MyClinetDBOperation = new ClinetDBOperation();
+            }
 
             //创建日志
             if (CreateOperationLog)
@@ -120,6 +124,19 @@ namespace LMS.Operation.ChildEveryday
         private void CloseButtonItem_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// 关闭窗体时释放本窗体的数据操作对象, 窗体对象仍被引用时其会话也可回收 (服务器的会话数有限)
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (MyClinetDBOperation != null)
+            {
+                MyClinetDBOperation.Dispose();
+                MyClinetDBOperation = null;
+            }
         }
     }
 }

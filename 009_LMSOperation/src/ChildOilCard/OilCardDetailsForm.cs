@@ -147,7 +147,11 @@ namespace LMS.Operation.ChildOilCard
         {
             this.BeginInvoke(new Action(() => { FormProgressItem.IsRunning = true; }));
             FormSet = new DataSet();
-            MyClinetDBOperation = new ClinetDBOperation();
+            // 重新加载时沿用同一数据会话
+            if (MyClinetDBOperation == null)
+            {
+                MyClinetDBOperation = new ClinetDBOperation();
+            }
             FormSet.Tables.Add(MyClinetDBOperation.GetOilCardTable(OperationFrame.NetWorkID));
             FormSet.Tables.Add(MyClinetDBOperation.GetOilCardUseTableByOilCardNo(OperationFrame.NetWorkID));
 
@@ -376,6 +380,19 @@ namespace LMS.Operation.ChildOilCard
         {
             this.UseButtonItem.Enabled = false;
             this.BackButtonItem.Enabled = false;
+        }
+
+        /// <summary>
+        /// 关闭窗体时释放本窗体的数据操作对象, 窗体对象仍被引用时其会话也可回收 (服务器的会话数有限)
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (MyClinetDBOperation != null)
+            {
+                MyClinetDBOperation.Dispose();
+                MyClinetDBOperation = null;
+            }
         }
     }
 }

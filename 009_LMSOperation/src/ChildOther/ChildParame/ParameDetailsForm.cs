@@ -68,7 +68,11 @@ namespace LMS.Operation.ChildOther.ChildParame
         {
             this.BeginInvoke(new Action(() => { FormProgressItem.IsRunning = true; }));
             FormSet = new DataSet();
-            MyClinetDBOperation = new ClinetDBOperation();
+            // 重新加载时沿用同一数据会话
+            if (MyClinetDBOperation == null)
+            {
+                MyClinetDBOperation = new ClinetDBOperation();
+            }
 
             // 参数类型编号换成名称显示
             DataTable ParameTable = MyClinetDBOperation.GetSystemParameTable();
@@ -176,6 +180,19 @@ namespace LMS.Operation.ChildOther.ChildParame
         {
             this.AddButtonItem.Enabled = false;
             this.ParameBox.Enabled = false;
+        }
+
+        /// <summary>
+        /// 关闭窗体时释放本窗体的数据操作对象, 窗体对象仍被引用时其会话也可回收 (服务器的会话数有限)
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (MyClinetDBOperation != null)
+            {
+                MyClinetDBOperation.Dispose();
+                MyClinetDBOperation = null;
+            }
         }
     }
 }
