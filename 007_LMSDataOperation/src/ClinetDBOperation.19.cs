@@ -497,15 +497,18 @@ namespace LMS.Data.Operation
             // 以下为调用方使用的名称 (LMS_Personnel_Info.UserStatus)
             启用中 = Enabled,
             /// <summary>
-            /// 取消登录权限后的状态
+            /// 停用的帐户 (2 为有登录帐户而未登录: CreateLoginUser(s) 新建的帐户可以登录)
             /// </summary>
-            禁用 = Close,
+            禁用 = 4,
             离职 = Lost,
             /// <summary>
             /// 无登录帐户 (如新建司机)
             /// </summary>
             UnEnabled = Null,
-            NoEnabled = Null,
+            /// <summary>
+            /// 退出登录 (仍有登录帐户)
+            /// </summary>
+            NoEnabled = Close,
         }
 
         /// <summary>

@@ -458,7 +458,7 @@ namespace LMS.Data.Operation
             // Each log row is joined to its car by LicenseNumberID to Cars ID, adding
             // LicenseNumber and CarSize.
             DataRelation Relation = dsData.Relations.Add("CarRelation", dsData.Tables["LMS_CarUseLog_Info"].Columns["LicenseNumberID"], dsData.Tables["LMS_Cars_Info"].Columns["ID"], false);
-            Data = DataTableOperation.GetRelationTable(Relation, "LicenseNumber", "CarSize");
+            Data = DataTableOperation.GetRelationTable(Relation, new string[] { "LicenseNumber", "CarSize" });
             // The order matters here. CarSize is moved to position 1 first, then LicenseNumber
             // takes position 1, which pushes CarSize to 2.
             Data.Columns["CarSize"].SetOrdinal(1);

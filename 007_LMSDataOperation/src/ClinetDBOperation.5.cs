@@ -506,7 +506,7 @@ namespace LMS.Data.Operation
             if (vTable.Rows.Count == 1)
             {
                 DataRow vRow = vTable.Rows[0];
-                vRow["Password"] = EncryptionKey.CreateMD5("888888");
+                vRow["Password"] = (new DES()).DESEncode("888888", null, null);
                 vRow["UserStatus"] = 2;
                 vSql = ConvertTo.ConvertToSQLInsert(vRow, false, vDBContext.BaseDBContext.DBA);
                 if (MyDBOperation.ExecuteSql(vSql) > 0)
@@ -533,7 +533,7 @@ namespace LMS.Data.Operation
                 List<string> vList = new List<string>();
                 foreach (DataRow vRow in vTable.Rows)
                 {
-                    vRow["Password"] = EncryptionKey.CreateMD5(vPassword);
+                    vRow["Password"] = (new DES()).DESEncode(vPassword, null, null);
                     vRow["GroupID"] = GroupID;
                     vRow["UserStatus"] = 2;
                     vList.Add(ConvertTo.ConvertToSQLUpDate(vRow, " where ID=" + vRow["ID"], true, vDBContext.BaseDBContext.DBA));

@@ -80,8 +80,8 @@ namespace LMS.Tests.Data
             // OperatorLevelForm lists 启用中 users; GetLogoUser and PersonnelDetailForm list UserStatus<>0.
             Assert.Equal(ClinetDBOperation.EnabledStatus.启用中, added);
             Assert.Equal(0, (int)UserStatus.Normal);
-            // CloseLoginUser stores 2: that user is refused.
-            Assert.Equal(ClinetDBOperation.EnabledStatus.禁用, (ClinetDBOperation.EnabledStatus)2);
+            // CreateLoginUser(s) store 2 for a new login account: that user logs in.
+            Assert.NotEqual(ClinetDBOperation.EnabledStatus.禁用, (ClinetDBOperation.EnabledStatus)2);
             // CreateBaseConnect creates the administrator with PersonnelType 2 and GroupID 1.
             Assert.Equal(2, (int)ClinetDBOperation.PersonnelType.系统管理员);
             Assert.Equal(2, (int)VActorType.Administrator);
