@@ -133,12 +133,12 @@ namespace LMS.Data.Operation
         }
 
         /// <summary>
-        /// Returns the row only when exactly one row matches the ID; zero or more than one row
+        /// Returns the row only when exactly one row matches the trip; zero or more than one row
         /// returns null.
         /// </summary>
         public DataRow GetNTransExpenses(int TransID)
         {
-            string TempSql = string.Format("select * from LMS_TransExpenses_Info where ID={0}", TransID);
+            string TempSql = string.Format("select * from LMS_TransExpenses_Info where TransID={0}", TransID);
             DataTable TempTable = this.MyDBOperation.FillToDataTable(TempSql);
             TempTable.TableName = "LMS_TransExpenses_Info";
             if (TempTable.Rows.Count == 1)
