@@ -420,7 +420,7 @@ public partial class ClinetDBOperation : IDisposable
     }
     public DataTable GetTransDetailsIDTable(int TransID)
     {
-        string tSQL = string.Format("Select * from LMS_TransferDetails_Info where TransID={0} AND ArrivalStatus={1}", TransID, (int)TransStatus.Transing);
+        string tSQL = string.Format("Select * from LMS_TransferDetails_Info where TransID={0} AND ArrivalStatus={1}", TransID, (int)TransStatus.在途);
         DataTable transT = MyDBOperation.FillToDataTable(tSQL);
         transT.TableName = "LMS_TransferDetails_Info";
         return transT;
@@ -507,7 +507,7 @@ public partial class ClinetDBOperation : IDisposable
     /// <returns></returns>
     public DataTable GetSendTransDetailsTable(DataRow[] TransID)
     {
-        string tSQL = string.Format("Select * from LMS_TransferDetails_Info where ArrivalStatus={0} AND ", (int)TransStatus.Transing);
+        string tSQL = string.Format("Select * from LMS_TransferDetails_Info where ArrivalStatus={0} AND ", (int)TransStatus.在途);
         if (TransID.Length > 0)
         {
             tSQL += "(";
