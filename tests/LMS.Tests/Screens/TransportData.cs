@@ -22,8 +22,20 @@ namespace LMS.Tests.Screens
     {
         public const string DestNetWorkName = "测试到货网点S";
 
-        /// <summary>The screens' fixture (set by the test classes' constructors).</summary>
+        /// <summary>The screens' fixture (set by Use).</summary>
         public static ScreenFixture Fixture;
+
+        /// <summary>
+        /// Signs the administrator in at the test outlet (fixture.Login) and loads the local settings as
+        /// OperationControls.InitCompanyInfo does after login (page size of the list screens, cash payment mode).
+        /// </summary>
+        public static void Use(ScreenFixture fixture)
+        {
+            Fixture = fixture;
+            fixture.Login();
+            LMS.Operation.Class.SystemConfigOperation.LoadConfigOperation();
+            LMS.Frame.SystemFrame.vCompanyFrame.PaymentMode = 1;
+        }
 
         public static string Unique(string prefix)
         {
@@ -65,6 +77,9 @@ namespace LMS.Tests.Screens
         public static TransfeOperationForm ShowWithTrip(DataRow trip)
         {
             var form = ShowLoaded(new TransfeOperationForm());
+            string tab = new[] { "专线", "中转", "直送", "派送", "接货" }.Zip(new[] { "SpecialTabItem", "EntrepotTabItem", "DirectTabItem", "SendTabItem", "AcceptTabItem" },
+                (type, name) => type == (string)trip["TransType"] ? name : null).First(name => name != null);
+            Field<DevComponents.DotNetBar.SuperTabStrip>(form, "TransTabStrip").SelectedTab = Field<DevComponents.DotNetBar.SuperTabItem>(form, tab);
             MouseDown(Row(Field<SuperGridControl>(form, "TransCarGridControl"), "ID", trip["ID"]), "LicenseNumber");
             Assert.True(Pump(() => !Field<DevComponents.DotNetBar.CircularProgressItem>(form, "TransCarProgressItem").IsRunning));
             Assert.Equal((int)trip["ID"], OperationFrame.NowSelectTransID);
@@ -135,20 +150,23 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
-        /// The chain the later jobs work on, built once through the screens: an order to be delivered (送货) and one to
-        /// be picked up (自提), each with a return receipt, loaded onto a trip to the destination outlet, the trip
-        /// departed and arrived there. A step that failed fails every test that needs it.
+        /// The chain the later jobs work on, built once through the screens: an order to be delivered (送货), one to be
+        /// picked up (自提) and one that stays in the arrived stock, each with a return receipt, loaded onto a trip to the
+        /// destination outlet, the trip departed and arrived there; then delivery and self-pickup. A step that failed
+        /// fails every test that needs it.
         /// </summary>
         public static class Chain
         {
-            public static DataRow SendOrder, PickupOrder, Trip;
+            public static DataRow SendOrder, PickupOrder, StayOrder, Trip;
             static readonly Step loaded = new Step(() =>
             {
                 SendOrder = NewOrder("送货", arrivePay: 40);
                 PickupOrder = NewOrder("自提");
+                StayOrder = NewOrder("自提");
                 Trip = NewTrip();
                 Load(Trip, SendOrder);
                 Load(Trip, PickupOrder);
+                Load(Trip, StayOrder);
             });
             static readonly Step departed = new Step(() =>
             {
@@ -160,7 +178,57 @@ namespace LMS.Tests.Screens
             });
             static readonly Step arrived = new Step(() => { Departed(); Arrive(Trip); });
 
+            /// <summary>At the destination: the delivery order loaded onto a delivery trip (派送) that departed.</summary>
+            public static DataRow SendTrip;
+            static readonly Step sent = new Step(() =>
+            {
+                Arrived();
+                AtDest();
+                SendTrip = NewTrip("派送", 50);
+                Load(SendTrip, SendOrder);
+                Depart(SendTrip, 50);
+            });
+
+            /// <summary>The delivery trip signed as a whole: 整车签收 in SendDetailsForm opens CreateSignTransForm.</summary>
+            static readonly Step delivered = new Step(() =>
+            {
+                Sent();
+                AtDest();
+                using (var form = ShowLoaded(new LMS.Operation.ChildSign.SendDetailsForm()))
+                {
+                    Fixture.OnShown<LMS.Operation.ChildSign.CreateSignTransForm>(dialog =>
+                    {
+                        Assert.True(Pump(() => Field<SuperGridControl>(dialog, "SignDetailsGridControl").PrimaryGrid.DataSource != null));
+                        Settle();
+                        Click(dialog, "SaveButtonItem");
+                        Assert.True(Pump(() => !dialog.Visible), "CreateSignTransForm did not close after saving");
+                    });
+                    ClickButton(Row(Field<SuperGridControl>(form, "SendTransGridControl"), "ID", SendTrip["ID"]), "SendTransSign");
+                }
+            });
+
+            /// <summary>The self-pickup order signed at the destination: 订单签收 in SignDetailsForm opens CreateSignOrderForm.</summary>
+            static readonly Step pickedUp = new Step(() =>
+            {
+                Arrived();
+                AtDest();
+                using (var form = ShowLoaded(new LMS.Operation.ChildSign.SignDetailsForm()))
+                {
+                    Fixture.OnShown<LMS.Operation.ChildSign.CreateSignOrderForm>(dialog =>
+                    {
+                        Assert.True(Pump(() => Field<SuperGridControl>(dialog, "StorageGridControl").PrimaryGrid.DataSource != null));
+                        Settle();
+                        Click(dialog, "SaveButtonItem");
+                        Assert.True(Pump(() => !dialog.Visible), "CreateSignOrderForm did not close after saving");
+                    });
+                    ClickButton(Row(Field<SuperGridControl>(form, "SignStorageGridControl"), "ID", PickupOrder["ID"]), "OrderSignButton");
+                }
+            });
+
             public static void Loaded() { loaded.Run(); }
+            public static void Sent() { sent.Run(); }
+            public static void Delivered() { delivered.Run(); }
+            public static void PickedUp() { pickedUp.Run(); }
             public static void Departed() { departed.Run(); }
             public static void Arrived() { arrived.Run(); }
         }
@@ -202,7 +270,7 @@ namespace LMS.Tests.Screens
                     }
                     finally
                     {
-                        Fixture.Login();
+                        Use(Fixture);
                     }
                 }
                 if (error != null)
@@ -257,20 +325,21 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
-        /// A trip of the test outlet made through CreateTransferForm's own save: 专线 to the destination outlet with a
-        /// new vehicle and driver typed in; returns the trip row.
+        /// A trip of the operator's outlet made through CreateTransferForm's own save (专线: to the destination outlet)
+        /// with a new vehicle and driver typed in; returns the trip row.
         /// </summary>
-        public static DataRow NewTrip(decimal price = 300)
+        public static DataRow NewTrip(string type = "专线", decimal price = 300)
         {
             string transNo = Unique("FY"), plate = Unique("沪T"), driver = Unique("司机");
-            int dest = DestNetWorkID();
             using (var form = ShowLoaded(new CreateTransferForm()))
             {
                 Field<TextBoxX>(form, "TransNoBox").Text = transNo;
-                var type = Field<ComboBoxEx>(form, "TransTypeBox");
-                type.SelectedValue = "专线";
-                Field<CheckBoxX>(form, "CheckNetWorkBoxX").Checked = true;
-                Field<ComboBoxEx>(form, "DestNetWorkID").SelectedValue = dest;
+                Field<ComboBoxEx>(form, "TransTypeBox").SelectedValue = type;
+                if (type == "专线")
+                {
+                    Field<CheckBoxX>(form, "CheckNetWorkBoxX").Checked = true;
+                    Field<ComboBoxEx>(form, "DestNetWorkID").SelectedValue = DestNetWorkID();
+                }
                 Field<ComboBoxEx>(form, "LicenseNumberBox").Text = plate;
                 Field<ComboBoxEx>(form, "DriverNameBox").Text = driver;
                 Field<TextBoxX>(form, "DriverTell").Text = "13900000000";

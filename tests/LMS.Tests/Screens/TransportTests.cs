@@ -17,8 +17,7 @@ namespace LMS.Tests.Screens
         public TransportTests(ScreenFixture fixture)
         {
             this.fixture = fixture;
-            fixture.Login();
-            TransportData.Fixture = fixture;
+            TransportData.Use(fixture);
         }
 
         [Fact]
@@ -41,7 +40,7 @@ namespace LMS.Tests.Screens
             using (var db = Db())
             {
                 DataTable details = db.GetTransDetailsTable((int)TransportData.Chain.Trip["ID"]);
-                Assert.Equal(2, details.Rows.Count);
+                Assert.Equal(3, details.Rows.Count);
                 Assert.Empty(db.GetStorageTable((int)TransportData.Chain.SendOrder["ID"], OperationFrame.NetWorkID).Rows);
             }
         }

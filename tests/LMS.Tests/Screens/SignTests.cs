@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Linq;
+using DevComponents.DotNetBar.SuperGrid;
+using LMS.Data.Operation;
+using LMS.Operation.ChildArrival;
+using LMS.Operation.ChildBusiness.ChildWaitLogistics;
+using LMS.Operation.ChildSign;
+using Xunit;
+using static LMS.Tests.Screens.ScreenFixture;
+using static LMS.Tests.Screens.TransportData;
+
+namespace LMS.Tests.Screens
+{
+    /// <summary>Arrived stock, delivery, self-pickup, sign-off records and return receipts (jobs 37–41 of jobs.md).</summary>
+    [Collection("Screens")]
+    public class SignTests
+    {
+        readonly ScreenFixture fixture;
+
+        public SignTests(ScreenFixture fixture)
+        {
+            this.fixture = fixture;
+            Use(fixture);
+        }
+
+        [Fact]
+        public void Job37_ArrivedGoodsListedInArrivedStockAndArrivalRecords()
+        {
+            Chain.Arrived();
+            AtDest();
+            using (var form = ShowLoaded(new ArrivalStorageForm()))
+                Assert.NotNull(Row(Field<SuperGridControl>(form, "ArrivalStorageGridControl"), "OrderNo", Chain.StayOrder["OrderNo"]));
+            using (var form = ShowLoaded(new ArrivalDetailsForm()))
+                Assert.NotNull(Row(Field<SuperGridControl>(form, "ArrivalCargoGridControl"), "OrderNo", Chain.StayOrder["OrderNo"]));
+        }
+
+        [Fact]
+        public void Job38_DeliveryTripSignedAsAWhole()
+        {
+            Chain.Delivered();
+            using (var db = Db())
+            {
+                Assert.Single(db.GetSignOrderTable((int)Chain.SendOrder["ID"]).Rows);
+                Assert.Equal((int)ClinetDBOperation.TSignStatus.Sign, (int)db.GetOrderIDTable((int)Chain.SendOrder["ID"]).Rows[0]["SignStatus"]);
+            }
+        }
+
+        [Fact]
+        public void Job39_SelfPickupOrderSigned()
+        {
+            Chain.PickedUp();
+            using (var db = Db())
+            {
+                Assert.Single(db.GetSignOrderTable((int)Chain.PickupOrder["ID"]).Rows);
+                Assert.Empty(db.GetStorageTable((int)Chain.PickupOrder["ID"], DestNetWorkID()).Rows);
+            }
+        }
+    }
+}
