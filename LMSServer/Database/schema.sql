@@ -750,7 +750,6 @@ CREATE TABLE LMS_TransferDetails_Info (
   Specifi VARCHAR(255),
   TotalTransPrice DECIMAL(18,2),
   TransID INT,
-  TransNo VARCHAR(255),
   UnitTransPrice DECIMAL(18,2)
 );
 
