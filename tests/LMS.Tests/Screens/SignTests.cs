@@ -6,6 +6,7 @@ using LMS.Data.Operation;
 using LMS.Operation.ChildArrival;
 using LMS.Operation.ChildBusiness.ChildWaitLogistics;
 using LMS.Operation.ChildSign;
+using LMS.Frame.SystemFrame;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
 using static LMS.Tests.Screens.TransportData;
@@ -54,6 +55,41 @@ namespace LMS.Tests.Screens
             {
                 Assert.Single(db.GetSignOrderTable((int)Chain.PickupOrder["ID"]).Rows);
                 Assert.Empty(db.GetStorageTable((int)Chain.PickupOrder["ID"], DestNetWorkID()).Rows);
+            }
+        }
+
+        [Fact]
+        public void Job40_SignOffRecordListed()
+        {
+            Chain.PickedUp();
+            AtDest();
+            using (var form = ShowLoaded(new SignNotesDetailsForm()))
+                Assert.NotNull(Row(Field<SuperGridControl>(form, "SignNotesGridControl"), "OrderNo", Chain.PickupOrder["OrderNo"]));
+        }
+
+        [Fact]
+        public void Job41_ReturnReceiptHandedToATrip()
+        {
+            DataRow order = NewOrder();
+            DataRow trip = NewTrip();
+            using (var form = ShowLoaded(new ReceiptsDetailsForm()))
+            {
+                Row(Field<SuperGridControl>(form, "ReceiptsGridControl"), "OrderID", order["ID"]).IsSelected = true;
+                fixture.OnShown<CreateReceiptsForm>(dialog =>
+                {
+                    var trips = Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(dialog, "TransBox");
+                    Assert.True(Pump(() => trips.DataSource != null));
+                    trips.SelectedValue = trip["ID"];
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateReceiptsForm did not close after saving");
+                });
+                Click(form, "CreateButtonItem");
+            }
+            using (var db = Db())
+            {
+                DataRow receipt = db.GetReceiptOrdersTable(OperationFrame.NetWorkID, (int)order["ID"]).Rows[0];
+                Assert.Equal("待配送", receipt["IsEnabled"]);
+                Assert.Equal(DestNetWorkID(), (int)receipt["DestNetWorkID"]);
             }
         }
     }

@@ -340,6 +340,12 @@ namespace LMS.Tests.Screens
                     Field<CheckBoxX>(form, "CheckNetWorkBoxX").Checked = true;
                     Field<ComboBoxEx>(form, "DestNetWorkID").SelectedValue = DestNetWorkID();
                 }
+                if (type == "中转")
+                {
+                    Field<ComboBoxEx>(form, "CarrierIDBox").Text = Unique("分供方");
+                    Field<TextBoxX>(form, "CarrierPhoneBox").Text = "021-7654321";
+                    Field<TextBoxX>(form, "CarrierNoBox").Text = Unique("ZZ");
+                }
                 Field<ComboBoxEx>(form, "LicenseNumberBox").Text = plate;
                 Field<ComboBoxEx>(form, "DriverNameBox").Text = driver;
                 Field<TextBoxX>(form, "DriverTell").Text = "13900000000";

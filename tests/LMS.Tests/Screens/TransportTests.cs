@@ -3,6 +3,8 @@ using System.Data;
 using System.Linq;
 using LMS.Data.Operation;
 using LMS.Frame.SystemFrame;
+using DevComponents.DotNetBar.SuperGrid;
+using LMS.Operation.ChildTransfer;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
 
@@ -55,6 +57,65 @@ namespace LMS.Tests.Screens
                 Assert.Equal(300m, (decimal)account["TransPrice"]);
                 Assert.NotEqual(1, (int)db.GetTransTable((int)TransportData.Chain.Trip["ID"]).Rows[0]["TransStatus"]);
             }
+        }
+
+        [Fact]
+        public void Job34_LoadedGoodsUnloadedBackToStockFromTransportRecords()
+        {
+            DataRow order = TransportData.NewOrder();
+            DataRow trip = TransportData.NewTrip();
+            TransportData.Load(trip, order);
+            using (var form = ShowLoaded(new TransTrackingForm()))
+            {
+                TransportData.MouseDown(TransportData.Row(Field<SuperGridControl>(form, "TransTrackingGridControl"), "ID", trip["ID"]), "TransNo");
+                TransportData.ClickButton(TransportData.Row(Field<SuperGridControl>(form, "TrackingDetailsGridControl"), "OrderID", order["ID"]), "BackTransButton");
+            }
+            using (var db = Db())
+            {
+                Assert.True(Pump(() => db.GetTransDetailsTable((int)trip["ID"]).Rows.Count == 0), "the goods stayed on the trip");
+                Assert.Equal(10, (int)db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows[0]["CargoCount"]);
+            }
+            Assert.Empty(fixture.Errors);
+        }
+
+        [Fact]
+        public void Job35_TransitTripTrackedForEveryOrderOnIt()
+        {
+            DataRow order = TransportData.NewOrder();
+            DataRow trip = TransportData.NewTrip("中转");
+            TransportData.Load(trip, order);
+            string message = TransportData.Unique("到达中转站");
+            using (var form = ShowLoaded(new CarrierTransTackForm()))
+            {
+                var grid = Field<SuperGridControl>(form, "CarrierTackGridControl");
+                grid.PrimaryGrid.SetActiveRow(TransportData.Row(grid, "ID", trip["ID"]));
+                fixture.OnShown<CreateCarrierTackForm>(dialog =>
+                {
+                    Settle();
+                    Field<DevComponents.DotNetBar.Controls.TextBoxX>(dialog, "TackMessageBox").Text = message;
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateCarrierTackForm did not close after saving");
+                });
+                Click(form, "CreateButtonItem");
+            }
+            using (var db = Db())
+                Assert.Single(db.GetTransLog((int)order["ID"]).Select("TransLog='" + message + "'"));
+        }
+
+        [Fact]
+        public void Job53_TransportRecordsExportedToExcel()
+        {
+            TransportData.Chain.Loaded();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), TransportData.Unique("发运明细") + ".xls");
+            using (var form = ShowLoaded(new TransTrackingForm()))
+            {
+                fixture.AnswerFileDialog(path);
+                Click(form, "OutFileButtonItem");
+                Assert.True(Pump(() => Field<DevComponents.DotNetBar.ButtonItem>(form, "OutFileButtonItem").Enabled), "the export did not finish");
+            }
+            DataTable sheet = global::LorvaBex.Code.vData.DataTableOperation.ExcelToDataTable(path);
+            Assert.Contains(sheet.Rows.Cast<DataRow>(), r => r.ItemArray.Contains(TransportData.Chain.SendOrder["OrderNo"]));
+            System.IO.File.Delete(path);
         }
 
         [Fact]
