@@ -25,7 +25,7 @@ namespace LMS.Tests.Client
     [Collection("WinForms")]
     public class ClientStartTests : IDisposable
     {
-        readonly ServerHost host = new ServerHost();
+        readonly ServerHost host = new DataServerHost();
         readonly SqlDBOperation db = new SqlDBOperation();
         readonly int servicePort = ServiceBindingTests.FreePort();
         readonly string savedConnect;
@@ -36,15 +36,12 @@ namespace LMS.Tests.Client
             string user = Environment.GetEnvironmentVariable("LMS_DB_USER") ?? "sa";
             string password = Environment.GetEnvironmentVariable("LMS_DB_PASSWORD") ?? "lms";
             db.ConnectDB(string.Format("Data Source=127.0.0.1,{0};Initial Catalog=LMS_Test;User ID={1};Password={2};", port, user, password));
-            Assert.True(OffThread(() =>
-            {
-                db.Open();
-                // an empty database: no administrator yet
-                db.ExecuteSql("DELETE LMS_Personnel_Info WHERE PersonnelType=2 OR WorkNo IN ('testadmin','loginadmin')", new object[0]);
-                return db.IsOpened;
-            }), "the SQL Server stand-in does not answer: run scripts/start-services.sh");
+            db.Open();
+            Assert.True(db.IsOpened, "the SQL Server stand-in does not answer: run scripts/start-services.sh");
+            // an empty database: no administrator yet
+            db.ExecuteSql("DELETE LMS_Personnel_Info WHERE PersonnelType=2 OR WorkNo IN ('testadmin','loginadmin')", new object[0]);
             host.InitServiceHost(typeof(ServiceDBOperation), typeof(IServiceDBOperation), servicePort, ServiceBindingTests.FreePort(), vBinding.TCPNoSecurity);
-            host.Start();
+            ServiceBindingTests.Start(host);
             ClinetDBOperation.DBConnectStr = "net.tcp://127.0.0.1:" + servicePort + "/ServiceDBOperation";
             // the wizard saves the server address for the user: keep the user's own
             savedConnect = ReadConnect();
@@ -67,19 +64,6 @@ namespace LMS.Tests.Client
         {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(DBConnectOperation.SoftNode))
                 return key == null ? null : key.GetValue(DBConnectOperation.ServiceConnect) as string;
-        }
-
-        /// <summary>
-        /// Runs SQL work on a thread of its own: Mono's WCF client leaves a completed TransactionScope on the
-        /// thread that opened a channel (the forms' thread here), and SqlConnection.Open refuses to run under it.
-        /// </summary>
-        static T OffThread<T>(Func<T> work)
-        {
-            T result = default(T);
-            var thread = new Thread(() => result = work());
-            thread.Start();
-            thread.Join();
-            return result;
         }
 
         static T Find<T>(Control form, string name) where T : Control
@@ -124,7 +108,7 @@ namespace LMS.Tests.Client
                 next.PerformClick();
                 Assert.Equal("EndPage", wizard.SelectedPage.Name);
             }
-            DataTable admins = OffThread(() => db.FillToDataTable("Select * from LMS_Personnel_Info where PersonnelType=2"));
+            DataTable admins = db.FillToDataTable("Select * from LMS_Personnel_Info where PersonnelType=2");
             Assert.Single(admins.Rows);
             Assert.Equal("testadmin", admins.Rows[0]["WorkNo"]);
             Assert.Equal(new DES().DESEncode("pw123"), admins.Rows[0]["Password"]);
