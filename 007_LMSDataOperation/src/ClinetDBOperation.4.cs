@@ -729,7 +729,7 @@ namespace LMS.Data.Operation
 				InitRow["TotalPayables"] = TotalPayables;
 				InitRow["TotalProceeds"] = 0;
 				InitRow["TotalDisbursements"] = 0;
-				InitRow["IsEnabled"] = "未结清";
+				InitRow["IsEnabled"] = ClearEnabled.NClear;
 				InitRow["IsAudit"] = 0;
 				InitRow["AuditID"] = 0;
 				InitRow["NetWorkID"] = NetWorkID;

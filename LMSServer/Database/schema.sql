@@ -462,7 +462,7 @@ CREATE TABLE LMS_OrderExpenses_Info (
   EditTime DATETIME(3),
   ExpenID INT,
   IsAudit INT,
-  IsEnabled VARCHAR(255),
+  IsEnabled INT,
   MakeCargoCost DECIMAL(18,2),
   MonthlyPay DECIMAL(18,2),
   NetWorkID INT,
@@ -514,7 +514,8 @@ CREATE TABLE LMS_PaymentDetails_Info (
   ReceTime VARCHAR(255),
   ClearTime VARCHAR(255),
   CreateTime DATETIME(3),
-  EditTime DATETIME(3)
+  EditTime DATETIME(3),
+  SubjectType VARCHAR(255)
 );
 
 CREATE TABLE LMS_Personnel_Info (
@@ -655,7 +656,7 @@ CREATE TABLE LMS_TransExpenses_Info (
   DeductPay DECIMAL(18,2),
   EditTime DATETIME(3),
   IsAudit INT,
-  IsEnabled VARCHAR(255),
+  IsEnabled INT,
   MakeCargoCost DECIMAL(18,2),
   MonthlyPay DECIMAL(18,2),
   NetWorkID INT,
