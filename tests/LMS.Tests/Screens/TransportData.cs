@@ -48,8 +48,12 @@ namespace LMS.Tests.Screens
                 return EnsureNetWork(db, DestNetWorkName);
         }
 
-        /// <summary>An order (waybill) of the test outlet to the destination outlet, in stock with one cargo line.</summary>
-        public static DataRow NewOrder(string receiptType = "送货", int receiptCount = 1, decimal price = 100, decimal arrivePay = 0, decimal collect = 0)
+        /// <summary>
+        /// An order (waybill) of the operator's outlet to the destination outlet with one cargo line: a formal one (in stock, with
+        /// its fee account) or, with type 0, a phone (plan) order.
+        /// </summary>
+        public static DataRow NewOrder(string receiptType = "送货", int receiptCount = 1, decimal price = 100, decimal arrivePay = 0, decimal collect = 0,
+            int type = (int)ClinetDBOperation.OrderType.NetWorkOrder)
         {
             string no = Unique("YD");
             using (var db = Db())
@@ -67,7 +71,7 @@ namespace LMS.Tests.Screens
                 int dest = DestNetWorkID();
                 Assert.Null(db.CreateOrderInfo(no, 1, "0", DateTime.Now, 0, "测试发货方", "张三", "13800000001", "发货地址",
                     0, "测试收货方", "李四", "13800000002", "收货地址", OperationFrame.NetWorkID, dest, "目的地址",
-                    (int)ClinetDBOperation.OrderType.NetWorkOrder, "公路", receiptType, 1, receiptCount, 10, 5m, 2m,
+                    type, "公路", receiptType, 1, receiptCount, 10, 5m, 2m,
                     price, price - arrivePay, arrivePay, 0, 0, 0, 0, collect, 0, 0, "业务员", "", details));
                 return db.GetReplaceOrderTable(new[] { OrderID(db, no) }).Rows[0];
             }

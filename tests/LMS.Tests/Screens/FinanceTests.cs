@@ -1,0 +1,146 @@
+using System;
+using System.Data;
+using System.Linq;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
+using DevComponents.Editors;
+using LMS.Data.Operation;
+using LMS.Frame.SystemFrame;
+using LMS.Operation.ChildAudit;
+using LMS.Operation.ChildFinance;
+using LMS.Operation.ChildFinance.Obligation;
+using LMS.Operation.ChildFinance.Payment;
+using Xunit;
+using static LMS.Tests.Screens.ScreenFixture;
+using static LMS.Tests.Screens.TransportData;
+
+namespace LMS.Tests.Screens
+{
+    /// <summary>Settlement, receivables and payables, vouchers and their approval, accounts and lists (jobs 42–50, 54).</summary>
+    [Collection("Screens")]
+    public class FinanceTests
+    {
+        readonly ScreenFixture fixture;
+
+        public FinanceTests(ScreenFixture fixture)
+        {
+            this.fixture = fixture;
+            Use(fixture);
+        }
+
+        /// <summary>An order with freight to collect and a collect-on-delivery value; its receipt voucher; the voucher approved.</summary>
+        static DataRow order;
+        static string payNo;
+        static readonly Step voucher = new Step(() =>
+        {
+            order = NewOrder(price: 100, collect: 30);
+            payNo = Unique("SK");
+            using (var form = ShowLoaded(new PayeeDetailsForm()))
+            {
+                foreach (GridRow row in Field<SuperGridControl>(form, "PayeeDetailsGridContrl").PrimaryGrid.Rows.OfType<GridRow>())
+                    row.IsSelected = Equals(row["ExpenNo"].Value, order["OrderNo"]);
+                Fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, payNo));
+                Click(form, "CreateButtonItem");
+            }
+        });
+        static readonly Step audited = new Step(() =>
+        {
+            voucher.Run();
+            using (var form = ShowLoaded(new GetPaymentManageForm()))
+            {
+                Row(Field<SuperGridControl>(form, "GetPaymentGridControl"), "PayNo", payNo).IsSelected = true;
+                Fixture.OnShown<CreateAuditFlowForm>(dialog =>
+                {
+                    Settle();
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateAuditFlowForm did not close after saving");
+                });
+                Click(form, "AuditGetPaymentButton");
+            }
+        });
+
+        static void SavePayment(CreateGetPaymentForm dialog, string no)
+        {
+            var number = Field<TextBoxX>(dialog, "PayNoBox");
+            Assert.True(Pump(() => number.Text.Length > 0));
+            number.Text = no;
+            Click(dialog, "SaveButtonItem");
+            Assert.True(Pump(() => !dialog.Visible), "CreateGetPaymentForm did not close after saving");
+        }
+
+        static DataRow Payment(string no)
+        {
+            using (var db = Db())
+                return db.GetPaymentTable(OperationFrame.NetWorkID, ClinetDBOperation.ClearEnabled.Create).Select("PayNo='" + no + "'").Single();
+        }
+
+        [Fact]
+        public void Job42_OrderFeeAccountCreatedAndListed()
+        {
+            DataRow plan = NewOrder(type: 0);
+            using (var form = ShowLoaded(new OrderClearingForm()))
+            {
+                fixture.OnShown<CreateOrderCostForm>(dialog =>
+                {
+                    var orders = Field<ComboBoxEx>(dialog, "OrderNoBox");
+                    Assert.True(Pump(() => orders.DataSource != null));
+                    orders.SelectedValue = plan["ID"];
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateOrderCostForm did not close after saving");
+                });
+                Click(form, "CreateButtonItem");
+                Reload(form);
+                Assert.NotNull(Row(Field<SuperGridControl>(form, "OrderExpenGridControl"), "OrderNo", plan["OrderNo"]));
+            }
+        }
+
+        [Fact]
+        public void Job43_TripFeeLineAddedToTheTripsAccount()
+        {
+            Chain.Departed();
+            using (var form = ShowLoaded(new TransClearingForm()))
+            {
+                fixture.OnShown<CreateTransCostForm>(dialog =>
+                {
+                    var trips = Field<ComboBoxEx>(dialog, "TransNoBox");
+                    Assert.True(Pump(() => trips.DataSource != null));
+                    trips.SelectedIndex = trips.FindStringExact((string)Chain.Trip["TransNo"]);
+                    Field<ComboBoxEx>(dialog, "ClearTypeBox").SelectedIndex = 0;
+                    Field<DoubleInput>(dialog, "ClearPayBox").Value = 12.5;
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateTransCostForm did not close after saving");
+                });
+                Click(form, "CreateButtonItem");
+            }
+            using (var db = Db())
+                Assert.Single(db.GetTransExpensesDetails().Select("ExpenNo='" + Chain.Trip["TransNo"] + "' AND ClearPay=12.5"));
+        }
+
+        [Fact]
+        public void Job44_ReceiptVoucherMadeFromTheOrdersFeesToCollect()
+        {
+            voucher.Run();
+            DataRow payment = Payment(payNo);
+            // the freight (100) and the collect-on-delivery value (30) the order's fee lines hold
+            Assert.Equal(130m, (decimal)payment["PayAmount"]);
+        }
+
+        [Fact]
+        public void Job54_ReceiptVoucherApproved()
+        {
+            audited.Run();
+            Assert.NotEqual("待审核", Payment(payNo)["IsAudit"].ToString());
+            using (var db = Db())
+                Assert.NotEmpty(db.GetFlowAuditTable().Select().Where(r => r["AuditTitle"].ToString().Contains(payNo)));
+        }
+
+        [Fact]
+        public void Job47_ApprovedVoucherEntersTheOutletsCashAccount()
+        {
+            audited.Run();
+            using (var form = ShowLoaded(new NetWorkCostDetailsForm()))
+                Assert.Contains(Field<SuperGridControl>(form, "NetWorkCostGridControl").PrimaryGrid.Rows.OfType<GridRow>(),
+                    r => ((DataRowView)r.DataItem).Row.ItemArray.Any(v => v is string text && text.Contains((string)order["OrderNo"])));
+        }
+    }
+}
