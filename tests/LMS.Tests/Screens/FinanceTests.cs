@@ -142,5 +142,82 @@ namespace LMS.Tests.Screens
                 Assert.Contains(Field<SuperGridControl>(form, "NetWorkCostGridControl").PrimaryGrid.Rows.OfType<GridRow>(),
                     r => ((DataRowView)r.DataItem).Row.ItemArray.Any(v => v is string text && text.Contains((string)order["OrderNo"])));
         }
+
+        [Fact]
+        public void Job45_PaymentVoucherMadeFromTheTripsPayables()
+        {
+            Chain.Departed();
+            string no = Unique("FK");
+            using (var form = ShowLoaded(new ObligationDetailsForm()))
+            {
+                foreach (GridRow row in Field<SuperGridControl>(form, "ObligationDetailsGridControl").PrimaryGrid.Rows.OfType<GridRow>())
+                    row.IsSelected = Equals(row["ExpenNo"].Value, Chain.Trip["TransNo"]);
+                fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, no));
+                Click(form, "CreateButtonItem");
+            }
+            using (var form = ShowLoaded(new SetPaymentManageForm()))
+                // the freight prepaid at departure
+                Assert.Equal(300m, (decimal)Row(Field<SuperGridControl>(form, "SetPaymentGridControl"), "PayNo", no)["PayAmount"].Value);
+        }
+
+        [Fact]
+        public void Job48_DailyExpenseVoucherCreatedAndListed()
+        {
+            string no = Unique("RC");
+            using (var form = ShowLoaded(new DailyCostDetailsForm()))
+            {
+                fixture.OnShown<CreateDailyCostForm>(dialog =>
+                {
+                    var number = Field<TextBoxX>(dialog, "DailyNoBox");
+                    Assert.True(Pump(() => number.Text.Length > 0));
+                    number.Text = no;
+                    Field<DoubleInput>(dialog, "ExpendCostBox").Value = 20;
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateDailyCostForm did not close after saving");
+                });
+                Click(form, "CreateButtonItem");
+                Reload(form);
+                Assert.Equal(20m, (decimal)Row(Field<SuperGridControl>(form, "DailyCostDetailsGridControl"), "DailyNo", no)["ExpendCost"].Value);
+            }
+        }
+
+        [Fact]
+        public void Job49_IncomeAndExpenditureTotalledPerFeeTypeAndState()
+        {
+            Func<decimal> paidDailyCosts = () =>
+            {
+                using (var form = ShowLoaded(new NetWorkIncomeForm()))
+                    return Field<DataSet>(form, "FormSet").Tables["LMS_vExpenDetails_Info"]
+                        .Select("ClearType=" + (int)ClinetDBOperation.ClearType.DailyCost + " AND IsEnabled='已付'")
+                        .Sum(r => (decimal)r["TotalSum"]);
+            };
+            decimal before = paidDailyCosts();
+            using (var db = Db())
+            {
+                DataTable lines = db.GetExpensesDetailsTableClone();
+                DataRow line = lines.NewRow();
+                foreach (DataColumn column in lines.Columns)
+                    if (column.ColumnName != "ID" && column.DataType == typeof(int)) line[column] = 0;
+                string no = Unique("RC");
+                line["ExpenType"] = (int)ClinetDBOperation.DocumType.Daily;
+                line["ExpenNo"] = no;
+                line["ClearType"] = (int)ClinetDBOperation.ClearType.DailyCost;
+                line["ClearPay"] = 7.5m;
+                line["IsEnabled"] = (int)ClinetDBOperation.ClearEnabled.Pay;
+                line["NetWorkID"] = OperationFrame.NetWorkID;
+                line["CreateTime"] = line["EditTime"] = DateTime.Now;
+                lines.Rows.Add(line);
+                Assert.Null(db.CreateDailyCostInfo(no, 0, 7.5m, DateTime.Now, "系统管理员", "", OperationFrame.NetWorkID, lines));
+            }
+            Assert.Equal(before + 7.5m, paidDailyCosts());
+        }
+
+        [Fact]
+        public void Job50_CollectOnDeliveryOrderListed()
+        {
+            voucher.Run();
+            using (var form = ShowLoaded(new CollectValueDetailsForm()))
+                Assert.Equal(30m, (decimal)Row(Field<SuperGridControl>(form, "CollectValueGridControl"), "OrderNo", order["OrderNo"])["TotalCollectValue"].Value);
+        }
     }
 }
