@@ -295,7 +295,7 @@ namespace LMS.Operation.ChildBase.ChildLine
             // The map page is reloaded each time loading finishes, whether or not the load
             // succeeded.
             MapWebBrowser.Navigate("about: blank");
-            MapWebBrowser.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+            if (MapWebBrowser.Document != null) MapWebBrowser.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
             MapWebBrowser.DocumentText = Resource.Map;
 
             // Loading is done, so saving is enabled again and the progress indicator stops.

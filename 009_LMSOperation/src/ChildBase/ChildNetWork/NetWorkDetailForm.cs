@@ -233,7 +233,7 @@ namespace LMS.Operation.ChildBase.ChildNetWork
                 //初始化网点地图
                 NetWorkMapBrowser.Navigate("about: blank");
                 //关闭脚本错误
-                NetWorkMapBrowser.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
+                if (NetWorkMapBrowser.Document != null) NetWorkMapBrowser.Document.Window.Error += new HtmlElementErrorEventHandler(Window_Error);
                 //地图HTML
                 NetWorkMapBrowser.DocumentText = Resource.Map;
                 // The map overlays need NetWorkDictionary, which is only filled once LoadDoWork
