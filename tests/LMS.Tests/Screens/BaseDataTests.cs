@@ -5,7 +5,15 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
+using DevComponents.Editors;
+using DevComponents.Editors.DateTimeAdv;
+using LMS.Data.Operation;
+using LMS.Operation.ChildBase.ChildCar;
 using LMS.Operation.ChildBase.ChildDepartment;
+using LMS.Operation.ChildBase.ChildNetWork;
+using LMS.Operation.ChildBase.ChildPersonnel;
+using LMS.Operation.ChildDispatch;
+using LorvaBex.vControl.Forms;
 using LMS.Operation.ChildBase.ChildPost;
 using LorvaBex.Code.vData;
 using Xunit;
@@ -101,6 +109,124 @@ namespace LMS.Tests.Screens
                 int parentID = (int)departments.Select("DepartmentName='" + parent + "'").Single()["ID"];
                 Assert.Equal(parentID, (int)departments.Select("DepartmentName='" + child + "'").Single()["SuperID"]);
             }
+        }
+
+        /// <summary>Presses the list's create button, fills the dialog it opens, saves it and returns the reloaded list's rows.</summary>
+        GridRow[] CreateFromList<TDialog>(ZenneZoForm list, string grid, Action<TDialog> fill, string create = "CreateButtonItem", string save = "SaveButtonItem") where TDialog : Form
+        {
+            bool closed = false;
+            fixture.OnShown<TDialog>(dialog =>
+            {
+                fill(dialog);
+                Click(dialog, save);
+                closed = Pump(() => !dialog.Visible);
+            });
+            Click(list, create);
+            Assert.True(closed, typeof(TDialog).Name + " stayed open: " + string.Join(" ", fixture.Messages) + string.Join(" ", fixture.Errors));
+            Reload(list);
+            return Rows(Field<SuperGridControl>(list, grid));
+        }
+
+        static int DepartmentID(string name)
+        {
+            using (var db = Db())
+            {
+                db.CreateDepartmentInfo(name, "", "", "", 0, 0, "");
+                return (int)db.GetDepartmentTable().Select("DepartmentName='" + name + "'").Single()["ID"];
+            }
+        }
+
+        /// <summary>Job 16: a person created through CreatePersonnelForm shows in the personnel list with department and outlet names.</summary>
+        [Fact]
+        public void Job16_PersonCreatedFromTheListShowsWithDepartmentAndOutlet()
+        {
+            string department = Unique("人事部"), name = Unique("张");
+            int departmentID = DepartmentID(department);
+            using (var list = ShowLoaded(new PersonnelDetailForm()))
+            {
+                GridRow row = CreateFromList<CreatePersonnelForm>(list, "PersonnelGridControl", dialog =>
+                {
+                    Field<TextBoxX>(dialog, "WorkNoBox").Text = name;
+                    Field<TextBoxX>(dialog, "UserNameBox").Text = name;
+                    Field<ComboBoxEx>(dialog, "DepartmentBox").SelectedValue = departmentID;
+                    Field<ComboBoxEx>(dialog, "NetWorkBox").SelectedValue = fixture.NetWorkID;
+                    Field<ComboBoxEx>(dialog, "PIDTypeBox").SelectedIndex = 0;
+                    Field<ComboBoxEx>(dialog, "PersonnelLevel").SelectedIndex = 0;
+                    Field<ComboBoxEx>(dialog, "PersonnelGroupBox").SelectedValue = 0;
+                }, save: "SaveButton").Single(r => (string)r["UserName"].Value == name);
+                Assert.Equal(department, row["DepartmentName"].Value);
+                Assert.Equal(ScreenFixture.TestNetWorkName, row["NetWorkName"].Value);
+            }
+        }
+
+        /// <summary>Job 17: an outlet created through CreateNetWorkForm shows in the outlet list; 停用网点 disables it.</summary>
+        [Fact]
+        public void Job17_OutletCreatedFromTheListAndDisabled()
+        {
+            string name = Unique("网点");
+            using (var list = ShowLoaded(new NetWorkDetailForm()))
+            {
+                GridRow row = CreateFromList<CreateNetWorkForm>(list, "NetWorkGridControl", dialog =>
+                {
+                    Field<TextBoxX>(dialog, "NetWorkNameBox").Text = name;
+                    Field<ComboBoxEx>(dialog, "ProvinceBox").SelectedIndex = 1;
+                    Field<TextBoxX>(dialog, "NetWorkTellBox").Text = "021-7654321";
+                }).Single(r => (string)r["NetWorkName"].Value == name);
+                int id = (int)row["ID"].Value;
+                Field<SuperGridControl>(list, "NetWorkGridControl").PrimaryGrid.SetActiveRow(row);
+                Click(list, "DeleteButtonItem");
+                using (var db = Db())
+                    Assert.True(Pump(() => (int)db.GetNetWorkTable(id).Rows[0]["IsEnabled"] == 0));
+            }
+        }
+
+        /// <summary>Job 20: a vehicle created through CreateCarForm shows in the vehicle list, standing by at this outlet.</summary>
+        [Fact]
+        public void Job20_VehicleCreatedFromTheListStandsBy()
+        {
+            string plate = Unique("沪A");
+            using (var list = ShowLoaded(new CarDetailsForm()))
+                CreateFromList<CreateCarForm>(list, "CarInfoGridControl", dialog =>
+                {
+                    Field<TextBoxX>(dialog, "LicenseNumberBox").Text = plate;
+                    Field<ComboBoxEx>(dialog, "CarTypeBox").SelectedIndex = 0;
+                    Field<DoubleInput>(dialog, "TotalLoadBox").Value = 10;
+                }).Single(r => (string)r["LicenseNumber"].Value == plate);
+            using (var db = Db())
+                Assert.Single(db.GetCarTable(fixture.NetWorkID, ClinetDBOperation.CarStatus.Standby).Select("LicenseNumber='" + plate + "'"));
+        }
+
+        /// <summary>Job 21: a trip-out of a standing-by vehicle entered through CreateUseCarForm shows in the vehicle-use log.</summary>
+        [Fact]
+        public void Job21_VehicleUseEnteredFromTheLogShowsInIt()
+        {
+            string plate = Unique("沪B"), driver = Unique("司机");
+            using (var db = Db())
+                Assert.Null(db.CreateCarInfo(plate, "9.6米", "", "", "", "厢式", 0, "", 10, 9, 8, 40, DateTime.Today, 1, (int)ClinetDBOperation.CarStatus.Standby, fixture.NetWorkID));
+            using (var list = ShowLoaded(new CarUseDetailsForm()))
+            {
+                GridRow row = CreateFromList<CreateUseCarForm>(list, "UseCarDetailsGridControl", dialog =>
+                {
+                    var cars = Field<ComboBoxEx>(dialog, "LicenseNumberIDBox");
+                    cars.SelectedIndex = cars.FindStringExact(plate);
+                    Field<TextBoxX>(dialog, "DriveNameBox").Text = driver;
+                    Field<DateTimeInput>(dialog, "BackTimeBox").Value = Field<DateTimeInput>(dialog, "UseTimeBox").Value.AddHours(5);
+                }).Single(r => (string)r["DriveName"].Value == driver);
+                Assert.Equal(plate, row["LicenseNumber"].Value);
+            }
+        }
+
+        /// <summary>Job 22: a sub-contractor created through CreateCarrierForm shows in the sub-contractor list.</summary>
+        [Fact]
+        public void Job22_CarrierCreatedFromTheListShowsInIt()
+        {
+            string name = Unique("分供方");
+            using (var list = ShowLoaded(new CarrierDetailsForm()))
+                Assert.Single(CreateFromList<CreateCarrierForm>(list, "CarrierDetailsGridControl", dialog =>
+                {
+                    Field<TextBoxX>(dialog, "CarrierNameBox").Text = name;
+                    Field<TextBoxX>(dialog, "CarrierTellBox").Text = "13800000000";
+                }), r => (string)r["CarrierName"].Value == name);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace LMS.Tests.Screens
     {
         public const string TestNetWorkName = "测试网点S";
 
-        readonly ServerHost host = new ServerHost();
+        readonly ServerHost host = new DataServerHost();
         readonly SocketRelay relay;
         readonly int relayPort = ServiceBindingTests.FreePort();
 
@@ -90,7 +90,7 @@ namespace LMS.Tests.Screens
                 ClinetDBTable.CityTable = operation.GetCityTable();
             }
             Login();
-            Application.Idle += AnswerMessageBoxes;
+            new Thread(Watch) { IsBackground = true, Name = "ScreenFixture.Watch" }.Start();
             Application.ThreadException += KeepError;
         }
 
@@ -124,6 +124,8 @@ namespace LMS.Tests.Screens
                 ConvertNoFrame.DailyNo = company["ConfigDailyNo"].ToString();
                 ConvertNoFrame.EditNoLevel = Convert.ToBoolean(company["EditNoLevel"]);
             }
+            // the local settings (page size, lock time, close mode) as InitCompanyInfo loads them
+            SystemConfigOperation.LoadConfigOperation();
             Messages.Clear();
             Answers.Clear();
             Errors.Clear();
@@ -141,7 +143,7 @@ namespace LMS.Tests.Screens
 
         public void Dispose()
         {
-            Application.Idle -= AnswerMessageBoxes;
+            stopped = true;
             Application.ThreadException -= KeepError;
             relay.Stop();
             host.Stop();
@@ -153,11 +155,11 @@ namespace LMS.Tests.Screens
         }
 
         readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> dialogActions = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
-        bool inDialogAction;
+        volatile bool stopped;
 
         /// <summary>
-        /// Once a form of type T is shown (e.g. a modal dialog a button opens with ShowDialog), runs the action on it
-        /// from inside that form's message loop; the action fills the dialog and presses its buttons.
+        /// Once a form of type T is shown (e.g. a modal dialog a button opens with ShowDialog) and has loaded, runs the
+        /// action on it from inside that form's message loop; the action fills the dialog and presses its buttons.
         /// </summary>
         public void OnShown<T>(Action<T> action) where T : Form
         {
@@ -184,50 +186,85 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
-        /// Answers each MessageBox as soon as the UI thread's message loop (also a modal one) is idle, and runs the
-        /// actions waiting for a form to be shown.
+        /// Watches the open forms from a thread of its own (the UI thread may sit in a modal loop, also one inside
+        /// DoEvents, where Mono raises no Idle): each MessageBox is answered, and each form an OnShown action waits for
+        /// gets the action, both posted to the form's own thread.
         /// </summary>
-        void AnswerMessageBoxes(object sender, EventArgs e)
+        void Watch()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            var handled = new HashSet<Form>();
+            while (!stopped)
             {
-                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || form.DialogResult != DialogResult.None)
-                    continue;
-                var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                var buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                lock (Messages)
+                Thread.Sleep(50);
+                Form[] open;
+                try
                 {
-                    Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
-                    form.DialogResult = Answers.Count > 0 ? Answers.Dequeue()
-                        : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    open = Application.OpenForms.Cast<Form>().Where(f => f.IsHandleCreated && f.Visible).ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    continue;
+                }
+                handled.RemoveWhere(f => f.IsDisposed || !f.Visible);
+                foreach (Form form in open.Where(f => !handled.Contains(f)))
+                {
+                    Action run = null;
+                    if (form.GetType().Name == "MessageBoxForm")
+                        run = () => Answer(form);
+                    else
+                        lock (dialogActions)
+                        {
+                            var pending = dialogActions.FirstOrDefault(a => a.Key(form));
+                            if (pending.Key != null)
+                            {
+                                dialogActions.Remove(pending);
+                                run = () => RunAction(pending.Value, form);
+                            }
+                        }
+                    if (run == null)
+                        continue;
+                    handled.Add(form);
+                    try
+                    {
+                        form.BeginInvoke(run);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        handled.Remove(form);
+                    }
                 }
             }
-            if (inDialogAction)
-                return;
-            KeyValuePair<Func<Form, bool>, Action<Form>> pending;
-            Form shown;
-            lock (dialogActions)
+        }
+
+        void Answer(Form box)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var buttons = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", flags).GetValue(box);
+            lock (Messages)
             {
-                Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-                pending = dialogActions.FirstOrDefault(a => open.Any(a.Key));
-                if (pending.Key == null)
-                    return;
-                dialogActions.Remove(pending);
-                shown = open.First(pending.Key);
+                Messages.Add((string)box.GetType().GetField("msgbox_text", flags).GetValue(box));
+                box.DialogResult = Answers.Count > 0 ? Answers.Dequeue()
+                    : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
             }
-            inDialogAction = true;
+        }
+
+        void RunAction(Action<Form> action, Form form)
+        {
             try
             {
-                pending.Value(shown);
+                // the form's first load started in OnLoad, before it was shown: let it finish
+                if (form is ZenneZoForm)
+                {
+                    BackgroundWorker worker = LoadWorker((ZenneZoForm)form);
+                    Pump(() => !worker.IsBusy);
+                    Settle();
+                }
+                action(form);
             }
             catch (Exception error)
             {
                 Errors.Add(error);
-                shown.Close();
-            }
-            finally
-            {
-                inDialogAction = false;
+                form.Close();
             }
         }
 
@@ -261,14 +298,16 @@ namespace LMS.Tests.Screens
             return (BackgroundWorker)typeof(ZenneZoForm).GetField("LoadWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Shows the form and waits until its first background load (LoadDoWork → LoadWorkerCompleted) is done.</summary>
+        /// <summary>Shows the form and waits until its first background load (LoadDoWork → LoadWorkerCompleted) is done, without error.</summary>
         public static T ShowLoaded<T>(T form) where T : ZenneZoForm
         {
             int done = 0;
-            LoadWorker(form).RunWorkerCompleted += (s, e) => done++;
+            Exception error = null;
+            LoadWorker(form).RunWorkerCompleted += (s, e) => { done++; error = error ?? e.Error; };
             form.Show();
             Assert.True(Pump(() => done > 0), form.GetType().Name + " did not finish loading");
             Settle();
+            Assert.Null(error);
             return form;
         }
 
@@ -276,7 +315,8 @@ namespace LMS.Tests.Screens
         public static void Reload(ZenneZoForm form)
         {
             int done = 0;
-            RunWorkerCompletedEventHandler handler = (s, e) => done++;
+            Exception error = null;
+            RunWorkerCompletedEventHandler handler = (s, e) => { done++; error = e.Error; };
             BackgroundWorker worker = LoadWorker(form);
             Pump(() => !worker.IsBusy);
             worker.RunWorkerCompleted += handler;
@@ -285,6 +325,7 @@ namespace LMS.Tests.Screens
                 form.RunLoadWork();
                 Assert.True(Pump(() => done > 0), form.GetType().Name + " did not finish loading");
                 Settle();
+                Assert.Null(error);
             }
             finally
             {
