@@ -38,6 +38,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             this.SendProvinceBox.SelectedValueChanged += new EventHandler(SendProvinceBox_SelectedValueChanged);
             this.ReceProvinceBox.SelectedValueChanged += new EventHandler(ReceProvinceBox_SelectedValueChanged);
             this.KeyDown += new KeyEventHandler(CreatePlanOrderForm_KeyDown);
+            this.CloseButtonItem.Click += delegate { this.Close(); };
             FormProgressItem.IsRunning = true;
             PanelHeadOperation.SetPanelBug((DevComponents.DotNetBar.SuperGrid.GridPanel)OrderDetailSuperContrl.PrimaryGrid);
         }
