@@ -29,6 +29,8 @@ namespace LorvaBex.vControl.Forms
             LoadWorker.DoWork += new DoWorkEventHandler(LoadWorker_DoWork);
             LoadWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(LoadWorker_RunWorkerCompleted);
             FormSuperTooltip = new SuperTooltip();
+            // 窗体快捷键 (F5 保存, F6 保存并新增, Esc 取消) 由各窗体的 KeyDown 处理, 焦点在子控件上时也须先经过窗体
+            KeyPreview = true;
         }
 
         #region 后台加载
