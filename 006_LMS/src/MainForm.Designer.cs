@@ -821,6 +821,19 @@ namespace LMS
             configForm.Dispose();
         }
 
+        private void ChangeButtonItem_Click(object sender, EventArgs e)
+        {
+            LMS.ChildForm.ChangePasswordForm passwordForm = new LMS.ChildForm.ChangePasswordForm();
+            passwordForm.StartPosition = FormStartPosition.CenterScreen;
+            passwordForm.ShowDialog();
+            passwordForm.Dispose();
+        }
+
+        private void CheckVersionButtonItem_Click(object sender, EventArgs e)
+        {
+            new System.Threading.Thread(() => new LMS.Operation.Class.InfoMationOperation().CheckClinetVersion(FormGUID)) { Name = "CheckVersionThread" }.Start();
+        }
+
         private void LockButtonItem_Click(object sender, EventArgs e)
         {
             LMS.Operation.ChildOther.LockSystemForm lockForm = new LMS.Operation.ChildOther.LockSystemForm();
@@ -999,6 +1012,7 @@ namespace LMS
             this.ChangeButtonItem.Image = LMS.Properties.Resources.key;
             this.ChangeButtonItem.Name = "ChangeButtonItem";
             this.ChangeButtonItem.Text = "更改密码";
+            this.ChangeButtonItem.Click += new EventHandler(this.ChangeButtonItem_Click);
             // 
             // ConvertUserButtonItem
             // 
@@ -1048,7 +1062,7 @@ namespace LMS
             this.buttonItem7.Name = "buttonItem7";
             this.buttonItem7.SubItemsExpandWidth = 24;
             this.buttonItem7.Text = "检查更新";
-            this.buttonItem7.Visible = false;
+            this.buttonItem7.Click += new EventHandler(this.CheckVersionButtonItem_Click);
             // 
             // AnnouncementContainer
             // 
@@ -1236,7 +1250,7 @@ namespace LMS
             this.StartButtonItem.ImageFixedSize = new Size(16, 16);
             this.StartButtonItem.Name = "StartButtonItem";
             this.StartButtonItem.Text = "起始页";
-            this.StartButtonItem.Visible = false;
+            this.StartButtonItem.Click += new EventHandler(this.MainForm_Shown);
             // 
             // TransWrokFlowButtonItem
             // 
@@ -1250,7 +1264,7 @@ namespace LMS
             this.CloseFormButtonItem.ButtonStyle = eButtonStyle.ImageAndText;
             this.CloseFormButtonItem.Name = "CloseFormButtonItem";
             this.CloseFormButtonItem.Text = "关闭所有窗体";
-            this.CloseFormButtonItem.Visible = false;
+            this.CloseFormButtonItem.Click += new EventHandler(this.CloseFormButtonItem_Click);
             // 
             // WeatherLabel
             // 
