@@ -148,16 +148,19 @@ namespace LMS.Tests.Screens
         {
             Chain.Departed();
             string no = Unique("FK");
+            decimal payables = 0;
             using (var form = ShowLoaded(new ObligationDetailsForm()))
             {
                 foreach (GridRow row in Field<SuperGridControl>(form, "ObligationDetailsGridControl").PrimaryGrid.Rows.OfType<GridRow>())
-                    row.IsSelected = Equals(row["ExpenNo"].Value, Chain.Trip["TransNo"]);
+                    if (row.IsSelected = Equals(row["ExpenNo"].Value, Chain.Trip["TransNo"]))
+                        payables += (decimal)row["ClearPay"].Value;
                 fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, no));
                 Click(form, "CreateButtonItem");
             }
+            // at least the freight prepaid at departure
+            Assert.True(payables >= 300m);
             using (var form = ShowLoaded(new SetPaymentManageForm()))
-                // the freight prepaid at departure
-                Assert.Equal(300m, (decimal)Row(Field<SuperGridControl>(form, "SetPaymentGridControl"), "PayNo", no)["PayAmount"].Value);
+                Assert.Equal(payables, (decimal)Row(Field<SuperGridControl>(form, "SetPaymentGridControl"), "PayNo", no)["PayAmount"].Value);
         }
 
         [Fact]
