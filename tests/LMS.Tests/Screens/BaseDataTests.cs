@@ -9,11 +9,14 @@ using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using LMS.Data.Operation;
 using LMS.Operation.ChildBase.ChildCar;
+using LMS.Operation.ChildBase.ChildCustomer;
 using LMS.Operation.ChildBase.ChildDepartment;
+using LMS.Operation.ChildBase.ChildLine;
 using LMS.Operation.ChildBase.ChildNetWork;
 using LMS.Operation.ChildBase.ChildPersonnel;
 using LMS.Operation.ChildDispatch;
 using LorvaBex.vControl.Forms;
+using LorvaBex.vNet;
 using LMS.Operation.ChildBase.ChildPost;
 using LorvaBex.Code.vData;
 using Xunit;
@@ -227,6 +230,62 @@ namespace LMS.Tests.Screens
                     Field<TextBoxX>(dialog, "CarrierNameBox").Text = name;
                     Field<TextBoxX>(dialog, "CarrierTellBox").Text = "13800000000";
                 }), r => (string)r["CarrierName"].Value == name);
+        }
+
+        /// <summary>
+        /// Job 18: a shipper created through CreateCustomerForm shows in the customer list; a receiver added to the
+        /// chosen shipper through CreateReceiverForm shows under it.
+        /// </summary>
+        [Fact]
+        public void Job18_ShipperAndItsReceiverCreatedFromTheCustomerScreen()
+        {
+            string shipper = Unique("发货方"), receiver = Unique("收货方");
+            using (var list = ShowLoaded(new CustomerDetailsForm()))
+            {
+                GridRow row = CreateFromList<CreateCustomerForm>(list, "CustomerDetailsGridControl", dialog =>
+                {
+                    Field<TextBoxX>(dialog, "CustomerNameBox").Text = shipper;
+                    Field<ComboBoxEx>(dialog, "ProvinceBox").SelectedIndex = 1;
+                }, create: "CreateCustomerButtonItem").Single(r => (string)r["CustomerName"].Value == shipper);
+                ClickCell(Field<SuperGridControl>(list, "CustomerDetailsGridControl"), row, "CustomerName");
+                CreateFromList<CreateReceiverForm>(list, "CustomerDetailsGridControl", dialog =>
+                {
+                    Field<TextBoxX>(dialog, "CustomerNameBox").Text = receiver;
+                }, create: "CreateReceiverButtonItem");
+                row = Rows(Field<SuperGridControl>(list, "CustomerDetailsGridControl")).Single(r => (string)r["CustomerName"].Value == shipper);
+                ClickCell(Field<SuperGridControl>(list, "CustomerDetailsGridControl"), row, "CustomerName");
+                Assert.Single(Rows(Field<SuperGridControl>(list, "ReceiverDetailsGridControl")), r => (string)r["ReceiverName"].Value == receiver);
+            }
+        }
+
+        /// <summary>
+        /// Job 19: a route through two outlets; the map page's leg callbacks ("time,distance") are summed by MapDistance
+        /// (2小时30分钟 + 1小时40分钟 = 4h10 shown as 4.10; 800米 + 12公里 = 12.8 km) and saved with the route.
+        /// </summary>
+        [Fact]
+        public void Job19_RouteTakesTheMapsSummedDistanceAndTime()
+        {
+            string line = Unique("线路"), other = Unique("终点网点");
+            using (var db = Db())
+                EnsureNetWork(db, other);
+            using (var list = ShowLoaded(new ManageLineForm()))
+            {
+                GridRow row = CreateFromList<CreateManageLineForm>(list, "ManageLineGridControl", dialog =>
+                {
+                    foreach (GridRow outlet in Rows(Field<SuperGridControl>(dialog, "NetWorkGridControl")))
+                        outlet.IsSelected = (string)outlet["NetWorkName"].Value == other || (string)outlet["NetWorkName"].Value == ScreenFixture.TestNetWorkName;
+                    Click(dialog, "LeftButtonX");
+                    Assert.Equal(2, Rows(Field<SuperGridControl>(dialog, "SelectNetWorkGridControl")).Length);
+                    Click(dialog, "GetLineMapButtonItem");
+                    var map = Field<MapJavaStriptOperation>(dialog, "MyMapJavaStriptOperation");
+                    map.CallBack("2小时30分钟,800米");
+                    map.CallBack("1小时40分钟,12公里");
+                    Assert.True(Pump(() => Field<DoubleInput>(dialog, "KilometreBox").Value > 0));
+                    Field<TextBoxX>(dialog, "LineNameBox").Text = line;
+                }).Single(r => (string)r["LineName"].Value == line);
+                Assert.Equal(12.8, Convert.ToDouble(row["Kilometre"].Value), 3);
+                Assert.Equal(4.10, Convert.ToDouble(row["LineTime"].Value), 3);
+            }
         }
     }
 }

@@ -358,6 +358,25 @@ namespace LMS.Tests.Screens
             Settle(50);
         }
 
+        /// <summary>
+        /// A user's press on a grid cell as the SuperGrid stand-in's view raises it: the row becomes active, then
+        /// CellMouseDown and CellClick (and CellDoubleClick for a double click).
+        /// </summary>
+        public static void ClickCell(DevComponents.DotNetBar.SuperGrid.SuperGridControl grid, DevComponents.DotNetBar.SuperGrid.GridRow row,
+            string column, bool doubleClick = false)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var cell = row.Cells[column];
+            var press = new MouseEventArgs(MouseButtons.Left, doubleClick ? 2 : 1, 0, 0, 0);
+            Type type = grid.GetType();
+            type.GetMethod("ActivateFromView", flags).Invoke(grid, new object[] { row });
+            type.GetMethod("RaiseCellMouseDown", flags).Invoke(grid, new object[] { cell, press });
+            type.GetMethod("RaiseCellClick", flags).Invoke(grid, new object[] { cell, press });
+            if (doubleClick)
+                type.GetMethod("RaiseCellDoubleClick", flags).Invoke(grid, new object[] { cell, press });
+            Settle(50);
+        }
+
         /// <summary>A new client DB operation on the test database (use in a using block).</summary>
         public static ClinetDBOperation Db()
         {
