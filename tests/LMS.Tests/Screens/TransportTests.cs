@@ -7,6 +7,7 @@ using DevComponents.DotNetBar.SuperGrid;
 using LMS.Operation.ChildTransfer;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
+using static LMS.Tests.Screens.TransportData;
 
 namespace LMS.Tests.Screens
 {
@@ -20,6 +21,39 @@ namespace LMS.Tests.Screens
         {
             this.fixture = fixture;
             TransportData.Use(fixture);
+        }
+
+        [Fact]
+        public void Job30_DispatchSetsTheOrdersSelfPickupModeAndDestinationOutlet()
+        {
+            DataRow order = NewOrder();
+            int other;
+            using (var db = Db())
+                other = EnsureNetWork(db, "测试到货网点S2");
+            using (var form = ShowLoaded(new LMS.Operation.ChildBusiness.ChildDispatch.DispatchDetailForm()))
+            {
+                var grid = Field<SuperGridControl>(form, "DispatchGridControl");
+                // the order is listed twice: once from the stock, once as an unsigned formal order
+                Func<GridRow> row = () => grid.PrimaryGrid.Rows.OfType<GridRow>().First(r => Equals(r["ID"].Value, order["ID"]));
+                row().IsSelected = true;
+                Click(form, "SignCargoButtonItem");
+                using (var db = Db())
+                    Assert.True(Pump(() => (string)db.GetOrderIDTable((int)order["ID"]).Rows[0]["ReceiptType"] == "自提"), "the order was not set to self-pickup");
+                Reload(form);
+                row().IsSelected = true;
+                fixture.OnShown<LMS.Operation.ChildBusiness.ChildDispatch.ConfigDestNetWork>(dialog =>
+                {
+                    Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(dialog, "DestNetWorkBox").SelectedValue = other;
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "ConfigDestNetWork did not close after saving");
+                });
+                Click(form, "DestNetButtonItem");
+            }
+            using (var db = Db())
+            {
+                Assert.Equal(other, (int)db.GetOrderIDTable((int)order["ID"]).Rows[0]["DestNetWorkID"]);
+                Assert.Equal(other, (int)db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows[0]["DestNetWorkID"]);
+            }
         }
 
         [Fact]
