@@ -8,13 +8,17 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using LMS.Data.Operation;
+using LMS.Operation.ChildBase;
 using LMS.Operation.ChildBase.ChildCar;
+using LMS.Operation.ChildBase.ChildCargo;
 using LMS.Operation.ChildBase.ChildCustomer;
 using LMS.Operation.ChildBase.ChildDepartment;
 using LMS.Operation.ChildBase.ChildLine;
 using LMS.Operation.ChildBase.ChildNetWork;
 using LMS.Operation.ChildBase.ChildPersonnel;
 using LMS.Operation.ChildDispatch;
+using LMS.Operation.ChildOilCard;
+using LMS.Operation.ChildOther.ChildParame;
 using LorvaBex.vControl.Forms;
 using LorvaBex.vNet;
 using LMS.Operation.ChildBase.ChildPost;
@@ -286,6 +290,86 @@ namespace LMS.Tests.Screens
                 Assert.Equal(12.8, Convert.ToDouble(row["Kilometre"].Value), 3);
                 Assert.Equal(4.10, Convert.ToDouble(row["LineTime"].Value), 3);
             }
+        }
+
+        /// <summary>
+        /// Job 13: the company profile saves its document-number format (前缀/日期/位数); a format without the three
+        /// parts is refused and nothing is saved.
+        /// </summary>
+        [Fact]
+        public void Job13_CompanyProfileSavesAValidNumberFormatOnly()
+        {
+            string before;
+            using (var db = Db())
+                before = db.GetSuperCompanyRow()["ConfigOrderNo"].ToString();
+            try
+            {
+                using (var form = ShowLoaded(new CompanyInfoMation()))
+                {
+                    Field<TextBoxX>(form, "ConfigOrderNoBox").Text = "YD";
+                    Click(form, "SaveButtonItem");
+                    Assert.True(Pump(() => fixture.Messages.Count > 0));
+                    Assert.StartsWith("单号格式不正确", fixture.Messages[0]);
+                    Field<TextBoxX>(form, "ConfigOrderNoBox").Text = "YD{网点编号}/{系统日期}/6";
+                    Click(form, "SaveButtonItem");
+                    Assert.True(Pump(() => form.IsDisposed), string.Join(" ", fixture.Messages));
+                }
+                using (var db = Db())
+                    Assert.Equal("YD{网点编号}/{系统日期}/6", db.GetSuperCompanyRow()["ConfigOrderNo"]);
+            }
+            finally
+            {
+                using (var db = Db())
+                {
+                    DataRow company = db.GetSuperCompanyRow();
+                    db.SetCompayOrderNo((int)company["ID"], before, company["ConfigTransNo"].ToString(), company["ConfigPaymentNo"].ToString(), company["ConfigPayingNo"].ToString());
+                }
+            }
+        }
+
+        /// <summary>Job 23: a packing type added on the common-parameter screen is offered as packing on the cargo screen.</summary>
+        [Fact]
+        public void Job23_PackingParameterIsOfferedOnTheCargoScreen()
+        {
+            string packing = Unique("木箱");
+            using (var form = ShowLoaded(new ParameDetailsForm()))
+            {
+                Field<ComboBoxEx>(form, "ParameTypeBox").SelectedValue = 0;
+                Field<TextBoxX>(form, "ParameBox").Text = packing;
+                Click(form, "AddButtonItem");
+                var grid = Field<SuperGridControl>(form, "ParameGridControl");
+                Assert.True(Pump(() => Rows(grid).Any(r => (string)r["SystemParame"].Value == packing)));
+                Assert.Equal("包装", Rows(grid).Single(r => (string)r["SystemParame"].Value == packing)["ParameTypeName"].Value);
+            }
+            using (var cargo = ShowLoaded(new CreateCargoForm()))
+                Assert.True(Field<ComboBoxEx>(cargo, "PackingBox").FindStringExact(packing) >= 0);
+        }
+
+        /// <summary>Job 24: a fuel card is created, lent out (领用) and given back (返还) with 300 used: its balance drops by 300.</summary>
+        [Fact]
+        public void Job24_FuelCardLentAndReturnedLosesTheUsedAmount()
+        {
+            string card = Unique("油卡");
+            using (var form = ShowLoaded(new OilCardDetailsForm()))
+            {
+                var cards = Field<SuperGridControl>(form, "OilCardGridControl");
+                var uses = Field<SuperGridControl>(form, "OilCardUseGridControl");
+                Func<GridRow> cardRow = () => Rows(cards).SingleOrDefault(r => (string)r["OILCARDNO"].Value == card);
+                Field<TextBoxX>(form, "OilCardNoBox").Text = card;
+                Field<DoubleInput>(form, "OilCardMoneyBox").Value = 1000;
+                Click(form, "CreateButtonItem");
+                Assert.True(Pump(() => cardRow() != null));
+                ClickCell(cards, cardRow(), "OILCARDNO");
+                Field<TextBoxX>(form, "UseNoBox").Text = "U-" + card;
+                Click(form, "UseButtonItem");
+                Assert.True(Pump(() => Rows(uses).Any(r => (string)r["USENO"].Value == "U-" + card)));
+                ClickCell(cards, cardRow(), "OILCARDNO");
+                uses.PrimaryGrid.SetActiveRow(Rows(uses).Single(r => (string)r["USENO"].Value == "U-" + card));
+                Field<DoubleInput>(form, "UseMoneyBox").Value = 300;
+                Click(form, "BackButtonItem");
+                Assert.True(Pump(() => cardRow() != null && Convert.ToDecimal(cardRow()["OILCARDMONEY"].Value) == 700m), string.Join(" ", fixture.Messages));
+            }
+            Assert.Empty(fixture.Messages);
         }
     }
 }
