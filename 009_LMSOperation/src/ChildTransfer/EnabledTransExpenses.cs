@@ -547,7 +547,7 @@ namespace LMS.Operation.ChildTransfer
             {
                 var SubShould = TransPriceBox.Value - TransPrepay.Value - TransMonthlyPay.Value - TransDeductPayBox.Value - TransArrivepayBox.Value - OilMoneyBox.Value;
                 TransBackpay.MaxValue = SubShould;
-                TransBackpay.Value = TransPrepay.MaxValue;
+                TransBackpay.Value = TransBackpay.MaxValue;
             }
             else
             {
@@ -666,7 +666,7 @@ namespace LMS.Operation.ChildTransfer
             {
                 var SubShould = TransPriceBox.Value - TransPrepay.Value - TransBackpay.Value - TransDeductPayBox.Value - OilMoneyBox.Value - TransArrivepayBox.Value;
                 TransMonthlyPay.MaxValue = SubShould;
-                TransMonthlyPay.Value = TransPrepay.MaxValue;
+                TransMonthlyPay.Value = TransMonthlyPay.MaxValue;
             }
             else
             {
