@@ -94,6 +94,25 @@ namespace LMS.Tests.Screens
         }
 
         [Fact]
+        public void Job33_BackPayAndMonthlyPayTakeWhatIsLeftOfTheFreight()
+        {
+            using (var form = ShowLoaded(new EnabledTransExpenses((int)NewTrip()["ID"])))
+            {
+                var price = Field<DevComponents.Editors.DoubleInput>(form, "TransPriceBox");
+                var prepay = Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "CheckTransPrePay");
+                price.Value = 100;
+                prepay.Checked = true;
+                prepay.Checked = false;
+                price.Value = 500;
+                Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "CheckBackPay").Checked = true;
+                Assert.Equal(500, Field<DevComponents.Editors.DoubleInput>(form, "TransBackpay").Value);
+                price.Value = 800;
+                Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "CheckTransMonthlyPay").Checked = true;
+                Assert.Equal(300, Field<DevComponents.Editors.DoubleInput>(form, "TransMonthlyPay").Value);
+            }
+        }
+
+        [Fact]
         public void Job34_LoadedGoodsUnloadedBackToStockFromTransportRecords()
         {
             DataRow order = TransportData.NewOrder();
