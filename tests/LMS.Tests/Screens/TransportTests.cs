@@ -155,6 +155,63 @@ namespace LMS.Tests.Screens
                 Assert.Single(db.GetTransLog((int)order["ID"]).Select("TransLog='" + message + "'"));
         }
 
+        /// <summary>The loading-list preview in a domain of its own (ReportOperation appends Reports\ to the base directory, which the test runner's domain gives without a separator).</summary>
+        public class LoadingListPreview : MarshalByRefObject
+        {
+            public int Pages = -1, Warnings = -1;
+
+            public void Run(DataTable trip, DataTable details)
+            {
+                // without the template ReportOperation would stop on a message box
+                if (!System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + @"Reports\TransLineReport.rdlc")) return;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var form = System.Windows.Forms.Application.OpenForms.OfType<LMS.Reports.Class.ViewReportForm>().FirstOrDefault();
+                        if (form == null) return;
+                        timer.Stop();
+                        Microsoft.Reporting.WinForms.Warning[] warnings;
+                        Pages = 0;
+                        form.MyReportViewer.LocalReport.Render("Image", "<DeviceInfo><OutputFormat>PNG</OutputFormat></DeviceInfo>",
+                            (name, ext, encoding, mime, seek) => { Pages++; return new System.IO.MemoryStream(); }, out warnings);
+                        Warnings = warnings.Length;
+                        form.Close();
+                    };
+                    timer.Start();
+                    LMS.Reports.Class.DocumentsReports.ShowTransLineReport(trip, details);
+                }
+            }
+        }
+
+        [Fact]
+        public void Job52_TripsLoadingListPreviewedFromTransportRecords()
+        {
+            Chain.Departed();
+            DataTable trip, details;
+            using (var form = ShowLoaded(new TransTrackingForm()))
+            {
+                // the rows 打印预览 hands to DocumentsReports for the chosen 专线 trip
+                DataSet data = Field<DataSet>(form, "FormSet");
+                trip = data.Tables["LMS_Transfer_Info"].Clone();
+                trip.ImportRow(data.Tables["LMS_Transfer_Info"].Select("ID=" + Chain.Trip["ID"]).Single());
+                details = data.Tables["LMS_TransferDetails_Info"].Copy();
+            }
+            AppDomain domain = AppDomain.CreateDomain("Reports", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + System.IO.Path.DirectorySeparatorChar });
+            try
+            {
+                var preview = (LoadingListPreview)domain.CreateInstanceAndUnwrap(typeof(LoadingListPreview).Assembly.FullName, typeof(LoadingListPreview).FullName);
+                preview.Run(trip, details);
+                Assert.True(preview.Pages > 0, "pages: " + preview.Pages);
+                Assert.Equal(0, preview.Warnings);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
         [Fact]
         public void Job53_TransportRecordsExportedToExcel()
         {
