@@ -383,7 +383,7 @@ namespace LMS.Reports {
             public LMS_Order_InfoDataTable() : base("LMS_Order_Info",
                 "AgencyPay:Decimal AgencyPrice:Decimal ArrivePay:Decimal BackPay:Decimal CreateTime:DateTime "
                 + "CustomerAddress CustomerID:Int32 CustomerLinkMan CustomerName CustomerPhone DataCount:Int32 "
-                + "DeductPay:Decimal DeliveryTerm:Decimal DestAddress DestNetWorkID:Int32 EditTime:DateTime "
+                + "DeductPay:Decimal DeliveryTerm DestAddress DestNetWorkID:Int32 EditTime:DateTime "
                 + "MonthlyPay:Decimal NetWorkID:Int32 Operator OrderCount:Int32 OrderLevel:Int32 OrderNo "
                 + "OrderType:Int32 PrePay:Decimal ReceiptCount:Int32 ReceiptDate:DateTime ReceiptType ReceiverAddress "
                 + "ReceiverID:Int32 ReceiverLinkMan ReceiverName ReceiverPhone Remark SalesMan SecurePay:Decimal "

@@ -398,7 +398,7 @@ CREATE TABLE LMS_Order_Info (
   CustomerPhone VARCHAR(255),
   DataCount INT,
   DeductPay DECIMAL(18,2),
-  DeliveryTerm DECIMAL(18,2),
+  DeliveryTerm VARCHAR(255),
   DestAddress VARCHAR(255),
   DestNetWorkID INT,
   EditTime DATETIME(3),
