@@ -377,6 +377,20 @@ namespace LMS.Tests.Screens
             Settle(50);
         }
 
+        /// <summary>
+        /// A user's entry in a grid cell as the SuperGrid stand-in's editor commits it: the value taken into the cell,
+        /// then EndEdit. A null row is the insert row: a new row is added first.
+        /// </summary>
+        public static DevComponents.DotNetBar.SuperGrid.GridRow TypeInCell(DevComponents.DotNetBar.SuperGrid.SuperGridControl grid,
+            DevComponents.DotNetBar.SuperGrid.GridRow row, string column, object value)
+        {
+            if (row == null)
+                grid.PrimaryGrid.Rows.Add(row = new DevComponents.DotNetBar.SuperGrid.GridRow());
+            row.Cells[column].Value = value;
+            grid.GetType().GetMethod("RaiseEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { row.Cells[column] });
+            return row;
+        }
+
         /// <summary>A new client DB operation on the test database (use in a using block).</summary>
         public static ClinetDBOperation Db()
         {

@@ -1,0 +1,111 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
+using DevComponents.Editors;
+using LMS.Frame.SystemFrame;
+using LMS.Operation.ChildBusiness.ChildBusinessDocuments;
+using Xunit;
+using static LMS.Tests.Screens.ScreenFixture;
+
+namespace LMS.Tests.Screens
+{
+    /// <summary>Orders (jobs 25–29 of jobs.md): waybills opened through CreateOrderForm and the screens that list them.</summary>
+    [Collection("Screens")]
+    public class OrderTests
+    {
+        readonly ScreenFixture fixture;
+
+        public OrderTests(ScreenFixture fixture)
+        {
+            this.fixture = fixture;
+            fixture.Login();
+        }
+
+        static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        static GridRow[] Rows(SuperGridControl grid)
+        {
+            return grid.PrimaryGrid.Rows.OfType<GridRow>().ToArray();
+        }
+
+        /// <summary>
+        /// Fills CreateOrderForm as a clerk does: a new shipper and receiver, one cargo line of 2 pieces at 50 by count
+        /// (100 freight), 预付 ticked (takes the freight), and saves it; returns the waybill number the form gave.
+        /// </summary>
+        string FillAndSave(CreateOrderForm form, string cargo, Action<CreateOrderForm> beforeSave = null)
+        {
+            Field<ComboBoxEx>(form, "SendCustomeNameBox").Text = Unique("发货方");
+            Field<ComboBoxEx>(form, "SendProvinceBox").SelectedIndex = 1;
+            Field<ComboBoxEx>(form, "ReceCustomerNameBox").Text = Unique("收货方");
+            Field<ComboBoxEx>(form, "ReceProvinceBox").SelectedIndex = 1;
+            Field<ComboBoxEx>(form, "DescAddress").Text = "测试目的地";
+            Field<ComboBoxEx>(form, "TransTypeBox").SelectedIndex = 0;
+            Field<ComboBoxEx>(form, "ReceiptTypeBox").SelectedIndex = 0;
+            var grid = Field<SuperGridControl>(form, "OrderDetailSuperContrl");
+            GridRow line = TypeInCell(grid, null, "CargoName", cargo);
+            TypeInCell(grid, line, "ChargeType", "数量计价");
+            TypeInCell(grid, line, "CargoCount", 2);
+            TypeInCell(grid, line, "UnitTransPrice", 50m);
+            Field<CheckBoxX>(form, "CheckPrepay").Checked = true;
+            beforeSave?.Invoke(form);
+            string no = Field<TextBoxX>(form, "OrderNoBox").Text;
+            Click(form, "SaveButtonItem");
+            return no;
+        }
+
+        /// <summary>Opens a waybill through CreateOrderForm and returns its row.</summary>
+        DataRow OpenWaybill(string cargo)
+        {
+            string no;
+            using (var form = ShowLoaded(new CreateOrderForm()))
+            {
+                no = FillAndSave(form, cargo);
+                Assert.True(Pump(() => form.IsDisposed), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
+            }
+            using (var db = Db())
+                return db.GetOrderNoTable(no).Rows.Cast<DataRow>().Single();
+        }
+
+        /// <summary>
+        /// Job 26: a waybill saved through CreateOrderForm gets its number from the company's format (outlet initials,
+        /// outlet number, date, then the serial), books the freight as prepaid, and puts its cargo in this outlet's stock.
+        /// </summary>
+        [Fact]
+        public void Job26_WaybillIsNumberedPricedAndStocked()
+        {
+            string cargo = Unique("货物");
+            DataRow order = OpenWaybill(cargo);
+            string prefix = global::LorvaBex.Code.ConvertTo.ConvertToHeadCharacter(OperationFrame.NetWorkName) + OperationFrame.NetWorkID + DateTime.Now.ToString("yyyyMMdd");
+            Assert.StartsWith(prefix, (string)order["OrderNo"]);
+            Assert.Equal(100m, Convert.ToDecimal(order["Prepay"]));
+            Assert.Equal(100m, Convert.ToDecimal(order["TotalPrice"]));
+            using (var db = Db())
+            {
+                DataRow stock = db.GetStorageTable((int)order["ID"], fixture.NetWorkID).Rows.Cast<DataRow>().Single();
+                Assert.Equal(cargo, stock["CargoName"]);
+                Assert.Equal(2, Convert.ToInt32(stock["CargoCount"]));
+            }
+        }
+
+        /// <summary>Job 26 (fee rule): fees that do not add up to the freight are refused and nothing is saved.</summary>
+        [Fact]
+        public void Job26_FeesThatMissTheFreightAreRefused()
+        {
+            using (var form = ShowLoaded(new CreateOrderForm()))
+            {
+                string no = FillAndSave(form, Unique("货物"), f => Field<DoubleInput>(f, "PrepayBox").Value = 60);
+                Assert.True(Pump(() => fixture.Messages.Count > 0));
+                Assert.Equal("请注意!费用信息不正确,请检查!", fixture.Messages.Single());
+                Assert.False(form.IsDisposed);
+                using (var db = Db())
+                    Assert.Empty(db.GetOrderNoTable(no).Rows);
+            }
+        }
+    }
+}
