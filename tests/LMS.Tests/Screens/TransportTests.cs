@@ -82,6 +82,30 @@ namespace LMS.Tests.Screens
         }
 
         [Fact]
+        public void Job32_PartOfTheStockSplitOntoTheTrip()
+        {
+            DataRow order = NewOrder(); // 10 pieces, 5 kg, 100 freight
+            DataRow trip = NewTrip();
+            using (var form = ShowWithTrip(trip))
+            {
+                fixture.OnShown<TransSplitForm>(dialog =>
+                {
+                    Field<DevComponents.Editors.IntegerInput>(dialog, "SplitCountBox").Value = 4;
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "TransSplitForm did not close after saving");
+                });
+                ClickButton(Row(Field<SuperGridControl>(form, "StorageGridControl"), "OrderID", order["ID"]), "SplitButton");
+            }
+            using (var db = Db())
+            {
+                DataRow loaded = db.GetTransDetailsTable((int)trip["ID"]).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 4, 2m, 40m }, new[] { loaded["CargoCount"], loaded["CargoWeight"], loaded["TotalTransPrice"] });
+                DataRow left = db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 6, 3m, 60m }, new[] { left["CargoCount"], left["CargoWeight"], left["TotalTransPrice"] });
+            }
+        }
+
+        [Fact]
         public void Job33_DepartureBooksTheFreightOnTheTripsOwnAccount()
         {
             TransportData.Chain.Departed();
