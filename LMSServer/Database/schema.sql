@@ -630,6 +630,7 @@ CREATE TABLE LMS_Sign_Info (
   Operator VARCHAR(255),
   OrderID INT,
   OrderNo VARCHAR(255),
+  PIDType VARCHAR(255),
   ReceiptCount INT,
   Remark VARCHAR(255),
   SignCount INT,
