@@ -6,6 +6,10 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
 using LMS.Frame.SystemFrame;
+using LMS.Operation.ChildBusiness.ChildOrder;
+using LMS.Operation.ChildBusiness.ChildWaitLogistics;
+using LMS.Operation.ChildTransfer;
+using LMS.Operation.Class;
 using LMS.Operation.ChildBusiness.ChildBusinessDocuments;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
@@ -105,6 +109,76 @@ namespace LMS.Tests.Screens
                 Assert.False(form.IsDisposed);
                 using (var db = Db())
                     Assert.Empty(db.GetOrderNoTable(no).Rows);
+            }
+        }
+
+        /// <summary>Job 27: the waybill list shows the new waybill with its cargo line under it.</summary>
+        [Fact]
+        public void Job27_WaybillListShowsTheWaybillAndItsCargo()
+        {
+            string cargo = Unique("货物");
+            DataRow order = OpenWaybill(cargo);
+            ClinetConfigFrame.PageCount = 100000;
+            using (var list = ShowLoaded(new OrderDetailForm()))
+            {
+                GridRow row = Rows(Field<SuperGridControl>(list, "BusinessGridControl")).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"]);
+                row.Expanded = true;
+                GridPanel details = row.Rows.OfType<GridPanel>().Single();
+                Assert.Equal(cargo, details.Rows.OfType<GridRow>().Single()["CargoName"].Value);
+            }
+        }
+
+        /// <summary>Job 28: the goods waiting to ship at this outlet include the new waybill's cargo.</summary>
+        [Fact]
+        public void Job28_GoodsWaitingToShipIncludeTheNewCargo()
+        {
+            string cargo = Unique("货物");
+            DataRow order = OpenWaybill(cargo);
+            ClinetConfigFrame.PageCount = 100000;
+            using (var list = ShowLoaded(new StorageDetailsForm()))
+            {
+                GridRow row = Rows(Field<SuperGridControl>(list, "StorageGridControl")).Single(r => r["CargoName"].Value as string == cargo);
+                Assert.Equal(order["OrderNo"], row["OrderNo"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Job 29: a waybill found by its number on the tracking screen shows the log its opening wrote; a tracking
+        /// entry added through CreateCarrierTackForm joins it.
+        /// </summary>
+        [Fact]
+        public void Job29_TrackingByNumberShowsTheLogAndTakesAnEntry()
+        {
+            DataRow order = OpenWaybill(Unique("货物"));
+            string entry = Unique("已到达中转站");
+            using (var form = ShowLoaded(new TailOrderDetailsForm()))
+            {
+                var orders = Field<SuperGridControl>(form, "TailOrderGridControl");
+                var logs = Field<SuperGridControl>(form, "TailDetailsGridControl");
+                Func<GridRow> orderRow = () => Rows(orders).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"]);
+                var box = Field<DevComponents.DotNetBar.TextBoxItem>(form, "OrderNoBox").TextBox;
+                box.Text = (string)order["OrderNo"];
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.True(Pump(() => Rows(orders).Length == 1));
+                ClickCell(orders, orderRow(), "OrderNo");
+                // a queried waybill of this outlet shows each log line twice (its own logs are merged into the
+                // outlet's without a key): count the lines by their ID
+                Func<int> logged = () => Rows(logs).Select(r => r["ID"].Value).Distinct().Count();
+                int before = logged();
+                Assert.True(before > 0);
+
+                fixture.OnShown<CreateCarrierTackForm>(dialog =>
+                {
+                    Field<TextBoxX>(dialog, "TackMessageBox").Text = entry;
+                    Click(dialog, "SaveButtonItem");
+                    Pump(() => !dialog.Visible);
+                });
+                Click(form, "CreateTailButtonItem");
+                Reload(form);
+                ClickCell(orders, orderRow(), "OrderNo");
+                Assert.Equal(before + 1, logged());
+                Assert.Contains(Rows(logs), r => (string)r["TransLog"].Value == entry);
             }
         }
     }
