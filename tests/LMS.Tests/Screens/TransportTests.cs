@@ -82,6 +82,29 @@ namespace LMS.Tests.Screens
         }
 
         [Fact]
+        public void Job31_TripEditedThroughEditTransferForm()
+        {
+            DataRow trip = NewTrip();
+            using (var form = ShowWithTrip(trip))
+            {
+                fixture.OnShown<EditTransferForm>(dialog =>
+                {
+                    Field<DevComponents.DotNetBar.Controls.TextBoxX>(dialog, "OtherPhoneBox").Text = "021-5550123";
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "EditTransferForm did not close after saving: " + string.Join("|", fixture.Messages));
+                });
+                Click(form, "EditTransButtonItem");
+            }
+            using (var db = Db())
+            {
+                DataRow edited = db.GetTransTable((int)trip["ID"]).Rows[0];
+                Assert.Equal("021-5550123", edited["TransPhone"]);
+                Assert.Equal(trip["DestNetWorkID"], edited["DestNetWorkID"]);
+                Assert.Equal(trip["CarID"], edited["CarID"]);
+            }
+        }
+
+        [Fact]
         public void Job32_PartOfTheStockSplitOntoTheTrip()
         {
             DataRow order = NewOrder(); // 10 pieces, 5 kg, 100 freight
