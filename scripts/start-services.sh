@@ -33,6 +33,8 @@ if ! ping_db; then
     --lower-case-table-names=1 --skip-log-bin >"$RUN/mariadb.log" 2>&1 &
   wait_for ping_db
 fi
+# LMS_FRESH_TEST_DB=1 (scripts/test.sh) makes LMS_Test anew from the current schema
+[ "${LMS_FRESH_TEST_DB:-}" = 1 ] && sql -e "DROP DATABASE IF EXISTS LMS_Test"
 for db in LMS LMS_Test; do
   if [ -z "$(sql -N -e "SHOW DATABASES LIKE '${db,,}'")" ]; then
     sql -e "CREATE DATABASE $db CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci"

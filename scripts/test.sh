@@ -5,7 +5,7 @@ set -u
 cd "$(dirname "$0")/.."
 export LANG=C.UTF-8 MONO_IOMAP=all
 dotnet build LMS.sln -nologo -v q || { echo "0 passed, 1 failed, 0 skipped"; exit 1; }
-bash scripts/start-services.sh || { echo "0 passed, 1 failed, 0 skipped"; exit 1; }
+LMS_FRESH_TEST_DB=1 bash scripts/start-services.sh || { echo "0 passed, 1 failed, 0 skipped"; exit 1; }
 out=$(mktemp -d)
 xvfb-run -a -s "-screen 0 1280x1024x24" \
   dotnet test LMS.sln --no-build -nologo --logger trx --results-directory "$out"
