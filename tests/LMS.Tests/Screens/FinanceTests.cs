@@ -222,5 +222,26 @@ namespace LMS.Tests.Screens
             using (var form = ShowLoaded(new CollectValueDetailsForm()))
                 Assert.Equal(30m, (decimal)Row(Field<SuperGridControl>(form, "CollectValueGridControl"), "OrderNo", order["OrderNo"])["TotalCollectValue"].Value);
         }
+
+        [Fact]
+        public void Job46_CustomerStatementShowsTheFeeLinesOfTheCustomersOrders()
+        {
+            string name = Unique("客户");
+            int customer;
+            using (var db = Db())
+            {
+                Assert.Null(db.CreateCustomerInfo(name, "", "", 0, "", "", "", 0, 0, "", "", "", "", "", "", "", 0, "", "", "", OperationFrame.NetWorkID, ""));
+                customer = (int)db.GetNetWorkCustomerTable(OperationFrame.NetWorkID).Select("CustomerName='" + name + "'").Single()["ID"];
+            }
+            DataRow order = NewOrder(customer: customer);
+            using (var form = ShowLoaded(new OrderStatementForm()))
+            {
+                var node = Field<DevComponents.AdvTree.AdvTree>(form, "CustomerTree").Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == name);
+                typeof(DevComponents.AdvTree.Node).GetMethod("RaiseNodeClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(node, null);
+                GridRow[] rows = Field<SuperGridControl>(form, "ExpenDetailsGridControl").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
+                Assert.NotEmpty(rows);
+                Assert.All(rows, r => Assert.Equal(order["OrderNo"], r["ExpenNo"].Value));
+            }
+        }
     }
 }

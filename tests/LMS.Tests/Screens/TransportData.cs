@@ -53,7 +53,7 @@ namespace LMS.Tests.Screens
         /// its fee account) or, with type 0, a phone (plan) order.
         /// </summary>
         public static DataRow NewOrder(string receiptType = "送货", int receiptCount = 1, decimal price = 100, decimal arrivePay = 0, decimal collect = 0,
-            int type = (int)ClinetDBOperation.OrderType.NetWorkOrder)
+            int type = (int)ClinetDBOperation.OrderType.NetWorkOrder, int customer = 0)
         {
             string no = Unique("YD");
             using (var db = Db())
@@ -69,7 +69,7 @@ namespace LMS.Tests.Screens
                 line["TotalTransPrice"] = price;
                 line["NetWorkID"] = OperationFrame.NetWorkID;
                 int dest = DestNetWorkID();
-                Assert.Null(db.CreateOrderInfo(no, 1, "0", DateTime.Now, 0, "测试发货方", "张三", "13800000001", "发货地址",
+                Assert.Null(db.CreateOrderInfo(no, 1, "0", DateTime.Now, customer, "测试发货方", "张三", "13800000001", "发货地址",
                     0, "测试收货方", "李四", "13800000002", "收货地址", OperationFrame.NetWorkID, dest, "目的地址",
                     type, "公路", receiptType, 1, receiptCount, 10, 5m, 2m,
                     price, price - arrivePay, arrivePay, 0, 0, 0, 0, collect, 0, 0, "业务员", "", details));
