@@ -7,6 +7,7 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
 using LMS.Frame.SystemFrame;
 using LMS.Operation.ChildBusiness.ChildOrder;
+using LMS.Operation.ChildBusiness.ChildPlanOrder;
 using LMS.Operation.ChildBusiness.ChildWaitLogistics;
 using LMS.Operation.ChildTransfer;
 using LMS.Operation.Class;
@@ -179,6 +180,41 @@ namespace LMS.Tests.Screens
                 ClickCell(orders, orderRow(), "OrderNo");
                 Assert.Equal(before + 1, logged());
                 Assert.Contains(Rows(logs), r => (string)r["TransLog"].Value == entry);
+            }
+        }
+
+        /// <summary>
+        /// Job 25: a phone order taken through CreatePlanOrderForm shows in the phone-order list with its cargo, waiting
+        /// for pick-up (待接货); 确认订单 stays off for it (only a picked-up order, 待确认, becomes a waybill).
+        /// </summary>
+        [Fact]
+        public void Job25_PhoneOrderIsListedAwaitingPickUp()
+        {
+            string shipper = Unique("电话发货方"), cargo = Unique("货物");
+            using (var list = ShowLoaded(new PlanOrderDetailsForm()))
+            {
+                fixture.OnShown<CreatePlanOrderForm>(dialog =>
+                {
+                    Field<ComboBoxEx>(dialog, "SendCustomeNameBox").Text = shipper;
+                    Field<ComboBoxEx>(dialog, "SendProvinceBox").SelectedIndex = 1;
+                    Field<ComboBoxEx>(dialog, "SendCityBox").SelectedIndex = 0;
+                    Field<ComboBoxEx>(dialog, "ReceCustomerNameBox").Text = Unique("收货方");
+                    Field<ComboBoxEx>(dialog, "ReceProvinceBox").SelectedIndex = 1;
+                    Field<ComboBoxEx>(dialog, "ReceCityBox").SelectedIndex = 0;
+                    GridRow line = TypeInCell(Field<SuperGridControl>(dialog, "OrderDetailSuperContrl"), null, "CargoName", cargo);
+                    TypeInCell(Field<SuperGridControl>(dialog, "OrderDetailSuperContrl"), line, "CargoCount", 2);
+                    Click(dialog, "SaveButtonItem");
+                    Pump(() => !dialog.Visible);
+                });
+                Click(list, "CreateButtonItem");
+                Reload(list);
+                var plans = Field<SuperGridControl>(list, "PlanOrderDetailsGridControl");
+                GridRow plan = Rows(plans).Single(r => (string)r["CustomerName"].Value == shipper);
+                Assert.Equal("待接货", plan["SignStatus"].Value);
+                plan.Expanded = true;
+                Assert.Equal(cargo, plan.Rows.OfType<GridPanel>().Single().Rows.OfType<GridRow>().Single()["CargoName"].Value);
+                ClickCell(plans, plan, "CustomerName");
+                Assert.False(Field<DevComponents.DotNetBar.ButtonItem>(list, "ConvertToOrderButtonItem").Enabled);
             }
         }
     }
