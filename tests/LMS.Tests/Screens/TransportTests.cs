@@ -202,6 +202,20 @@ namespace LMS.Tests.Screens
                 Assert.Single(db.GetTransLog((int)order["ID"]).Select("TransLog='" + message + "'"));
         }
 
+        [Fact]
+        public void Job51_TransportAnalysisCountsTheOutletsTripsOfTheYear()
+        {
+            Func<double> thisYear = () =>
+            {
+                using (var form = ShowLoaded(new LMS.Operation.ChildAnalysis.TransAnalysisForm()))
+                    return Field<dotnetCHARTING.WinForms.Chart>(form, "TransAnalysisChart").SeriesCollection.Single()
+                        .Elements.Where(e => e.Name.Contains(DateTime.Now.Year.ToString())).Sum(e => e.YValue);
+            };
+            double before = thisYear();
+            NewTrip();
+            Assert.Equal(before + 1, thisYear());
+        }
+
         /// <summary>The loading-list preview in a domain of its own (ReportOperation appends Reports\ to the base directory, which the test runner's domain gives without a separator).</summary>
         public class LoadingListPreview : MarshalByRefObject
         {
