@@ -28,9 +28,7 @@ namespace LMS.Operation.Class
                 {
                     if (nColumn.Length > 0)
                     {
-                        // SingleOrDefault throws if nColumn lists the same name twice; the catch
-                        // below then ends the loop and the remaining headers are skipped.
-                        isExists = nColumn.Where(dbs => dbs == vKey.Key).SingleOrDefault();
+                        isExists = nColumn.Where(dbs => dbs == vKey.Key).FirstOrDefault();
 
                         // Names listed in nColumn are excluded and keep their header.
                         if (isExists == null)
