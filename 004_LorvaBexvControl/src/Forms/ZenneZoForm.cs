@@ -33,6 +33,18 @@ namespace LorvaBex.vControl.Forms
             KeyPreview = true;
         }
 
+        /// <summary>
+        /// 更新消息 (ClinetSocket 的 UPDATE,窗体名, 经主窗体 SendChildUpdateMessage 转发): 重新加载
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == (int)LorvaBex.Code.API.MessageFormat.UpdateForm && !DesignMode)
+            {
+                RunLoadWork();
+            }
+            base.WndProc(ref m);
+        }
+
         #region 后台加载
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace LorvaBex.Code.API
             // The MessageFormat value is converted to its numeric message code; wParam is 0 and
             // lParam is an empty string. The native result is discarded, so the method always
             // returns true.
-            WMessage.SendMessage(vPrt, Convert.ToUInt32(vFormat), Convert.ToInt32(0), string.Empty);
+            WMessage.Send(vPrt, Convert.ToUInt32(vFormat));
             return true;
         }
 
@@ -25,8 +25,29 @@ namespace LorvaBex.Code.API
         {
             // Same call with a raw message number; the result is likewise ignored and true is
             // always returned.
-            WMessage.SendMessage(vPrt, vMsg, Convert.ToInt32(0), string.Empty);
+            WMessage.Send(vPrt, vMsg);
             return true;
+        }
+
+        /// <summary>
+        /// SendMessage; where user32 is missing (Mono), the message goes straight to the window procedure of the
+        /// control owning the handle, as SendMessage does within the process.
+        /// </summary>
+        private static void Send(IntPtr vPrt, uint vMsg)
+        {
+            try
+            {
+                WMessage.SendMessage(vPrt, vMsg, Convert.ToInt32(0), string.Empty);
+            }
+            catch (DllNotFoundException)
+            {
+                System.Windows.Forms.Control vControl = System.Windows.Forms.Control.FromHandle(vPrt);
+                if (vControl != null)
+                {
+                    typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(vControl, new object[] { System.Windows.Forms.Message.Create(vPrt, (int)vMsg, IntPtr.Zero, IntPtr.Zero) });
+                }
+            }
         }
 
         /// <summary>
