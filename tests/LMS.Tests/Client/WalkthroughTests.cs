@@ -1,9 +1,12 @@
 using System;
 using System.Linq;
 using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
 using LMS.ChildForm;
+using LMS.Operation.ChildBase.ChildDepartment;
 using LMS.Frame.SystemFrame;
 using LMS.Tests.Screens;
+using LorvaBex.Code.API;
 using LorvaBex.Code.Encrypt;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
@@ -50,6 +53,24 @@ namespace LMS.Tests.Client
                 Assert.Null(db.OnLogoUser(workNo, new DES().DESEncode("old1")));
                 Assert.NotNull(db.OnLogoUser(workNo, new DES().DESEncode("new1")));
                 db.DeletePersonnelInfo((int)db.OnLogoUser(workNo, new DES().DESEncode("new1"))["ID"]);
+            }
+        }
+
+        /// <summary>
+        /// Job 9: the update message MainForm.SendChildUpdateMessage sends to an open list (on an UPDATE over the socket
+        /// relay) reloads that list.
+        /// </summary>
+        [Fact]
+        public void Job9_UpdateMessageReloadsTheOpenList()
+        {
+            string department = "部门" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var list = ShowLoaded(new DepartmentDetailesForm()))
+            {
+                using (var db = Db())
+                    Assert.Null(db.CreateDepartmentInfo(department, "", "", "", 0, 0, ""));
+                ((IWMessage)new WMessage()).SendFormMessage(list.Handle, MessageFormat.UpdateForm);
+                var grid = Field<SuperGridControl>(list, "DepartmentGrid");
+                Assert.True(Pump(() => grid.PrimaryGrid.Rows.OfType<GridRow>().Any(r => (string)r["DepartmentName"].Value == department)));
             }
         }
     }
