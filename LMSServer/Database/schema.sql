@@ -430,24 +430,25 @@ CREATE TABLE LMS_Order_Info (
   TransMode VARCHAR(255)
 );
 
+-- 列序同承运单/电话订单的货物表格列: 打开已有运单时 CreateOrderForm 按列位置填表格行
 CREATE TABLE LMS_OrderDetails_Info (
   ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  CargoCount INT,
-  CargoCube DECIMAL(18,2),
-  CargoLevel VARCHAR(255),
+  OrderID INT,
+  OrderNo VARCHAR(255),
   CargoName VARCHAR(255),
   CargoNo VARCHAR(255),
   CargoType VARCHAR(255),
-  CargoUnit VARCHAR(255),
-  CargoWeight DECIMAL(18,2),
-  ChargeType VARCHAR(255),
-  NetWorkID INT,
-  OrderID INT,
-  OrderNo VARCHAR(255),
+  CargoLevel VARCHAR(255),
   Packing VARCHAR(255),
   Specifi VARCHAR(255),
+  CargoUnit VARCHAR(255),
+  CargoCount INT,
+  CargoCube DECIMAL(18,2),
+  CargoWeight DECIMAL(18,2),
+  ChargeType VARCHAR(255),
+  UnitTransPrice DECIMAL(18,2),
   TotalTransPrice DECIMAL(18,2),
-  UnitTransPrice DECIMAL(18,2)
+  NetWorkID INT
 );
 
 CREATE TABLE LMS_OrderExpenses_Info (

@@ -588,7 +588,8 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
             SendCustomerAddressBox.Text = SelectOrderRow["CustomerAddress"].ToString();
             SendProvinceBox.SelectedValue = SelectOrderRow["CustomerProvinceID"];
             SendCityBox.SelectedValue = SelectOrderRow["CustomerCityID"];            
-            DeliveryTermBox.Text = SelectOrderRow["DeliveryTerm"].ToString();
+            // Value as .NET's DateTimePicker.Text sets it (Mono's parses only its display format and threw here)
+            DeliveryTermBox.Value = SelectOrderRow["DeliveryTerm"].ToString().Length == 0 ? DateTime.Now : DateTime.Parse(SelectOrderRow["DeliveryTerm"].ToString());
             TransTypeBox.Text = SelectOrderRow["TransMode"].ToString();
             ReceiptTypeBox.Text = SelectOrderRow["ReceiptType"].ToString();
             DescAddress.Text = SelectOrderRow["DestAddress"].ToString();
@@ -654,7 +655,8 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
             ReceLinkManBox.Text = SelectOrderRow["ReceiverLinkMan"].ToString();
             ReceCustomerTell.Text = SelectOrderRow["ReceiverPhone"].ToString();
             ReceAddressBox.Text = SelectOrderRow["ReceiverAddress"].ToString();
-            DeliveryTermBox.Text = SelectOrderRow["DeliveryTerm"].ToString();
+            // Value as .NET's DateTimePicker.Text sets it (Mono's parses only its display format and threw here)
+            DeliveryTermBox.Value = SelectOrderRow["DeliveryTerm"].ToString().Length == 0 ? DateTime.Now : DateTime.Parse(SelectOrderRow["DeliveryTerm"].ToString());
             TransTypeBox.Text = SelectOrderRow["TransMode"].ToString();
             ReceiptTypeBox.Text = SelectOrderRow["ReceiptType"].ToString(); 
             SendCustomeNameBox.Enabled = false;
