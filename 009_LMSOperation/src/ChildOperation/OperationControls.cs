@@ -119,9 +119,9 @@ namespace LMS.Operation.ChildOperation
                         ClinetLockOperation.CheckPause();
                         break;
                     }
-                // 1025 is WM_USER + 1; posting it to this control's handle starts the background
+                // MessageFormat.UpdateForm; posting it to this control's handle starts the background
                 // load of company settings.
-                case 1025:
+                case (int)LorvaBex.Code.API.MessageFormat.UpdateForm:
                     {
                         InitCompanyInfo();
                         break;
@@ -142,8 +142,8 @@ namespace LMS.Operation.ChildOperation
 
                 DataRow MyClinetDBRow = null;
 
-                // A new ClinetDBOperation replaces the field on every call, so repeated WM_USER +
-                // 1 messages each open their own instance.
+                // A new ClinetDBOperation replaces the field on every call, so repeated UpdateForm
+                // messages each open their own instance.
                 MyClinetDBOperation = new ClinetDBOperation();
                 MyClinetDBRow = MyClinetDBOperation.GetSuperCompanyRow();
                 if (MyClinetDBRow != null)

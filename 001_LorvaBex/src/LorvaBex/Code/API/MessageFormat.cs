@@ -6,8 +6,9 @@ namespace LorvaBex.Code.API
     public enum MessageFormat : uint
     {
         /// <summary>
-        /// WM_USER+1: 通知窗体刷新数据
+        /// WM_USER+0x101: 通知窗体刷新数据 (not WM_USER+1: Mono's WinForms uses 0x401 for its own WM_MOUSE_ENTER,
+        /// so every mouse entering a screen would reload it)
         /// </summary>
-        UpdateForm = 1025
+        UpdateForm = 0x0501
     }
 }
