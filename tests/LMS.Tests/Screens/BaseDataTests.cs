@@ -362,12 +362,17 @@ namespace LMS.Tests.Screens
                 ClickCell(cards, cardRow(), "OILCARDNO");
                 Field<TextBoxX>(form, "UseNoBox").Text = "U-" + card;
                 Click(form, "UseButtonItem");
-                Assert.True(Pump(() => Rows(uses).Any(r => (string)r["USENO"].Value == "U-" + card)));
+                // the screen reloads and shows the first card's records again: choose the card once it has
+                var progress = Field<DevComponents.DotNetBar.CircularProgressItem>(form, "FormProgressItem");
+                Func<bool> reloaded = () => Pump(() => !progress.IsRunning);
+                Assert.True(reloaded());
                 ClickCell(cards, cardRow(), "OILCARDNO");
-                uses.PrimaryGrid.SetActiveRow(Rows(uses).Single(r => (string)r["USENO"].Value == "U-" + card));
+                GridRow use = Rows(uses).Single(r => (string)r["USENO"].Value == "U-" + card);
+                uses.PrimaryGrid.SetActiveRow(use);
                 Field<DoubleInput>(form, "UseMoneyBox").Value = 300;
                 Click(form, "BackButtonItem");
-                Assert.True(Pump(() => cardRow() != null && Convert.ToDecimal(cardRow()["OILCARDMONEY"].Value) == 700m), string.Join(" ", fixture.Messages));
+                Assert.True(reloaded());
+                Assert.Equal(700m, Convert.ToDecimal(cardRow()["OILCARDMONEY"].Value));
             }
             Assert.Empty(fixture.Messages);
         }

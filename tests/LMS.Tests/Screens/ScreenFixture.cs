@@ -303,9 +303,10 @@ namespace LMS.Tests.Screens
         {
             int done = 0;
             Exception error = null;
-            LoadWorker(form).RunWorkerCompleted += (s, e) => { done++; error = error ?? e.Error; };
+            BackgroundWorker worker = LoadWorker(form);
+            worker.RunWorkerCompleted += (s, e) => { done++; error = error ?? e.Error; };
             form.Show();
-            Assert.True(Pump(() => done > 0), form.GetType().Name + " did not finish loading");
+            Assert.True(Pump(() => done > 0), form.GetType().Name + (worker.IsBusy ? " is still loading" : " did not finish loading"));
             Settle();
             Assert.Null(error);
             return form;
