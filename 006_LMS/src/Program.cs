@@ -62,6 +62,8 @@ namespace LMS
             {
                 LMS.ChildForm.ClinetMessageForm.StartReceive();
                 Application.Run(vMainForm);
+                // 退出: Mono 在 Main 结束后仍等待天气轮询 (HostInfoMation 每小时一次) 的线程, 进程不结束
+                Environment.Exit(0);
             }
         }
 
