@@ -72,9 +72,7 @@ namespace LMS.Operation.ChildWorkflow
         /** 托运跟踪 */
         private void CarrierTransTackButton_Click(object sender, System.EventArgs e)
         {
-            // The name sent here is the button's own name, unlike the other calls, which send form
-            // names; the receiving service must recognise this exact string.
-            vCMessage("CarrierTransTackButton"); /**灰幕内容*/
+            vCMessage("CarrierTransTackForm"); /**灰幕内容*/
         }
     }
 }
