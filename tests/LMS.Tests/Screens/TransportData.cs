@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
@@ -31,6 +32,12 @@ namespace LMS.Tests.Screens
         /// </summary>
         public static void Use(ScreenFixture fixture)
         {
+            // The in-process data server keeps a pool thread waiting on each open client session (Mono's net.tcp), and
+            // the screens leave their sessions open: without spare pool threads a new session waits for the pool to grow.
+            int workers, ports;
+            ThreadPool.GetMinThreads(out workers, out ports);
+            if (workers < 256)
+                ThreadPool.SetMinThreads(256, ports);
             Fixture = fixture;
             fixture.Login();
             LMS.Operation.Class.SystemConfigOperation.LoadConfigOperation();
