@@ -13,6 +13,8 @@ namespace LMS.Server
         protected override void CreateBehavior()
         {
             base.CreateBehavior();
+            // 每个打开的会话在 Mono 上占住一个线程池线程：线程池按需慢慢增长时，新会话要等 15–30 秒
+            System.Threading.ThreadPool.SetMinThreads(256, 256);
             int vMax = 100 * Environment.ProcessorCount;
             vHost.Description.Behaviors.Add(new ServiceThrottlingBehavior { MaxConcurrentSessions = vMax, MaxConcurrentInstances = vMax, MaxConcurrentCalls = vMax });
         }
