@@ -32,12 +32,7 @@ namespace LMS.Tests.Screens
         /// </summary>
         public static void Use(ScreenFixture fixture)
         {
-            // The in-process data server keeps a pool thread waiting on each open client session (Mono's net.tcp), and
-            // the screens leave their sessions open: without spare pool threads a new session waits for the pool to grow.
-            int workers, ports;
-            ThreadPool.GetMinThreads(out workers, out ports);
-            if (workers < 256)
-                ThreadPool.SetMinThreads(256, ports);
+            // Spare pool threads for the in-process data server's open sessions come from DataServerHost.
             Fixture = fixture;
             fixture.Login();
             LMS.Operation.Class.SystemConfigOperation.LoadConfigOperation();
