@@ -2,10 +2,10 @@
 # Builds the whole solution and runs every test under Mono (Xvfb for the forms),
 # then prints "N passed, N failed, N skipped" as its last line.
 # The tests run in groups, each in a test host of its own under a time limit (LMS_TEST_TIMEOUT seconds, 420 by
-# default): now and then a screen test under Mono's WinForms stops for good, or its net.tcp listener misses
-# a new connection and the screen that opened it waits. A group's failed tests run once more, and the whole group
-# once more when its host was stopped (while the whole run is under an hour); the second run's outcome is the one
-# counted.
+# default): now and then Mono's net.tcp listener misses a new connection (a client accepted while the listener
+# was about to wait is taken only when that wait ends, after the binding's receive timeout of 10 minutes), and the
+# screen that opened it waits. A group whose host was stopped runs again (three times at
+# most, while the whole run is under an hour); a group's failed tests run once more and that outcome counts.
 set -u
 cd "$(dirname "$0")/.."
 export LANG=C.UTF-8 MONO_IOMAP=all
@@ -34,17 +34,18 @@ run() {
 
 for i in "${!groups[@]}"; do
   group=${groups[$i]}
-  echo "== $group"
-  run "$out/$i/first" "FullyQualifiedName~$group"
-  status=$?
-  again=""
-  if [ $status -eq 124 ] || [ $status -eq 137 ] || ! ls "$out/$i/first/"*.trx >/dev/null 2>&1 \
-     || grep -q "test run was aborted" "$out/$i/first/"*.trx; then
-    echo "== $group was stopped (time limit $limit s) or its host ended: once more"
-    rm -rf "$out/$i/first"
-    again="FullyQualifiedName~$group"
-  else
-    again=$(python3 - "$out/$i/first" <<'PY'
+  for try in 1 2 3; do
+    echo "== $group"
+    rm -rf "$out/$i"
+    run "$out/$i/first" "FullyQualifiedName~$group"
+    status=$?
+    ls "$out/$i/first/"*.trx >/dev/null 2>&1 && [ $status -ne 124 ] && [ $status -ne 137 ] \
+      && ! grep -q "test run was aborted" "$out/$i/first/"*.trx && break
+    echo "== $group was stopped (time limit $limit s) or its host ended"
+    rm -rf "$out/$i"
+    [ $SECONDS -lt 3600 ] || break
+  done
+  again=$(python3 - "$out/$i/first" <<'PY'
 import glob, re, sys
 names = []
 for name in glob.glob(sys.argv[1] + '/*.trx'):
@@ -52,7 +53,6 @@ for name in glob.glob(sys.argv[1] + '/*.trx'):
 print('|'.join('FullyQualifiedName=' + n.split('(')[0] for n in names))
 PY
 )
-  fi
   if [ -n "$again" ] && [ $SECONDS -lt 3600 ]; then
     echo "== running once more: $again"
     run "$out/$i/again" "$again"
