@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds the whole solution and runs every test under Mono (Xvfb for the forms),
 # then prints "N passed, N failed, N skipped" as its last line.
-# The tests run in groups, each in a test host of its own under a time limit (LMS_TEST_TIMEOUT seconds, 420 by
+# The tests run in groups, each in a test host of its own under a time limit (LMS_TEST_TIMEOUT seconds, 300 by
 # default): now and then Mono's net.tcp listener misses a new connection (a client accepted while the listener
 # was about to wait is taken only when that wait ends, after the binding's receive timeout of 10 minutes), and the
 # screen that opened it waits. A group whose host was stopped runs again (three times at
@@ -12,7 +12,7 @@ export LANG=C.UTF-8 MONO_IOMAP=all
 dotnet build LMS.sln -nologo -v q || { echo "0 passed, 1 failed, 0 skipped"; exit 1; }
 LMS_FRESH_TEST_DB=1 bash scripts/start-services.sh || { echo "0 passed, 1 failed, 0 skipped"; exit 1; }
 out=$(mktemp -d)
-limit=${LMS_TEST_TIMEOUT:-420}
+limit=${LMS_TEST_TIMEOUT:-300}
 
 # the groups: the screens (Screens/, Client/) one class each, the other folders one namespace each
 groups=()
