@@ -2,9 +2,8 @@
 # Builds the whole solution and runs every test under Mono (Xvfb for the forms),
 # then prints "N passed, N failed, N skipped" as its last line.
 # The tests run in groups, each in a test host of its own under a time limit (LMS_TEST_TIMEOUT seconds, 300 by
-# default): now and then Mono's net.tcp listener misses a new connection (a client accepted while the listener
-# was about to wait is taken only when that wait ends, after the binding's receive timeout of 10 minutes), and the
-# screen that opened it waits. A group whose host was stopped runs again (three times at
+# default), so that a host that stops for good (Mono's net.tcp listener now and then never serves a new
+# connection, see README) cannot hold up the run. A group whose host was stopped runs again (three times at
 # most, while the whole run is under an hour); a group's failed tests run once more and that outcome counts.
 set -u
 cd "$(dirname "$0")/.."
