@@ -40,16 +40,6 @@ namespace LMS.Tests.Screens
             fixture.Login();
         }
 
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        static GridRow[] Rows(SuperGridControl grid)
-        {
-            return grid.PrimaryGrid.Rows.OfType<GridRow>().ToArray();
-        }
-
         /// <summary>Job 15: a post created through the list's 新建 dialog shows in the list.</summary>
         [Fact]
         public void Job15_PostCreatedFromTheListShowsInIt()

@@ -29,16 +29,6 @@ namespace LMS.Tests.Screens
             fixture.Login();
         }
 
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        static GridRow[] Rows(SuperGridControl grid)
-        {
-            return grid.PrimaryGrid.Rows.OfType<GridRow>().ToArray();
-        }
-
         /// <summary>
         /// Fills CreateOrderForm as a clerk does: a new shipper and receiver, one cargo line of 2 pieces at 50 by count
         /// (100 freight), 预付 ticked (takes the freight), and saves it; returns the waybill number the form gave.

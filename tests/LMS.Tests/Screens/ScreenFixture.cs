@@ -270,6 +270,18 @@ namespace LMS.Tests.Screens
 
         // ---- helpers for the screen tests ----
 
+        /// <summary>The prefix with eight random hex digits: a name no earlier run has used.</summary>
+        public static string Unique(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>The rows of the grid's primary panel.</summary>
+        public static DevComponents.DotNetBar.SuperGrid.GridRow[] Rows(DevComponents.DotNetBar.SuperGrid.SuperGridControl grid)
+        {
+            return grid.PrimaryGrid.Rows.OfType<DevComponents.DotNetBar.SuperGrid.GridRow>().ToArray();
+        }
+
         /// <summary>Pumps the UI thread's messages until done() holds or the time is up; returns done().</summary>
         public static bool Pump(Func<bool> done, int seconds = 30)
         {

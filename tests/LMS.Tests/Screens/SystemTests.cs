@@ -40,11 +40,6 @@ namespace LMS.Tests.Screens
             fixture.Login();
         }
 
-        static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         static GridRow[] Rows(GridPanel panel)
         {
             return panel.Rows.OfType<GridRow>().ToArray();

@@ -39,11 +39,6 @@ namespace LMS.Tests.Screens
             LMS.Frame.SystemFrame.vCompanyFrame.PaymentMode = 1;
         }
 
-        public static string Unique(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
         public static int DestNetWorkID()
         {
             using (var db = Db())

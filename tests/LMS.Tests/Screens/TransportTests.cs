@@ -184,7 +184,7 @@ namespace LMS.Tests.Screens
             DataRow order = TransportData.NewOrder();
             DataRow trip = TransportData.NewTrip("中转");
             TransportData.Load(trip, order);
-            string message = TransportData.Unique("到达中转站");
+            string message = Unique("到达中转站");
             using (var form = ShowLoaded(new CarrierTransTackForm()))
             {
                 var grid = Field<SuperGridControl>(form, "CarrierTackGridControl");
@@ -277,7 +277,7 @@ namespace LMS.Tests.Screens
         public void Job53_TransportRecordsExportedToExcel()
         {
             TransportData.Chain.Loaded();
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), TransportData.Unique("发运明细") + ".xls");
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("发运明细") + ".xls");
             using (var form = ShowLoaded(new TransTrackingForm()))
             {
                 fixture.AnswerFileDialog(path);
