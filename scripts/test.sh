@@ -35,7 +35,6 @@ for i in "${!groups[@]}"; do
   group=${groups[$i]}
   for try in 1 2 3; do
     echo "== $group"
-    rm -rf "$out/$i"
     run "$out/$i/first" "FullyQualifiedName~$group"
     status=$?
     ls "$out/$i/first/"*.trx >/dev/null 2>&1 && [ $status -ne 124 ] && [ $status -ne 137 ] \
@@ -73,7 +72,7 @@ for i in range(int(sys.argv[2])):
     first, again = counts(f'{sys.argv[1]}/{i}/first'), counts(f'{sys.argv[1]}/{i}/again')
     runs = [c for c in (first, again) if c]
     if not runs:
-        f += 1      # a group that gave no results twice
+        f += 1      # a group that gave no results
         continue
     last = runs[-1]
     p += sum(c.get('passed', 0) for c in runs)
