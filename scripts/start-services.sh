@@ -30,7 +30,7 @@ if ! ping_db; then
   fi
   nohup mariadbd --no-defaults --user=root --datadir="$DATA" --socket="$SOCK" --pid-file="$DATA/mysqld.pid" \
     --port="$MARIADB_PORT" --bind-address=127.0.0.1 --character-set-server=utf8mb4 --collation-server=utf8mb4_unicode_ci \
-    --lower-case-table-names=1 --skip-log-bin >"$RUN/mariadb.log" 2>&1 &
+    --lower-case-table-names=1 --max-connections=1000 --skip-log-bin >"$RUN/mariadb.log" 2>&1 &
   wait_for ping_db
 fi
 # LMS_FRESH_TEST_DB=1 (scripts/test.sh) makes LMS_Test anew from the current schema

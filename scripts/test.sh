@@ -2,9 +2,7 @@
 # Builds the whole solution and runs every test under Mono (Xvfb for the forms),
 # then prints "N passed, N failed, N skipped" as its last line.
 # The tests run in groups, each in a test host of its own under a time limit (LMS_TEST_TIMEOUT seconds, 300 by
-# default), so that a host that stops for good (Mono's net.tcp listener now and then never serves a new
-# connection, see README) cannot hold up the run. A group whose host was stopped runs again (three times at
-# most, while the whole run is under an hour); a group's failed tests run once more and that outcome counts.
+# default), so that a host that hangs cannot hold up the run; a group stopped there counts as failed.
 set -u
 cd "$(dirname "$0")/.."
 export LANG=C.UTF-8 MONO_IOMAP=all
@@ -32,52 +30,28 @@ run() {
 }
 
 for i in "${!groups[@]}"; do
-  group=${groups[$i]}
-  for try in 1 2 3; do
-    echo "== $group"
-    run "$out/$i/first" "FullyQualifiedName~$group"
-    status=$?
-    ls "$out/$i/first/"*.trx >/dev/null 2>&1 && [ $status -ne 124 ] && [ $status -ne 137 ] \
-      && ! grep -q "test run was aborted" "$out/$i/first/"*.trx && break
-    echo "== $group was stopped (time limit $limit s) or its host ended"
-    rm -rf "$out/$i"
-    [ $SECONDS -lt 3600 ] || break
-  done
-  again=$(python3 - "$out/$i/first" <<'PY'
-import glob, re, sys
-names = []
-for name in glob.glob(sys.argv[1] + '/*.trx'):
-    names += re.findall(r'<UnitTestResult [^>]*testName="([^"]+)"[^>]*outcome="Failed"', open(name, encoding='utf-8').read())
-print('|'.join('FullyQualifiedName=' + n.split('(')[0] for n in names))
-PY
-)
-  if [ -n "$again" ] && [ $SECONDS -lt 3600 ]; then
-    echo "== running once more: $again"
-    run "$out/$i/again" "$again"
-    ls "$out/$i/again/"*.trx >/dev/null 2>&1 || echo "== $group: no results the second time"
-  fi
+  echo "== ${groups[$i]}"
+  run "$out/$i" "FullyQualifiedName~${groups[$i]}"
+  status=$?
+  if [ $status -eq 124 ] || [ $status -eq 137 ]; then echo "== ${groups[$i]} was stopped (time limit $limit s)"; fi
 done
 bash scripts/stop-services.sh
 python3 - "$out" "${#groups[@]}" <<'PY'
 import glob, re, sys
-def counts(folder):
-    c = {}
-    for name in glob.glob(folder + '/*.trx'):
-        m = re.search(r'<Counters [^>]*', open(name, encoding='utf-8').read())
-        if m:
-            c = {k: int(v) for k, v in re.findall(r'(\w+)="(\d+)"', m.group(0))}
-    return c
 p = f = s = 0
 for i in range(int(sys.argv[2])):
-    first, again = counts(f'{sys.argv[1]}/{i}/first'), counts(f'{sys.argv[1]}/{i}/again')
-    runs = [c for c in (first, again) if c]
-    if not runs:
-        f += 1      # a group that gave no results
+    c = {}
+    for name in glob.glob(f'{sys.argv[1]}/{i}/*.trx'):
+        text = open(name, encoding='utf-8').read()
+        m = re.search(r'<Counters [^>]*', text)
+        if m and 'test run was aborted' not in text:
+            c = {k: int(v) for k, v in re.findall(r'(\w+)="(\d+)"', m.group(0))}
+    if not c:
+        f += 1      # a group that gave no results, or whose host was stopped
         continue
-    last = runs[-1]
-    p += sum(c.get('passed', 0) for c in runs)
-    s += runs[0].get('notExecuted', 0)
-    f += last.get('failed', 0) + last.get('error', 0) + last.get('timeout', 0) + last.get('aborted', 0)
+    p += c.get('passed', 0)
+    s += c.get('notExecuted', 0)
+    f += c.get('failed', 0) + c.get('error', 0) + c.get('timeout', 0) + c.get('aborted', 0)
 print(f'{p} passed, {f} failed, {s} skipped')
 sys.exit(1 if f or not p else 0)
 PY

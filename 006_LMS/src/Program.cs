@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using LorvaBex.Code.Encrypt;
@@ -88,40 +87,22 @@ namespace LMS
         /// </summary>
         private static bool CheckServerConnect()
         {
-            // Mono 的 net.tcp 服务端偶尔漏接一个新连接, 客户端便一直等待握手:
-            // 连接在后台线程进行, 10秒未完成时再连接一次 (新连接会唤醒服务端)
-            for (int i = 0; i < 3; i++)
+            try
             {
-                bool vConnected = false;
-                Thread vConnectThread = new Thread(delegate()
+                using (ClinetDBOperation MyClinetDBOperation = new ClinetDBOperation())
                 {
-                    try
+                    if (ClinetDBOperation.DBConnectStatus == ClinetDBOperation.DBStatus.DBConnect)
                     {
-                        using (ClinetDBOperation MyClinetDBOperation = new ClinetDBOperation())
-                        {
-                            if (ClinetDBOperation.DBConnectStatus == ClinetDBOperation.DBStatus.DBConnect)
-                            {
-                                ClinetDBTable.OperationLevelTable = MyClinetDBOperation.GetGroupLevelTable();
-                                ClinetDBTable.OperationModuleTable = MyClinetDBOperation.GetModuleRTTable();
-                                ClinetDBTable.ProvinceTable = MyClinetDBOperation.GetProvinceTable();
-                                ClinetDBTable.CityTable = MyClinetDBOperation.GetCityTable();
-                                vConnected = true;
-                            }
-                        }
-                    }
-                    catch
-                    {
-                    }
-                }) { IsBackground = true, Name = "CheckConnectThread" };
-                vConnectThread.Start();
-                if (vConnectThread.Join(TimeSpan.FromSeconds(10)))
-                {
-                    if (vConnected)
-                    {
+                        ClinetDBTable.OperationLevelTable = MyClinetDBOperation.GetGroupLevelTable();
+                        ClinetDBTable.OperationModuleTable = MyClinetDBOperation.GetModuleRTTable();
+                        ClinetDBTable.ProvinceTable = MyClinetDBOperation.GetProvinceTable();
+                        ClinetDBTable.CityTable = MyClinetDBOperation.GetCityTable();
                         return true;
                     }
-                    break;
                 }
+            }
+            catch
+            {
             }
             MessageBox.Show("服务端连接错误!请检查服务端是否开启\r\n" + ClinetDBOperation.DBConnectStr, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;

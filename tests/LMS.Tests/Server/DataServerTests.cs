@@ -69,19 +69,27 @@ namespace LMS.Tests.Server
         [Fact]
         public void EveryScreenGetsItsSessionThoughNoneIsClosed()
         {
-            // each screen opens a session of its own and never closes it
+            // each screen opens a session of its own and never closes it; several clients open theirs at once
             ClinetDBOperation.DBConnectStr = url;
             var screens = new System.Collections.Generic.List<ClinetDBOperation>();
-            for (int i = 0; i < 25; i++)
-            {
-                var task = System.Threading.Tasks.Task.Run(() =>
+            var clients = new System.Collections.Generic.List<System.Threading.Tasks.Task>();
+            for (int c = 0; c < 6; c++)
+                clients.Add(System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
-                    var operation = new ClinetDBOperation();
-                    screens.Add(operation);
-                    return operation.GetCarTable(NetWorkID, ClinetDBOperation.CarStatus.Standby);
-                });
-                Assert.True(task.Wait(TimeSpan.FromSeconds(20)), "session " + (i + 1) + " did not answer");
-            }
+                    for (int i = 0; i < 15; i++)
+                    {
+                        var task = System.Threading.Tasks.Task.Factory.StartNew(() =>
+                        {
+                            var operation = new ClinetDBOperation();
+                            lock (screens) screens.Add(operation);
+                            return operation.GetCarTable(NetWorkID, ClinetDBOperation.CarStatus.Standby);
+                        }, System.Threading.Tasks.TaskCreationOptions.LongRunning);
+                        Assert.True(task.Wait(TimeSpan.FromSeconds(10)), "a session did not answer within 10 s");
+                        Assert.NotNull(task.Result);
+                    }
+                }, System.Threading.Tasks.TaskCreationOptions.LongRunning));
+            System.Threading.Tasks.Task.WaitAll(clients.ToArray());
+            Assert.Equal(90, screens.Count);
         }
 
         [Fact]
