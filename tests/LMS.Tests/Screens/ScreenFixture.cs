@@ -15,6 +15,7 @@ using LMS.Server;
 using LMS.Tests.LorvaBex;
 using LorvaBex.Data.Operation.SqlOperation;
 using LorvaBex.Service.Server;
+using LorvaBex.vAssembly.Level;
 using LorvaBex.vControl.Forms;
 using Xunit;
 
@@ -408,6 +409,47 @@ namespace LMS.Tests.Screens
         public static ClinetDBOperation Db()
         {
             return new ClinetDBOperation();
+        }
+
+        /// <summary>A permission group of its own, made as CreateGroupForm makes one.</summary>
+        public static int NewGroup()
+        {
+            string name = Unique("权限组");
+            using (var db = Db())
+            {
+                Assert.Null(db.CreatePersonnelGroupInfo(name, ""));
+                return (int)db.GetPersonnelGroupTable().Select("GroupName='" + name + "'").Single()["ID"];
+            }
+        }
+
+        public static int ModuleID(string name)
+        {
+            return (int)ClinetDBTable.OperationModuleTable.Select("ModuleName='" + name + "'").Single()["ID"];
+        }
+
+        /// <summary>
+        /// Signs in as a clerk (业务员) of the test outlet whose new permission group has this power over the named
+        /// modules, and returns the rights check MainForm makes after the login and runs on each screen it opens.
+        /// </summary>
+        public static OperatorCheckLevel LoginAsClerk(OperationLevel power, params string[] modules)
+        {
+            int group = NewGroup();
+            using (var db = Db())
+            {
+                DataTable levels = db.GetGroupLevelTable().Clone();
+                foreach (string module in modules)
+                    levels.Rows.Add(null, group, ModuleID(module), (int)power);
+                foreach (DataRow row in levels.Rows)
+                    row["ID"] = DBNull.Value;
+                Assert.Null(db.CreateLevelRows(levels.Select(), group));
+                // the tables the login loads (an OperatorCheckLevel takes them into a DataSet of its own)
+                ClinetDBTable.OperationLevelTable = db.GetGroupLevelTable();
+                ClinetDBTable.OperationModuleTable = db.GetModuleRTTable();
+            }
+            OperationFrame.Operator = "业务员";
+            OperationFrame.PersonnelType = (int)ClinetDBOperation.PersonnelType.业务员;
+            OperationFrame.GroupID = group;
+            return new OperatorCheckLevel();
         }
     }
 }

@@ -159,22 +159,6 @@ namespace LMS.Tests.Screens
             }
         }
 
-        /// <summary>A permission group of its own, made as CreateGroupForm makes one.</summary>
-        static int NewGroup()
-        {
-            string name = Unique("权限组");
-            using (var db = Db())
-            {
-                Assert.Null(db.CreatePersonnelGroupInfo(name, ""));
-                return (int)db.GetPersonnelGroupTable().Select("GroupName='" + name + "'").Single()["ID"];
-            }
-        }
-
-        static int ModuleID(string name)
-        {
-            return (int)ClinetDBTable.OperationModuleTable.Select("ModuleName='" + name + "'").Single()["ID"];
-        }
-
         /// <summary>
         /// Job 7: in the rights screen, a group given 职位信息 (which ticks all its operations) without 删除职位信息 is saved
         /// with that module's power = create | edit, and its parent module opened.
@@ -215,20 +199,7 @@ namespace LMS.Tests.Screens
         [Fact]
         public void Job7_GroupRightsEnableTheSideBarAndTheScreensOperations()
         {
-            int group = NewGroup();
-            using (var db = Db())
-            {
-                DataTable levels = db.GetGroupLevelTable().Clone();
-                levels.Rows.Add(null, group, ModuleID("职位信息"), (int)OperationLevel.CreateLevel);
-                foreach (DataRow row in levels.Rows)
-                    row["ID"] = DBNull.Value;
-                Assert.Null(db.CreateLevelRows(levels.Select(), group));
-                ClinetDBTable.OperationLevelTable = db.GetGroupLevelTable();
-            }
-            OperationFrame.Operator = "业务员";
-            OperationFrame.PersonnelType = (int)ClinetDBOperation.PersonnelType.业务员;
-            OperationFrame.GroupID = group;
-            var rights = new OperatorCheckLevel();
+            var rights = LoginAsClerk(OperationLevel.CreateLevel, "职位信息");
             using (var sideBar = new OperationControls(SideBarGUID))
             {
                 rights.SetOperatorMobleLevel(sideBar);
