@@ -104,7 +104,7 @@ namespace LMS.Operation.Class
             }
             if (Text == "承运开单")
             {
-                Text = "承运明细";
+                Text = "承运订单明细";
             }
             // Single quotes are doubled so a form title cannot break the DataTable filter
             // expression.

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
@@ -12,6 +13,8 @@ using LMS.Operation.ChildBusiness.ChildWaitLogistics;
 using LMS.Operation.ChildTransfer;
 using LMS.Operation.Class;
 using LMS.Operation.ChildBusiness.ChildBusinessDocuments;
+using LMS.Operation.ChildOperation;
+using LorvaBex.vAssembly.Level;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
 
@@ -85,6 +88,28 @@ namespace LMS.Tests.Screens
                 DataRow stock = db.GetStorageTable((int)order["ID"], fixture.NetWorkID).Rows.Cast<DataRow>().Single();
                 Assert.Equal(cargo, stock["CargoName"]);
                 Assert.Equal(2, Convert.ToInt32(stock["CargoCount"]));
+            }
+        }
+
+        /// <summary>
+        /// Job 26 (rights): a clerk whose group has every right over 承运订单明细 gets 承运开单 from the side bar, and the
+        /// form, given the rights check MainForm runs on it, opens ready to save.
+        /// </summary>
+        [Fact]
+        public void Job26_ClerkWithWaybillRightsOpensWaybillEntry()
+        {
+            OperatorCheckLevel rights = LoginAsClerk(OperationLevel.显示, "承运订单明细");
+            using (var sideBar = new OperationControls("C1C158F0-2974-47BA-BE0D-3B8E119309D9"))
+            {
+                rights.SetOperatorMobleLevel(sideBar);
+                Assert.True(sideBar.OrderButtonItem.Enabled);
+            }
+            var form = new CreateOrderForm();
+            rights.CheckLevel(form);
+            using (ShowLoaded(form))
+            {
+                Assert.True(form.Visible);
+                Assert.True(Field<ButtonItem>(form, "SaveButtonItem").Enabled);
             }
         }
 
