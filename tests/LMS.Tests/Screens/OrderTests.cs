@@ -113,6 +113,25 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>Job 26 (weight): a waybill's total weight is the sum of its cargo lines' weights.</summary>
+        [Fact]
+        public void Job26_WaybillWeighsItsCargoLines()
+        {
+            string cargo = Unique("货物"), no;
+            using (var form = ShowLoaded(new CreateOrderForm()))
+            {
+                no = FillAndSave(form, cargo, f =>
+                {
+                    var grid = Field<SuperGridControl>(f, "OrderDetailSuperContrl");
+                    TypeInCell(grid, Rows(grid).Single(r => r["CargoName"].Value as string == cargo), "CargoWeight", 1.5);
+                    TypeInCell(grid, TypeInCell(grid, null, "CargoName", Unique("货物")), "CargoWeight", 2.25);
+                });
+                Assert.True(Pump(() => form.IsDisposed), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
+            }
+            using (var db = Db())
+                Assert.Equal(3.75m, Convert.ToDecimal(db.GetOrderNoTable(no).Rows.Cast<DataRow>().Single()["TotalWeight"]));
+        }
+
         /// <summary>Job 26 (fee rule): fees that do not add up to the freight are refused and nothing is saved.</summary>
         [Fact]
         public void Job26_FeesThatMissTheFreightAreRefused()

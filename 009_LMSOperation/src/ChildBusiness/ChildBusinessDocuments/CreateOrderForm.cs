@@ -1105,6 +1105,7 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
                     if (gr["CargoName"].Value != null && ((object)gr["CargoName"].Value).ToString().Length > 0)
                     {
                         MyTotalOrderDetails.TotalAmount += gr["CargoCount"].Value == null ? 0 : int.Parse(gr["CargoCount"].Value.ToString());
+                        MyTotalOrderDetails.TotalWeight += gr["CargoWeight"].Value == null ? 0.00m : decimal.Parse(gr["CargoWeight"].Value.ToString());
                         MyTotalOrderDetails.TotalCube += gr["CargoCube"].Value == null ? 0.00m : decimal.Parse(gr["CargoCube"].Value.ToString());
                         MyTotalOrderDetails.TotalPrice += gr["TotalTransPrice"].Value == null ? 0.00 : double.Parse(gr["TotalTransPrice"].Value.ToString());
                     }
@@ -1127,6 +1128,7 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
                     if (gr["CargoName"].Value != null && ((object)gr["CargoName"].Value).ToString().Length > 0)
                     {
                         MyTotalOrderDetails.TotalAmount += gr["CargoCount"].Value == null ? 0 : int.Parse(gr["CargoCount"].Value.ToString());
+                        MyTotalOrderDetails.TotalWeight += gr["CargoWeight"].Value == null ? 0.00m : decimal.Parse(gr["CargoWeight"].Value.ToString());
                         MyTotalOrderDetails.TotalCube += gr["CargoCube"].Value == null ? 0.00m : decimal.Parse(gr["CargoCube"].Value.ToString());
                         MyTotalOrderDetails.TotalPrice += gr["TotalTransPrice"].Value == null ? 0.00 : double.Parse(gr["TotalTransPrice"].Value.ToString());
                     }
