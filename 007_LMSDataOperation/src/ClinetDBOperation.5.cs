@@ -28,7 +28,7 @@ namespace LMS.Data.Operation
         public DataRow GetEditOrderExpenses(int OrderID, decimal TotalPrice,
             decimal CollectPay, decimal DeductPay, int NetWorkID)
         {
-            string vSql = string.Format("select * from LMS_OrderExpenses_Info where ID={0}", OrderID);
+            string vSql = string.Format("select * from LMS_OrderExpenses_Info where OrderID={0}", OrderID);
 
             DataTable _ExpensesTable = MyDBOperation.FillToDataTable(vSql);
             _ExpensesTable.TableName = "LMS_OrderExpenses_Info";

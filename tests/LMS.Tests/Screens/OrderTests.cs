@@ -163,6 +163,33 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>
+        /// Job 27 (edit): a waybill opened again from the list (double click) and changed (its cargo line's weight:
+        /// CreateOrderForm checks the fees only once the cargo lines were totalled) is saved; the list shows the change.
+        /// </summary>
+        [Fact]
+        public void Job27_WaybillOpenedFromTheListIsChangedAndSaved()
+        {
+            DataRow order = OpenWaybill(Unique("货物"));
+            ClinetConfigFrame.PageCount = 100000;
+            using (var list = ShowLoaded(new OrderDetailForm()))
+            {
+                var grid = Field<SuperGridControl>(list, "BusinessGridControl");
+                Func<GridRow> row = () => Rows(grid).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"]);
+                fixture.OnShown<CreateOrderForm>(dialog =>
+                {
+                    var cargo = Field<SuperGridControl>(dialog, "OrderDetailSuperContrl");
+                    TypeInCell(cargo, Rows(cargo).Single(), "CargoWeight", 4.5);
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
+                });
+                ClickCell(grid, row(), "OrderNo", doubleClick: true);
+                Assert.Empty(fixture.Errors);
+                Reload(list);
+                Assert.Equal(4.5m, Convert.ToDecimal(row()["TotalWeight"].Value));
+            }
+        }
+
         /// <summary>Job 28: the goods waiting to ship at this outlet include the new waybill's cargo.</summary>
         [Fact]
         public void Job28_GoodsWaitingToShipIncludeTheNewCargo()
