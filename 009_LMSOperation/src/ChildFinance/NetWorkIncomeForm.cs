@@ -22,6 +22,8 @@ namespace LMS.Operation.ChildFinance
         public NetWorkIncomeForm()
         {
             InitializeComponent();
+            this.Text = LMS.Frame.TableFrame.vTableFrame.OutFormSetting[this.Name];
+            LMS.Operation.Class.FormHeadOperation.SetHeadLabelX(CTitle, this.Text);
 
             IncomeGridControl.DataBindingComplete += IncomeGridControl_DataBindingComplete;
         }

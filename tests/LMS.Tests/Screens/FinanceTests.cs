@@ -10,6 +10,7 @@ using LMS.Operation.ChildAudit;
 using LMS.Operation.ChildFinance;
 using LMS.Operation.ChildFinance.Obligation;
 using LMS.Operation.ChildFinance.Payment;
+using LorvaBex.vAssembly.Level;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
 using static LMS.Tests.Screens.TransportData;
@@ -184,15 +185,23 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>Job 49, as a clerk whose group has every right over 经营收支 (MainForm's rights check goes by the title).</summary>
         [Fact]
         public void Job49_IncomeAndExpenditureTotalledPerFeeTypeAndState()
         {
+            var rights = LoginAsClerk(OperationLevel.显示, "经营收支");
             Func<decimal> paidDailyCosts = () =>
             {
-                using (var form = ShowLoaded(new NetWorkIncomeForm()))
+                var income = new NetWorkIncomeForm();
+                rights.CheckLevel(income);
+                using (var form = ShowLoaded(income))
+                {
+                    Assert.True(form.Visible);
+                    Assert.Equal("经营收支", form.Text);
                     return Field<DataSet>(form, "FormSet").Tables["LMS_vExpenDetails_Info"]
                         .Select("ClearType=" + (int)ClinetDBOperation.ClearType.DailyCost + " AND IsEnabled='已付'")
                         .Sum(r => (decimal)r["TotalSum"]);
+                }
             };
             decimal before = paidDailyCosts();
             using (var db = Db())
