@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
@@ -12,6 +13,8 @@ using LMS.Operation.ChildBusiness.ChildWaitLogistics;
 using LMS.Operation.ChildTransfer;
 using LMS.Operation.Class;
 using LMS.Operation.ChildBusiness.ChildBusinessDocuments;
+using LMS.Operation.ChildOperation;
+using LorvaBex.vAssembly.Level;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
 
@@ -88,6 +91,47 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>
+        /// Job 26 (rights): a clerk whose group has every right over 承运订单明细 gets 承运开单 from the side bar, and the
+        /// form, given the rights check MainForm runs on it, opens ready to save.
+        /// </summary>
+        [Fact]
+        public void Job26_ClerkWithWaybillRightsOpensWaybillEntry()
+        {
+            OperatorCheckLevel rights = LoginAsClerk(OperationLevel.显示, "承运订单明细");
+            using (var sideBar = new OperationControls("C1C158F0-2974-47BA-BE0D-3B8E119309D9"))
+            {
+                rights.SetOperatorMobleLevel(sideBar);
+                Assert.True(sideBar.OrderButtonItem.Enabled);
+            }
+            var form = new CreateOrderForm();
+            rights.CheckLevel(form);
+            using (ShowLoaded(form))
+            {
+                Assert.True(form.Visible);
+                Assert.True(Field<ButtonItem>(form, "SaveButtonItem").Enabled);
+            }
+        }
+
+        /// <summary>Job 26 (weight): a waybill's total weight is the sum of its cargo lines' weights.</summary>
+        [Fact]
+        public void Job26_WaybillWeighsItsCargoLines()
+        {
+            string cargo = Unique("货物"), no;
+            using (var form = ShowLoaded(new CreateOrderForm()))
+            {
+                no = FillAndSave(form, cargo, f =>
+                {
+                    var grid = Field<SuperGridControl>(f, "OrderDetailSuperContrl");
+                    TypeInCell(grid, Rows(grid).Single(r => r["CargoName"].Value as string == cargo), "CargoWeight", 1.5);
+                    TypeInCell(grid, TypeInCell(grid, null, "CargoName", Unique("货物")), "CargoWeight", 2.25);
+                });
+                Assert.True(Pump(() => form.IsDisposed), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
+            }
+            using (var db = Db())
+                Assert.Equal(3.75m, Convert.ToDecimal(db.GetOrderNoTable(no).Rows.Cast<DataRow>().Single()["TotalWeight"]));
+        }
+
         /// <summary>Job 26 (fee rule): fees that do not add up to the freight are refused and nothing is saved.</summary>
         [Fact]
         public void Job26_FeesThatMissTheFreightAreRefused()
@@ -116,6 +160,33 @@ namespace LMS.Tests.Screens
                 row.Expanded = true;
                 GridPanel details = row.Rows.OfType<GridPanel>().Single();
                 Assert.Equal(cargo, details.Rows.OfType<GridRow>().Single()["CargoName"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Job 27 (edit): a waybill opened again from the list (double click) and changed (its cargo line's weight:
+        /// CreateOrderForm checks the fees only once the cargo lines were totalled) is saved; the list shows the change.
+        /// </summary>
+        [Fact]
+        public void Job27_WaybillOpenedFromTheListIsChangedAndSaved()
+        {
+            DataRow order = OpenWaybill(Unique("货物"));
+            ClinetConfigFrame.PageCount = 100000;
+            using (var list = ShowLoaded(new OrderDetailForm()))
+            {
+                var grid = Field<SuperGridControl>(list, "BusinessGridControl");
+                Func<GridRow> row = () => Rows(grid).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"]);
+                fixture.OnShown<CreateOrderForm>(dialog =>
+                {
+                    var cargo = Field<SuperGridControl>(dialog, "OrderDetailSuperContrl");
+                    TypeInCell(cargo, Rows(cargo).Single(), "CargoWeight", 4.5);
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
+                });
+                ClickCell(grid, row(), "OrderNo", doubleClick: true);
+                Assert.Empty(fixture.Errors);
+                Reload(list);
+                Assert.Equal(4.5m, Convert.ToDecimal(row()["TotalWeight"].Value));
             }
         }
 
