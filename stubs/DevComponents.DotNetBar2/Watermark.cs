@@ -5,10 +5,12 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>Shows a hint label over an edit control while the control's text is empty.</summary>
+    /// <summary>Shows a hint over an edit control while the control's text is empty: a label in the control, or in a
+    /// text box, inside which Mono paints no child control, drawn by the box after each paint (Draw).</summary>
     internal sealed class Watermark
     {
         private readonly Control host;
+        private readonly bool drawn;
         private readonly Func<bool> isEmpty;
         private readonly Label label;
 
@@ -16,6 +18,7 @@ namespace DevComponents.DotNetBar
         {
             this.host = host;
             this.isEmpty = isEmpty;
+            drawn = host is TextBoxBase;
             label = new Label
             {
                 AutoSize = false,
@@ -32,7 +35,7 @@ namespace DevComponents.DotNetBar
                 var combo = host as ComboBox;
                 if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList) combo.DroppedDown = true;
             };
-            host.Controls.Add(label);
+            if (!drawn) host.Controls.Add(label);
             host.TextChanged += (s, e) => Update();
             host.Resize += (s, e) => Update();
             host.EnabledChanged += (s, e) => Update();
@@ -55,6 +58,16 @@ namespace DevComponents.DotNetBar
                 label.BringToFront();
             }
             label.Visible = show;
+            if (drawn) host.Invalidate();
+        }
+
+        /// <summary>Draws the hint of a text box, over what the box painted.</summary>
+        public void Draw()
+        {
+            if (!drawn || string.IsNullOrEmpty(label.Text) || !isEmpty()) return;
+            using (Graphics g = host.CreateGraphics())
+                TextRenderer.DrawText(g, label.Text, host.Font, new Rectangle(0, 0, host.ClientSize.Width, host.ClientSize.Height), label.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine);
         }
     }
 }
