@@ -177,6 +177,33 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>Job 17: an outlet of 北京市 (11, the first province, city 1101) edited through CreateNetWorkForm keeps its city.</summary>
+        [Fact]
+        public void Job17_OutletOfTheFirstProvinceEditedKeepsItsCity()
+        {
+            string name = Unique("网点");
+            int id;
+            using (var db = Db())
+            {
+                Assert.Null(db.CreateNetWorkInfo(name, 11, 1101, "", 0, "010-1234567", DateTime.Today, 1, 0, ""));
+                id = (int)db.GetNetWorkTable().Select("NetWorkName='" + name + "'").Single()["ID"];
+            }
+            bool closed = false;
+            fixture.OnShown<CreateNetWorkForm>(dialog =>
+            {
+                Click(dialog, "SaveButtonItem");
+                closed = Pump(() => !dialog.Visible);
+            });
+            using (var list = ShowLoaded(new NetWorkDetailForm()))
+            {
+                var grid = Field<SuperGridControl>(list, "NetWorkGridControl");
+                ClickCell(grid, Rows(grid).Single(r => (string)r["NetWorkName"].Value == name), "NetWorkName", doubleClick: true);
+            }
+            Assert.True(closed, "CreateNetWorkForm stayed open: " + string.Join(" ", fixture.Messages));
+            using (var db = Db())
+                Assert.Equal(1101, (int)db.GetNetWorkTable(id).Rows[0]["CityID"]);
+        }
+
         /// <summary>Job 20: a vehicle created through CreateCarForm shows in the vehicle list, standing by at this outlet.</summary>
         [Fact]
         public void Job20_VehicleCreatedFromTheListStandsBy()
