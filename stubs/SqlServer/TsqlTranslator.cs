@@ -338,8 +338,9 @@ namespace SqlServerStandIn
             int style = args.Count > 2 ? int.Parse(string.Concat(args[2]).Trim(), CultureInfo.InvariantCulture) : -1;
             string fmt;
             string value;
+            // 100/0 as a server whose language is 简体中文 answers them: its month names are 01–12 (12 13 2026 10:30AM)
             if (style == 100 || style == 0)
-                value = string.Format("CONCAT(DATE_FORMAT({0}, '%b '), LPAD(DAY({0}), 2, ' '), DATE_FORMAT({0}, ' %Y '), LPAD(DATE_FORMAT({0}, '%l'), 2, ' '), DATE_FORMAT({0}, ':%i%p'))", expr);
+                value = string.Format("CONCAT(DATE_FORMAT({0}, '%m '), LPAD(DAY({0}), 2, ' '), DATE_FORMAT({0}, ' %Y '), LPAD(DATE_FORMAT({0}, '%l'), 2, ' '), DATE_FORMAT({0}, ':%i%p'))", expr);
             else if (Styles.TryGetValue(style, out fmt))
                 value = string.Format("DATE_FORMAT({0}, '{1}')", expr, fmt);
             else

@@ -117,7 +117,7 @@ namespace LMS.Tests.Database
 
             DataTable chart = db.FillToDataTable(sql);
             var labels = chart.Rows.Cast<DataRow>().OrderBy(r => (string)r["时间"]).Select(r => (string)r["时间"] + "=" + (int)r["数量"]);
-            Assert.Equal(new[] { "2015年Ap月12日=1", "2015年Ma月01日=2" }, labels);
+            Assert.Equal(new[] { "2015年03月01日=2", "2015年04月12日=1" }, labels);
         }
     }
 }

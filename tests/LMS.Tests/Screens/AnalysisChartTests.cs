@@ -62,8 +62,8 @@ namespace LMS.Tests.Screens
                     done();
                 }
                 var chart = Field<Chart>(form, "AnalysisChart");
-                // the label the query gives a day (SQL Server CONVERT styles 112/100/105): 2015年Ma月01日
-                Func<DateTime, string> label = d => string.Format("{0:yyyy}年{1}月{0:dd}日", d, d.ToString("MMM", System.Globalization.CultureInfo.InvariantCulture).Substring(0, 2));
+                // the label the query gives a day (CONVERT styles 112/100/105 on a 简体中文 SQL Server): 2015年03月01日
+                Func<DateTime, string> label = d => d.ToString("yyyy年MM月dd日");
                 Assert.Equal(new[]
                 {
                     string.Join(" ", new[] { label(day) + "=2", label(day.AddDays(2)) + "=1" }.OrderBy(e => e)),
