@@ -5,7 +5,8 @@
 #    with the login $LMS_DB_USER/$LMS_DB_PASSWORD (default sa/lms) that SqlClient's connection strings use;
 #  - SqlServerStandIn (stubs/SqlServer), which stands in for Microsoft SQL Server: TDS on $LMS_SQLSERVER_PORT;
 #  - the data server LMSServer (WCF ServiceDBOperation and the clients' socket relay), settings in its .config;
-#  - OutsideServices (stubs/OutsideServices), the stand-ins for the outside services, with the /etc/hosts line for their names.
+#  - OutsideServices (stubs/OutsideServices), the stand-ins for the outside services, with the /etc/hosts line for their names;
+#  - the printer's stand-in, CUPS (cupsd) with the PDF printer as default, where cups and printer-driver-cups-pdf are installed.
 # Running again reuses what is already running. scripts/stop-services.sh stops them.
 set -eu
 cd "$(dirname "$0")/.."
@@ -74,5 +75,18 @@ if ! answers 65333; then
   nohup mono "$OUTSIDE_EXE" "$RUN" </dev/null >"$RUN/outside.log" 2>&1 &
   echo $! >"$RUN/outside.pid"
   wait_for answers 25
+fi
+# The printer: the client prints to the default printer (ReportOperation). Its stand-in is CUPS with cups-pdf's printer
+# PDF (one per machine): cupsd started where installed and not running, PDF added and made default where missing;
+# printed pages land as PDF files in ~/PDF of the printing user (cups-pdf's Out, /etc/cups/cups-pdf.conf).
+cups_up() { LC_ALL=C lpstat -r 2>/dev/null | grep -qx "scheduler is running"; }
+if command -v cupsd >/dev/null && ! cups_up; then
+  nohup cupsd -f >"$RUN/cupsd.log" 2>&1 &
+  echo $! >"$RUN/cupsd.pid"
+  wait_for cups_up
+fi
+if command -v cupsd >/dev/null && [ -e /usr/lib/cups/backend/cups-pdf ] && ! lpstat -v PDF >/dev/null 2>&1; then
+  lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
+  lpadmin -d PDF
 fi
 echo "MariaDB on 127.0.0.1:$MARIADB_PORT, SQL Server stand-in on 127.0.0.1:$SQLSERVER_PORT, data server on net.tcp://127.0.0.1:$SERVER_PORT/ServiceDBOperation, outside-service stand-ins on 127.0.0.1 (65333, 80, 25)"
