@@ -100,6 +100,7 @@ namespace LMS.Data.Operation
             TransDetailRow["DestNetWorkID"] = TStorageRows["DestNetWorkID"];
             TransDetailRow["NetWorkID"] = TStorageRows["NetWorkID"];
             TransDetailRow["SendNetWorkID"] = TStorageRows["SendNetWorkID"];
+            TransDetailRow["ArrivalStatus"] = (int)(object.Equals(TSTransferRows["TransType"], "派送") || object.Equals(TSTransferRows["TransType"], "中转") && (int)TSTransferRows["DestNetWorkID"] <= 0 ? TransStatus.SendTrans : TransStatus.Transport);
             //基本费用过滤
             if ((decimal)TStorageRows["CargoWeight"] > 0)
             {

@@ -107,8 +107,9 @@ namespace LMS.Tests.Screens
         [Fact]
         public void Job32_PartOfTheStockSplitOntoTheTrip()
         {
-            DataRow order = NewOrder(); // 10 pieces, 5 kg, 100 freight
+            DataRow order = NewOrder(), whole = NewOrder(); // 10 pieces, 5 kg, 100 freight
             DataRow trip = NewTrip();
+            Load(trip, whole);
             using (var form = ShowWithTrip(trip))
             {
                 fixture.OnShown<TransSplitForm>(dialog =>
@@ -121,10 +122,23 @@ namespace LMS.Tests.Screens
             }
             using (var db = Db())
             {
-                DataRow loaded = db.GetTransDetailsTable((int)trip["ID"]).Rows.Cast<DataRow>().Single();
+                DataRow loaded = db.GetTransDetailsTable((int)trip["ID"]).Select("OrderID=" + order["ID"]).Single();
                 Assert.Equal(new object[] { 4, 2m, 40m }, new[] { loaded["CargoCount"], loaded["CargoWeight"], loaded["TotalTransPrice"] });
                 DataRow left = db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { 6, 3m, 60m }, new[] { left["CargoCount"], left["CargoWeight"], left["TotalTransPrice"] });
+                trip = db.GetTransTable((int)trip["ID"]).Rows[0];
+            }
+            // both lines listed in 发运配载 (tab 配载信息) and 发运记录, and the trip's totals are their sums
+            Func<SuperGridControl, object[]> listed = grid => new object[] { Rows(grid).Select(r => (int)r["OrderID"].Value).OrderBy(id => id).ToArray(),
+                Rows(grid).Sum(r => (int)r["CargoCount"].Value), Rows(grid).Sum(r => (decimal)r["CargoWeight"].Value) };
+            object[] expected = { new[] { (int)order["ID"], (int)whole["ID"] }.OrderBy(id => id).ToArray(), trip["TotalCount"], trip["TotalWeight"] };
+            Assert.Equal(new object[] { 14, 7m }, expected.Skip(1));
+            using (var form = ShowWithTrip(trip))
+                Assert.Equal(expected, listed(Field<SuperGridControl>(form, "TransDetailsGridControl")));
+            using (var form = ShowLoaded(new TransTrackingForm()))
+            {
+                MouseDown(Row(Field<SuperGridControl>(form, "TransTrackingGridControl"), "ID", trip["ID"]), "TransNo");
+                Assert.Equal(expected, listed(Field<SuperGridControl>(form, "TrackingDetailsGridControl")));
             }
         }
 
