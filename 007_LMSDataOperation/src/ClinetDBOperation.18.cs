@@ -909,10 +909,6 @@ namespace LMS.Data.Operation
                         (decimal)TransExpRow["AgencyPay"] +
                         (decimal)TransExpRow["OtherPay"];
                     break;
-                case ClearEnabled.NPay:
-                    // NPay adds the amount to TotalPayables, which the order methods never do.
-                    TransExpRow["TotalPayables"] = (decimal)TransExpRow["TotalPayables"] + _ClearPay;
-                    break;
                 case ClearEnabled.Pay:
                     TransExpRow["TotalDisbursements"] = (decimal)TransExpRow["TotalDisbursements"] + _ClearPay;
                     break;

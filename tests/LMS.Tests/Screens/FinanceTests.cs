@@ -117,6 +117,14 @@ namespace LMS.Tests.Screens
         }
 
         [Fact]
+        public void Job43_DepartedTripsAccountHoldsItsFreightOnceAsPayable()
+        {
+            Chain.Departed(); // freight 300, all prepaid
+            using (var form = ShowLoaded(new TransClearingForm()))
+                Assert.Equal(300m, (decimal)Row(Field<SuperGridControl>(form, "TransExpenGridControl"), "TransNo", Chain.Trip["TransNo"])["TotalPayables"].Value);
+        }
+
+        [Fact]
         public void Job44_ReceiptVoucherMadeFromTheOrdersFeesToCollect()
         {
             voucher.Run();
