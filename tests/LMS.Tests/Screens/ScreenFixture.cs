@@ -58,6 +58,8 @@ namespace LMS.Tests.Screens
 
         public ScreenFixture()
         {
+            relay = new SocketRelay(relayPort);
+            relay.Start();
             string port = Environment.GetEnvironmentVariable("LMS_SQLSERVER_PORT") ?? "14330";
             string user = Environment.GetEnvironmentVariable("LMS_DB_USER") ?? "sa";
             string password = Environment.GetEnvironmentVariable("LMS_DB_PASSWORD") ?? "lms";
@@ -72,8 +74,6 @@ namespace LMS.Tests.Screens
             host.InitServiceHost(typeof(ServiceDBOperation), typeof(IServiceDBOperation), servicePort, ServiceBindingTests.FreePort(), vBinding.TCPNoSecurity);
             ServiceBindingTests.Start(host);
             Url = "net.tcp://127.0.0.1:" + servicePort + "/ServiceDBOperation";
-            relay = new SocketRelay(relayPort);
-            relay.Start();
             ClinetDBOperation.DBConnectStr = Url;
             ClinetSocket.Port = relayPort;
 
