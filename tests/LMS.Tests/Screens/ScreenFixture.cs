@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -58,6 +59,9 @@ namespace LMS.Tests.Screens
 
         public ScreenFixture()
         {
+            // Mono's file dialog opens in the folder it used last (~/.mono/mwf_config); when that folder is gone (a removed
+            // checkout) the dialog never shows and the screen waits for it: forget it
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             relay = new SocketRelay(relayPort);
             relay.Start();
             string port = Environment.GetEnvironmentVariable("LMS_SQLSERVER_PORT") ?? "14330";
