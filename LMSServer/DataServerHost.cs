@@ -78,8 +78,8 @@ namespace LMS.Server
             var vSent = new MemoryStream();
             var vBuffer = new byte[65536];
             Task<int> vRead = vClientStream.ReadAsync(vBuffer, 0, vBuffer.Length);
-            var vTried = new List<TcpClient>();
             var vAnswers = new Dictionary<Task<int>, TcpClient>();
+            // 交过的每个连接与它应答的第一个字节
             var vAnswer = new Dictionary<TcpClient, byte[]>();
             TcpClient vServer = null;
             await vHandOver.WaitAsync();
@@ -89,9 +89,8 @@ namespace LMS.Server
                 {
                     var vNext = new TcpClient();
                     await vNext.ConnectAsync(IPAddress.Loopback, vInnerPort);
-                    vTried.Add(vNext);
-                    vSent.WriteTo(vNext.GetStream());
                     vAnswer[vNext] = new byte[1];
+                    vSent.WriteTo(vNext.GetStream());
                     vAnswers.Add(vNext.GetStream().ReadAsync(vAnswer[vNext], 0, 1), vNext);
                     Task vWait = Task.Delay(2000);
                     while (vServer == null)
@@ -108,7 +107,7 @@ namespace LMS.Server
                             if (vRead.Result == 0)
                                 return;
                             vSent.Write(vBuffer, 0, vRead.Result);
-                            foreach (TcpClient vTo in vTried)
+                            foreach (TcpClient vTo in vAnswer.Keys)
                                 await vTo.GetStream().WriteAsync(vBuffer, 0, vRead.Result);
                             vRead = vClientStream.ReadAsync(vBuffer, 0, vBuffer.Length);
                         }
@@ -131,7 +130,7 @@ namespace LMS.Server
             finally
             {
                 vHandOver.Release();
-                foreach (TcpClient vOne in vTried)
+                foreach (TcpClient vOne in vAnswer.Keys)
                     if (vOne != vServer)
                         vOne.Close();
                 if (vServer == null)
