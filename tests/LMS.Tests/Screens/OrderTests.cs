@@ -99,7 +99,7 @@ namespace LMS.Tests.Screens
         public void Job26_ClerkWithWaybillRightsOpensWaybillEntry()
         {
             OperatorCheckLevel rights = LoginAsClerk(OperationLevel.显示, "承运订单明细");
-            using (var sideBar = new OperationControls("C1C158F0-2974-47BA-BE0D-3B8E119309D9"))
+            using (var sideBar = new OperationControls(SideBarGUID))
             {
                 rights.SetOperatorMobleLevel(sideBar);
                 Assert.True(sideBar.OrderButtonItem.Enabled);

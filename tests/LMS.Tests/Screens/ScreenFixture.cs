@@ -40,6 +40,8 @@ namespace LMS.Tests.Screens
     public class ScreenFixture : IDisposable
     {
         public const string TestNetWorkName = "测试网点S";
+        /// <summary>The side bar (OperationControls) MainForm shows.</summary>
+        public const string SideBarGUID = "C1C158F0-2974-47BA-BE0D-3B8E119309D9";
 
         readonly ServerHost host = new DataServerHost();
         readonly SocketRelay relay;

@@ -31,7 +31,6 @@ namespace LMS.Tests.Screens
     [Collection("Screens")]
     public class SystemTests
     {
-        const string SideBarGUID = "C1C158F0-2974-47BA-BE0D-3B8E119309D9";
         readonly ScreenFixture fixture;
 
         public SystemTests(ScreenFixture fixture)
