@@ -42,14 +42,15 @@ namespace LMS.Server
         protected override void CreateEndPoint()
         {
             base.CreateEndPoint();
-            // 内部端口取一个空闲端口，占住到 WCF 打开监听之前
+            // 先占住对外端口，再取一个空闲的内部端口，占住到 WCF 打开监听之前（两者不会取到同一端口）
+            vRelay = new TcpListener(IPAddress.Any, EndUrl.Port);
+            vRelay.Start();
             var vFree = new TcpListener(IPAddress.Loopback, 0);
             vFree.Start();
             vInnerPort = ((IPEndPoint)vFree.LocalEndpoint).Port;
             vServiceEndPoint.ListenUri = new Uri("net.tcp://127.0.0.1:" + vInnerPort + "/" + vType.Name);
-            vRelay = new TcpListener(IPAddress.Any, EndUrl.Port);
             vHost.Opening += (s, e) => vFree.Stop();
-            vHost.Opened += (s, e) => { vRelay.Start(); var vAccept = Accept(); };
+            vHost.Opened += (s, e) => { var vAccept = Accept(); };
             vHost.Closed += (s, e) => { vStopped = true; vRelay.Stop(); };
         }
 
