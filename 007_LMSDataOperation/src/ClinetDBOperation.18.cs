@@ -817,9 +817,7 @@ namespace LMS.Data.Operation
                     default:
                         break;
                 }
-                // An insert statement is built from the row that already exists, keeping its ID
-                // and other columns, rather than an update statement.
-                TempSql = ConvertTo.ConvertToSQLInsert(NewRow);
+                TempSql = ConvertTo.ConvertToSQLUpDate(NewRow, " where ID=" + NewRow["ID"]);
                 OrderExpRow["TotalReceivables"] = (decimal)OrderExpRow["TotalPrice"] + (decimal)OrderExpRow["CollectPay"];
                 OrderExpRow["TotalPayables"] = (decimal)OrderExpRow["AgencyPay"] + (decimal)OrderExpRow["CollectPay"];
 

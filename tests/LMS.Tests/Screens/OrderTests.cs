@@ -164,8 +164,9 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
-        /// Job 27 (edit): a waybill opened again from the list (double click) and changed (its cargo line's weight:
-        /// CreateOrderForm checks the fees only once the cargo lines were totalled) is saved; the list shows the change.
+        /// Job 27 (edit): a waybill opened again from the list (double click) and changed (its cargo line's weight and
+        /// price, the freight 100 → 170 prepaid: CreateOrderForm checks the fees only once the cargo lines were totalled)
+        /// is saved; the list shows the change and the waybill keeps one prepaid fee line, of 170.
         /// </summary>
         [Fact]
         public void Job27_WaybillOpenedFromTheListIsChangedAndSaved()
@@ -180,6 +181,10 @@ namespace LMS.Tests.Screens
                 {
                     var cargo = Field<SuperGridControl>(dialog, "OrderDetailSuperContrl");
                     TypeInCell(cargo, Rows(cargo).Single(), "CargoWeight", 4.5);
+                    TypeInCell(cargo, Rows(cargo).Single(), "UnitTransPrice", 85m);
+                    var prepay = Field<CheckBoxX>(dialog, "CheckPrepay");
+                    prepay.Checked = false;
+                    prepay.Checked = true;
                     Click(dialog, "SaveButtonItem");
                     Assert.True(Pump(() => !dialog.Visible), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
                 });
@@ -188,6 +193,8 @@ namespace LMS.Tests.Screens
                 Reload(list);
                 Assert.Equal(4.5m, Convert.ToDecimal(row()["TotalWeight"].Value));
             }
+            using (var db = Db())
+                Assert.Equal(170m, (decimal)db.GetExpensesDetailsTable(OperationFrame.NetWorkID).Select("ExpenNo='" + order["OrderNo"] + "'").Single()["ClearPay"]);
         }
 
         /// <summary>Job 28: the goods waiting to ship at this outlet include the new waybill's cargo.</summary>
