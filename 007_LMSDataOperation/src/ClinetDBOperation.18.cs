@@ -911,10 +911,8 @@ namespace LMS.Data.Operation
                     TransExpRow["TotalDisbursements"] = (decimal)TransExpRow["TotalDisbursements"] + _ClearPay;
                     break;
             }
-            // This check does not depend on the clear type. The account can be marked Clear here
-            // only if TotalReceivables already equals TotalProceeds, because this method never
-            // changes either value.
-            if ((decimal)TransExpRow["TotalReceivables"] - (decimal)TransExpRow["TotalProceeds"] == 0)
+            //发运单应收应付与实收实付差额为零,状态置为已结
+            if ((decimal)TransExpRow["TotalReceivables"] + (decimal)TransExpRow["TotalPayables"] - ((decimal)TransExpRow["TotalProceeds"] + (decimal)TransExpRow["TotalDisbursements"]) == 0)
             {
                 TransExpRow["IsEnabled"] = ClearEnabled.Clear;
             }
