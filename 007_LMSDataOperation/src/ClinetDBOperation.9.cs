@@ -532,7 +532,7 @@ namespace LMS.Data.Operation
                 PaymentRow["IsAudit"] = IsAuditType.AuditOver;
                 SQLList.Add(ConvertTo.ConvertToSQLUpDate(PaymentRow, " where ID=" + PaymentRow["ID"], true, 1));
             }
-            foreach (DataRow ExpenRow in ExpenRows)
+            foreach (DataRow ExpenRow in ExpenRows.Concat(TransactionExpenRows))
             {
                 SQLList.Add(ConvertTo.ConvertToSQLUpDate(ExpenRow, " where ID=" + ExpenRow["ID"], true, 1));//初始化费用是否结算
             }

@@ -120,9 +120,13 @@ namespace LMS.Tests.Screens
         [Fact]
         public void Job43_DepartedTripsAccountHoldsItsFreightOnceAsPayable()
         {
-            Chain.Departed(); // freight 300, all prepaid
+            Chain.Departed(); // freight 300, all prepaid, not yet paid
             using (var form = ShowLoaded(new TransClearingForm()))
-                Assert.Equal(300m, (decimal)Row(Field<SuperGridControl>(form, "TransExpenGridControl"), "TransNo", Chain.Trip["TransNo"])["TotalPayables"].Value);
+            {
+                GridRow account = Row(Field<SuperGridControl>(form, "TransExpenGridControl"), "TransNo", Chain.Trip["TransNo"]);
+                Assert.Equal(300m, (decimal)account["TotalPayables"].Value);
+                Assert.NotEqual((int)ClinetDBOperation.ClearEnabled.Clear, (int)account["IsEnabled"].Value);
+            }
         }
 
         [Fact]
@@ -170,6 +174,38 @@ namespace LMS.Tests.Screens
             Assert.True(payables >= 300m);
             using (var form = ShowLoaded(new SetPaymentManageForm()))
                 Assert.Equal(payables, (decimal)Row(Field<SuperGridControl>(form, "SetPaymentGridControl"), "PayNo", no)["PayAmount"].Value);
+        }
+
+        [Fact]
+        public void Job45_ApprovedPaymentVoucherPaysAndSettlesTheTripsAccount()
+        {
+            DataRow trip = NewTrip(price: 600);
+            Depart(trip, 600);
+            string no = Unique("FK");
+            using (var form = ShowLoaded(new ObligationDetailsForm()))
+            {
+                foreach (GridRow row in Field<SuperGridControl>(form, "ObligationDetailsGridControl").PrimaryGrid.Rows.OfType<GridRow>())
+                    row.IsSelected = Equals(row["ExpenNo"].Value, trip["TransNo"]);
+                fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, no));
+                Click(form, "CreateButtonItem");
+            }
+            using (var form = ShowLoaded(new SetPaymentManageForm()))
+            {
+                Row(Field<SuperGridControl>(form, "SetPaymentGridControl"), "PayNo", no).IsSelected = true;
+                fixture.OnShown<CreateAuditFlowForm>(dialog =>
+                {
+                    Settle();
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateAuditFlowForm did not close after saving");
+                });
+                Click(form, "CreateAuditButtonItem");
+            }
+            using (var form = ShowLoaded(new TransClearingForm()))
+            {
+                GridRow account = Row(Field<SuperGridControl>(form, "TransExpenGridControl"), "TransNo", trip["TransNo"]);
+                Assert.Equal(600m, (decimal)account["TotalDisbursements"].Value);
+                Assert.Equal((int)ClinetDBOperation.ClearEnabled.Clear, (int)account["IsEnabled"].Value);
+            }
         }
 
         [Fact]
