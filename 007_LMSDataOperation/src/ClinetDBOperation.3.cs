@@ -618,6 +618,8 @@ namespace LMS.Data.Operation
             TempData.Tables.Add(MyTempDepartmentTable);
             slaveMaster = TempData.Relations.Add("DepartmentRelation", TempData.Tables["LMS_Department_Info"].Columns["MangerID"], TempData.Tables["LMS_Personnel_Info"].Columns["ID"], false);
             MyTempDepartmentTable = DataTableOperation.ReplaceTableColumn(slaveMaster, "MangerID", "UserName");
+            // The count is of the persons whose DepartmentID is the department's ID.
+            slaveMaster = TempData.Relations.Add("DepartmentCountRelation", TempData.Tables["LMS_Department_Info"].Columns["ID"], TempData.Tables["LMS_Personnel_Info"].Columns["DepartmentID"], false);
             // Rows are indexed by position, so this relies on ReplaceTableColumn keeping the rows
             // in the same order as the source table.
             MyTempDepartmentTable.Columns.Add("DepartmentNowCount",typeof(int));

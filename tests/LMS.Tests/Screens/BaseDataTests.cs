@@ -133,6 +133,40 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>
+        /// Issue 25: 删除部门信息 refuses a department with persons and one with a sub-department, with their messages, and
+        /// deletes an empty one; 部门当前人数 counts the department's persons.
+        /// </summary>
+        [Fact]
+        public void Issue25_DepartmentWithPersonsOrASubDepartmentIsKeptAndAnEmptyOneDeleted()
+        {
+            string staffed = Unique("i25有人部门"), parent = Unique("i25上级部门"), child = Unique("i25子部门"), empty = Unique("i25空部门");
+            int staffedID = DepartmentID(staffed), parentID = DepartmentID(parent);
+            DepartmentID(empty);
+            using (var db = Db())
+            {
+                Assert.Null(db.CreateDepartmentInfo(child, "", "", "", 0, parentID, ""));
+                foreach (string person in new[] { Unique("i25甲"), Unique("i25乙") })
+                    Assert.Null(db.CreatePersonnelInfo(person, person, "男", "", "", "", "", staffedID, 0, "", 30, 0, DateTime.Now, "", fixture.NetWorkID, 0, "", 0));
+            }
+            using (var list = ShowLoaded(new DepartmentDetailesForm()))
+            {
+                var grid = Field<SuperGridControl>(list, "DepartmentGrid");
+                Func<string, GridRow> row = name => Rows(grid).SingleOrDefault(r => (string)r["DepartmentName"].Value == name);
+                Assert.Equal(2, row(staffed)["DepartmentNowCount"].Value);
+                foreach (string name in new[] { staffed, parent, empty })
+                {
+                    ClickCell(grid, row(name), "DepartmentName");
+                    Click(list, "DeleteButtonItem");
+                }
+                Assert.True(Pump(() => row(empty) == null));
+                Assert.Equal(new[] { "当前部门中有人员信息,请先对人员进行部门调整!", "当前部门中有子部门,请先删除子部门!" }, fixture.Messages);
+            }
+            using (var db = Db())
+                Assert.Equal(new[] { parent, child, staffed }, db.GetDepartmentTable().Select().Select(r => (string)r["DepartmentName"])
+                    .Where(n => new[] { staffed, parent, child, empty }.Contains(n)).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
         /// <summary>Job 16: a person created through CreatePersonnelForm shows in the personnel list with department and outlet names.</summary>
         [Fact]
         public void Job16_PersonCreatedFromTheListShowsWithDepartmentAndOutlet()

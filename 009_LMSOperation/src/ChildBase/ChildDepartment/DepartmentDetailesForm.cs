@@ -291,10 +291,10 @@ namespace LMS.Operation.ChildBase.ChildDepartment
                 if (this.DepartmentGrid.PrimaryGrid.ActiveRow!=null)
                 {
                     GridRow SelectRow = (GridRow)this.DepartmentGrid.PrimaryGrid.ActiveRow;
-                    // A department counts as having sub-departments when any loaded row has its ID
-                    // as SuperID. Only the rows currently in FormSet are checked, so the list must
-                    // be loaded first, and any match refuses the delete.
-                    if (FormSet.Tables["LMS_Department_Info"].Select(string.Format("SuperID='{0}'",(int)SelectRow["ID"].Value)).Length > 0)
+                    // A department counts as having sub-departments when any loaded row has its name
+                    // as SuperID (the list shows the parent's name there). Only the rows currently in
+                    // FormSet are checked, so the list must be loaded first, and any match refuses the delete.
+                    if (FormSet.Tables["LMS_Department_Info"].Select(string.Format("SuperID='{0}'",SelectRow["DepartmentName"].Value.ToString().Replace("'", "''"))).Length > 0)
                     {
                         ShowMessageBox.ShowInfoBox("当前部门中有子部门,请先删除子部门!", "提示", MessageBoxButtons.OK);
                         return;
