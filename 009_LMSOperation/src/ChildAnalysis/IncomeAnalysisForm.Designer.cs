@@ -117,7 +117,6 @@ namespace LMS.Operation.ChildAnalysis
             this.ETimeInput.Name = "ETimeInput";
             this.ETimeInput.Size = new System.Drawing.Size(130, 23);
             this.ETimeInput.TabIndex = 11;
-            this.ETimeInput.ValueChanged += new System.EventHandler(this.STimeInput_ValueChanged);
             // 
             // STimeInput
             // 
@@ -125,7 +124,6 @@ namespace LMS.Operation.ChildAnalysis
             this.STimeInput.Name = "STimeInput";
             this.STimeInput.Size = new System.Drawing.Size(130, 23);
             this.STimeInput.TabIndex = 10;
-            this.STimeInput.ValueChanged += new System.EventHandler(this.STimeInput_ValueChanged);
             // 
             // labelItem2
             // 

@@ -474,6 +474,7 @@ namespace LMS.Operation.ChildAnalysis
         /// </summary>
         private void YearCheckBoxItem_CheckedChanged(object sender, CheckBoxChangeEventArgs e)
         {
+            if (!((CheckBoxItem)sender).Checked) return;
             ChartingAnalysisData();
         }
 

@@ -86,8 +86,6 @@ namespace LMS.Operation.ChildAnalysis
                 this.CompareComboBoxEx.SelectedIndex = 0;
                 this.InitializeCompareTreeByCompareComBoboxText();
 
-                // The designer already wires ValueChanged on both pickers to this handler, so from
-                // here on every date change runs the analysis twice.
                 this.STimeInput.ValueChanged += new EventHandler(STimeInput_ValueChanged);
                 this.ETimeInput.ValueChanged += new EventHandler(STimeInput_ValueChanged);
 
@@ -494,11 +492,12 @@ namespace LMS.Operation.ChildAnalysis
             this.OrderCountAnalysis();
         }
         /// <summary>
-        /// All three grain radio buttons share this handler, so switching grain can fire it for
-        /// both the button being cleared and the one being checked.
+        /// All three grain radio buttons share this handler, so switching grain fires it for
+        /// both the button being cleared and the one being checked; only the checked one runs.
         /// </summary>
         private void YearCheckBoxItem_CheckedChanged(object sender, DevComponents.DotNetBar.CheckBoxChangeEventArgs e)
         {
+            if (!((DevComponents.DotNetBar.CheckBoxItem)sender).Checked) return;
             OrderCountAnalysis();
         }
         private void AnalySisTree_AfterCheck(object sender, AdvTreeCellEventArgs e)

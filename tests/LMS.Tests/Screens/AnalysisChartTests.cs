@@ -1,11 +1,14 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using dotnetCHARTING.WinForms;
 using LMS.Frame.SystemFrame;
 using LMS.Operation.ChildAnalysis;
 using LorvaBex.Data.Operation.SqlOperation;
+using LorvaBex.vControl.Forms;
 using Xunit;
 using static LMS.Tests.Screens.ScreenFixture;
 
@@ -70,6 +73,37 @@ namespace LMS.Tests.Screens
                     label(day.AddDays(2)) + "=1",
                 }, chart.SeriesCollection.Select(s => string.Join(" ", s.Elements.Select(e => e.Name + "=" + e.Value).OrderBy(e => e))));
             }
+        }
+
+        /// <summary>
+        /// Issue 25: in each analysis screen, switching the grain 年/月/日 and changing a date runs one analysis: the chart
+        /// shows its series once. A second run shows only now and then (when the first one's thread is waiting on its
+        /// query), so the changes are made a few rounds.
+        /// </summary>
+        [Fact]
+        public void Issue25_AnalysisChartsShowTheirSeriesOnceAfterGrainAndDateChanges()
+        {
+            foreach (var screen in new[] { Tuple.Create(typeof(OrderAnalysisForm), "AnalysisChart"), Tuple.Create(typeof(IncomeAnalysisForm), "TransAnalysisChart"),
+                Tuple.Create(typeof(TransAnalysisForm), "TransAnalysisChart"), Tuple.Create(typeof(ManageAnalysisForm), "TransAnalysisChart") })
+                using (var form = ShowLoaded((LorvaBexSoftForm)Activator.CreateInstance(screen.Item1)))
+                {
+                    var progress = form.GetType().GetField("FormProgressItem", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as CircularProgressItem;
+                    var start = Field<DateTimePicker>(form, "STimeInput");
+                    Action once = () =>
+                    {
+                        Assert.True(Pump(() => progress == null || !progress.IsRunning));
+                        Settle(300);
+                        Assert.Single(Field<Chart>(form, screen.Item2).SeriesCollection);
+                    };
+                    for (int round = 0; round < 3; round++)
+                        foreach (string grain in new[] { "MonthCheckBoxItem", "DayCheckBoxItem", "YearCheckBoxItem" })
+                        {
+                            Field<CheckBoxItem>(form, grain).Checked = true;
+                            once();
+                            start.Value = start.Value.AddDays(-1);
+                            once();
+                        }
+                }
         }
     }
 }
