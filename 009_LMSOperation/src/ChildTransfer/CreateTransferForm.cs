@@ -890,9 +890,8 @@ namespace LMS.Operation.ChildTransfer
             #endregion
             else
             {
-                // This message box is shown from the worker thread, not through BeginInvoke. The
-                // re-enable of the save button that follows is the only part marshalled back to
-                // the UI.
+                // Called on the worker thread: ShowMessageBox shows the box on the UI thread and
+                // waits for its answer; the re-enable of the save button is marshalled back here.
                 ShowMessageBox.ShowInfoBox(CallBak, "提示", MessageBoxButtons.OK);
                 _isKeyDown = true;
                 this.BeginInvoke(new Action(() =>

@@ -54,6 +54,8 @@ namespace LMS.Tests.Screens
 
         /// <summary>Texts of the MessageBoxes shown (and answered) so far.</summary>
         public readonly List<string> Messages = new List<string>();
+        /// <summary>The thread each MessageBox of Messages ran on (its message loop's).</summary>
+        public readonly List<Thread> MessageThreads = new List<Thread>();
         /// <summary>Answers to give to the next MessageBoxes; when empty, OK / Yes.</summary>
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         /// <summary>Exceptions raised on the UI thread (Application.ThreadException) while the screens ran.</summary>
@@ -134,6 +136,7 @@ namespace LMS.Tests.Screens
             // the local settings (page size, lock time, close mode) as InitCompanyInfo loads them
             SystemConfigOperation.LoadConfigOperation();
             Messages.Clear();
+            MessageThreads.Clear();
             Answers.Clear();
             Errors.Clear();
             lock (dialogActions)
@@ -250,6 +253,7 @@ namespace LMS.Tests.Screens
             lock (Messages)
             {
                 Messages.Add((string)box.GetType().GetField("msgbox_text", flags).GetValue(box));
+                MessageThreads.Add(Thread.CurrentThread);
                 box.DialogResult = Answers.Count > 0 ? Answers.Dequeue()
                     : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
             }

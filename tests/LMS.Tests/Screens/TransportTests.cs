@@ -69,6 +69,25 @@ namespace LMS.Tests.Screens
             Assert.Empty(fixture.Errors);
         }
 
+        /// <summary>Job 31 (refusal): the save's worker refuses a trip without a driver in a box on the UI thread.</summary>
+        [Fact]
+        public void Job31_TripWithoutDriverRefusedInABoxOnTheUIThread()
+        {
+            int dest = DestNetWorkID();
+            using (var form = ShowLoaded(new CreateTransferForm()))
+            {
+                Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(form, "TransTypeBox").SelectedValue = "专线";
+                Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "CheckNetWorkBoxX").Checked = true;
+                Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(form, "DestNetWorkID").SelectedValue = dest;
+                Field<DevComponents.DotNetBar.Controls.ComboBoxEx>(form, "LicenseNumberBox").Text = Unique("沪T");
+                Click(form, "SaveButtonItem");
+                Assert.True(Pump(() => fixture.Messages.Count > 0), "no refusal was shown");
+                Assert.Equal("请填写或选择驾驶人员信息!", fixture.Messages.Single());
+                Assert.Same(System.Threading.Thread.CurrentThread, fixture.MessageThreads.Single());
+                Assert.False(form.IsDisposed);
+            }
+        }
+
         [Fact]
         public void Job32_StockLoadedOntoTheTrip()
         {
