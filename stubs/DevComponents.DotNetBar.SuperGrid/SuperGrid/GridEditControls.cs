@@ -73,6 +73,10 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public class GridComboBoxExEditControl : ComboBoxEx, IGridEditor
     {
+        // ComboBoxEx draws the entries itself, as the forms' boxes (DrawMode set by their designer) do: Mono's own
+        // drop-down list leaves Chinese entries blank.
+        public GridComboBoxExEditControl() { DrawMode = DrawMode.OwnerDrawFixed; }
+
         public GridCell EditorCell { get; set; }
 
         void IGridEditor.SetValue(object value)

@@ -147,6 +147,35 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>Job 26 (cargo lines): the drop-down list of a cargo line's 计费方式 cell shows its entries.</summary>
+        [Fact]
+        public void Job26_ChargeTypeListOfACargoLineShowsItsEntries()
+        {
+            using (var form = ShowLoaded(new CreateOrderForm()))
+            {
+                var grid = Field<SuperGridControl>(form, "OrderDetailSuperContrl");
+                Control view = grid.Controls[0];
+                int column = Field<System.Collections.IList>(view, "_cols").IndexOf(grid.PrimaryGrid.Columns["ChargeType"]);
+                // the cell's editor as a click on the cell opens it, then its list as the arrow opens it
+                view.GetType().GetMethod("BeginEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(view, new object[] { 0, column, null });
+                var combo = Field<ComboBox>(view, "_editor");
+                combo.DroppedDown = true;
+                Settle();
+                Control list = Field<Control>(combo, "listbox_ctrl");
+                using (var shot = new System.Drawing.Bitmap(list.Width, list.Height))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(shot))
+                        g.CopyFromScreen(list.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, list.Size);
+                    // the entries' text: dark pixels inside the list's frame
+                    int dark = Enumerable.Range(2, list.Width - 4).Sum(x => Enumerable.Range(2, list.Height - 4)
+                        .Count(y => shot.GetPixel(x, y).GetBrightness() < 0.5f));
+                    Assert.True(dark > 20, "the list of " + combo.Items.Count + " entries shows no text");
+                }
+                combo.DroppedDown = false;
+            }
+        }
+
         /// <summary>Job 27: the waybill list shows the new waybill with its cargo line under it.</summary>
         [Fact]
         public void Job27_WaybillListShowsTheWaybillAndItsCargo()
