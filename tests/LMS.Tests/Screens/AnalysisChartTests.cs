@@ -76,12 +76,12 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
-        /// Issue 25: in each analysis screen, switching the grain 年/月/日 and changing a date runs one analysis: the chart
+        /// Job 51: in each analysis screen, switching the grain 年/月/日 and changing a date runs one analysis: the chart
         /// shows its series once. A second run shows only now and then (when the first one's thread is waiting on its
         /// query), so the changes are made a few rounds.
         /// </summary>
         [Fact]
-        public void Issue25_AnalysisChartsShowTheirSeriesOnceAfterGrainAndDateChanges()
+        public void Job51_AnalysisChartsShowTheirSeriesOnceAfterGrainAndDateChanges()
         {
             foreach (var screen in new[] { Tuple.Create(typeof(OrderAnalysisForm), "AnalysisChart"), Tuple.Create(typeof(IncomeAnalysisForm), "TransAnalysisChart"),
                 Tuple.Create(typeof(TransAnalysisForm), "TransAnalysisChart"), Tuple.Create(typeof(ManageAnalysisForm), "TransAnalysisChart") })

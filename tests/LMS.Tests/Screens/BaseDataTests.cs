@@ -134,11 +134,11 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
-        /// Issue 25: 删除部门信息 refuses a department with persons and one with a sub-department, with their messages, and
+        /// Job 14 (delete): 删除部门信息 refuses a department with persons and one with a sub-department, with their messages, and
         /// deletes an empty one; 部门当前人数 counts the department's persons.
         /// </summary>
         [Fact]
-        public void Issue25_DepartmentWithPersonsOrASubDepartmentIsKeptAndAnEmptyOneDeleted()
+        public void Job14_DepartmentWithPersonsOrASubDepartmentIsKeptAndAnEmptyOneDeleted()
         {
             string staffed = Unique("i25有人部门"), parent = Unique("i25上级部门"), child = Unique("i25子部门"), empty = Unique("i25空部门");
             int staffedID = DepartmentID(staffed), parentID = DepartmentID(parent);
