@@ -37,27 +37,13 @@ namespace LMS.Tests.Screens
             order = NewOrder(price: 100, collect: 30);
             payNo = Unique("SK");
             using (var form = ShowLoaded(new PayeeDetailsForm()))
-            {
-                foreach (GridRow row in Field<SuperGridControl>(form, "PayeeDetailsGridContrl").PrimaryGrid.Rows.OfType<GridRow>())
-                    row.IsSelected = Equals(row["ExpenNo"].Value, order["OrderNo"]);
-                Fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, payNo));
-                Click(form, "CreateButtonItem");
-            }
+                CreateVoucher(form, "PayeeDetailsGridContrl", order["OrderNo"], payNo);
         });
         static readonly Step audited = new Step(() =>
         {
             voucher.Run();
             using (var form = ShowLoaded(new GetPaymentManageForm()))
-            {
-                Row(Field<SuperGridControl>(form, "GetPaymentGridControl"), "PayNo", payNo).IsSelected = true;
-                Fixture.OnShown<CreateAuditFlowForm>(dialog =>
-                {
-                    Settle();
-                    Click(dialog, "SaveButtonItem");
-                    Assert.True(Pump(() => !dialog.Visible), "CreateAuditFlowForm did not close after saving");
-                });
-                Click(form, "AuditGetPaymentButton");
-            }
+                Approve(form, "GetPaymentGridControl", payNo, "AuditGetPaymentButton");
         });
 
         static void SavePayment(CreateGetPaymentForm dialog, string no)
@@ -67,6 +53,28 @@ namespace LMS.Tests.Screens
             number.Text = no;
             Click(dialog, "SaveButtonItem");
             Assert.True(Pump(() => !dialog.Visible), "CreateGetPaymentForm did not close after saving");
+        }
+
+        /// <summary>In a fee list, selects the fee lines numbered expenNo and makes a voucher numbered no of them.</summary>
+        static void CreateVoucher(object list, string grid, object expenNo, string no)
+        {
+            foreach (GridRow row in Field<SuperGridControl>(list, grid).PrimaryGrid.Rows.OfType<GridRow>())
+                row.IsSelected = Equals(row["ExpenNo"].Value, expenNo);
+            Fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, no));
+            Click(list, "CreateButtonItem");
+        }
+
+        /// <summary>In a voucher list, selects the voucher numbered no and approves it with the list's audit button.</summary>
+        static void Approve(object list, string grid, string no, string button)
+        {
+            Row(Field<SuperGridControl>(list, grid), "PayNo", no).IsSelected = true;
+            Fixture.OnShown<CreateAuditFlowForm>(dialog =>
+            {
+                Settle();
+                Click(dialog, "SaveButtonItem");
+                Assert.True(Pump(() => !dialog.Visible), "CreateAuditFlowForm did not close after saving");
+            });
+            Click(list, button);
         }
 
         static DataRow Payment(string no)
@@ -183,23 +191,9 @@ namespace LMS.Tests.Screens
             Depart(trip, 600);
             string no = Unique("FK");
             using (var form = ShowLoaded(new ObligationDetailsForm()))
-            {
-                foreach (GridRow row in Field<SuperGridControl>(form, "ObligationDetailsGridControl").PrimaryGrid.Rows.OfType<GridRow>())
-                    row.IsSelected = Equals(row["ExpenNo"].Value, trip["TransNo"]);
-                fixture.OnShown<CreateGetPaymentForm>(dialog => SavePayment(dialog, no));
-                Click(form, "CreateButtonItem");
-            }
+                CreateVoucher(form, "ObligationDetailsGridControl", trip["TransNo"], no);
             using (var form = ShowLoaded(new SetPaymentManageForm()))
-            {
-                Row(Field<SuperGridControl>(form, "SetPaymentGridControl"), "PayNo", no).IsSelected = true;
-                fixture.OnShown<CreateAuditFlowForm>(dialog =>
-                {
-                    Settle();
-                    Click(dialog, "SaveButtonItem");
-                    Assert.True(Pump(() => !dialog.Visible), "CreateAuditFlowForm did not close after saving");
-                });
-                Click(form, "CreateAuditButtonItem");
-            }
+                Approve(form, "SetPaymentGridControl", no, "CreateAuditButtonItem");
             using (var form = ShowLoaded(new TransClearingForm()))
             {
                 GridRow account = Row(Field<SuperGridControl>(form, "TransExpenGridControl"), "TransNo", trip["TransNo"]);
