@@ -774,13 +774,14 @@ namespace LMS.Data.Operation
         /// <returns></returns>
         public string GetEditOrderExpensesDetails(DataRow OrderExpRow, int OrderID, string OrderNo, int vClearType, decimal _ClearPay, string ClearTime, string Operator, int NetWorkID, ClearEnabled IsEnabled)
         {
-            // Finds the existing order detail by type, ID and escaped number. When none exists,
-            // the call is passed to GetCreateOrderExpensesDetails with IsAudit and AuditID set to
-            // 0.
+            // Finds the order's existing detail of this fee type and state by type, ID and
+            // escaped number. When none exists, the call is passed to
+            // GetCreateOrderExpensesDetails with IsAudit and AuditID set to 0.
             string TempSql = string.Format("select * from LMS_ExpenDetails_Info where ExpenType={0} AND ExpenID={1} AND ExpenNo=N'{2}'", (int)DocumType.OrderType, OrderID, (OrderNo ?? string.Empty).Replace("'", "''"));
             DataTable TempTable = this.MyDBOperation.FillToDataTable(TempSql);
             TempTable.TableName = "LMS_ExpenDetails_Info";
-            if (TempTable.Rows.Count==0)
+            DataRow[] vRows = TempTable.Select("ClearType=" + vClearType + " AND IsEnabled=" + (int)IsEnabled);
+            if (vRows.Length==0)
             {
                return  GetCreateOrderExpensesDetails(OrderExpRow, OrderID, OrderNo, vClearType, _ClearPay, ClearTime, Operator, NetWorkID, 0, 0, IsEnabled);
             }
@@ -791,8 +792,7 @@ namespace LMS.Data.Operation
             
             if (OrderExpRow != null)
             {
-                // Only the first matching detail row is updated. Any further matches are ignored.
-                DataRow NewRow = TempTable.Rows[0];
+                DataRow NewRow = vRows[0];
                 NewRow["ClearType"] = vClearType;
                 NewRow["ClearPay"] = _ClearPay;
                 NewRow["ClearTime"] = ClearTime;

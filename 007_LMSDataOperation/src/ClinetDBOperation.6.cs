@@ -610,6 +610,12 @@ namespace LMS.Data.Operation
 
                     if (vOrdeExpensesRow != null)
                     {
+                        //作废修改后不再有的费用(删除), 其余费用各自改写其费用行
+                        var vFees = new Dictionary<ExpensesType, decimal> { { ExpensesType.PrePay, PrePay }, { ExpensesType.Agency, AgencyPrice }, { ExpensesType.BackPay, BackPay }, { ExpensesType.Monthly, MonthlyPay }, { ExpensesType.ArrivePay, ArrivePay }, { ExpensesType.Gathering, TotalCollectValue }, { ExpensesType.Deduct, DeductPay } };
+                        foreach (var vFee in vFees)
+                        {
+                            if (vFee.Value <= 0) vExecuteSQLTree.Add(string.Format("Delete From LMS_ExpenDetails_Info where ExpenType={0} AND ExpenID={1} AND ClearType={2}", (int)DocumType.OrderType, GetOrderID, (int)vFee.Key));
+                        }
                         if (PrePay > 0) //预付款
                         {
                             vSQL = GetEditOrderExpensesDetails(vOrdeExpensesRow, GetOrderID, OrderNo,

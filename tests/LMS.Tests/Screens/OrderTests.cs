@@ -58,12 +58,12 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>Opens a waybill through CreateOrderForm and returns its row.</summary>
-        DataRow OpenWaybill(string cargo)
+        DataRow OpenWaybill(string cargo, Action<CreateOrderForm> beforeSave = null)
         {
             string no;
             using (var form = ShowLoaded(new CreateOrderForm()))
             {
-                no = FillAndSave(form, cargo);
+                no = FillAndSave(form, cargo, beforeSave);
                 Assert.True(Pump(() => form.IsDisposed), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
             }
             using (var db = Db())
@@ -192,38 +192,76 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>Opens the waybill again from 承运订单明细 (double click), lets change alter it and saves it.</summary>
+        void EditWaybill(DataRow order, Action<CreateOrderForm> change)
+        {
+            ClinetConfigFrame.PageCount = 100000;
+            using (var list = ShowLoaded(new OrderDetailForm()))
+            {
+                var grid = Field<SuperGridControl>(list, "BusinessGridControl");
+                fixture.OnShown<CreateOrderForm>(dialog =>
+                {
+                    change(dialog);
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
+                });
+                ClickCell(grid, Rows(grid).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"]), "OrderNo", doubleClick: true);
+                Assert.Empty(fixture.Errors);
+            }
+        }
+
         /// <summary>
-        /// Job 27 (edit): a waybill opened again from the list (double click) and changed (its cargo line's weight and
-        /// price, the freight 100 → 170 prepaid: CreateOrderForm checks the fees only once the cargo lines were totalled)
-        /// is saved; the list shows the change and the waybill keeps one prepaid fee line, of 170.
+        /// Job 27 (edit): a waybill opened again from the list and changed (its cargo line's weight and price, the
+        /// freight 100 → 170 prepaid) is saved; the list shows the change and the waybill keeps one prepaid fee line, of 170.
         /// </summary>
         [Fact]
         public void Job27_WaybillOpenedFromTheListIsChangedAndSaved()
         {
             DataRow order = OpenWaybill(Unique("货物"));
-            ClinetConfigFrame.PageCount = 100000;
-            using (var list = ShowLoaded(new OrderDetailForm()))
+            EditWaybill(order, dialog =>
             {
-                var grid = Field<SuperGridControl>(list, "BusinessGridControl");
-                Func<GridRow> row = () => Rows(grid).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"]);
-                fixture.OnShown<CreateOrderForm>(dialog =>
-                {
-                    var cargo = Field<SuperGridControl>(dialog, "OrderDetailSuperContrl");
-                    TypeInCell(cargo, Rows(cargo).Single(), "CargoWeight", 4.5);
-                    TypeInCell(cargo, Rows(cargo).Single(), "UnitTransPrice", 85m);
-                    var prepay = Field<CheckBoxX>(dialog, "CheckPrepay");
-                    prepay.Checked = false;
-                    prepay.Checked = true;
-                    Click(dialog, "SaveButtonItem");
-                    Assert.True(Pump(() => !dialog.Visible), "the waybill was not saved: " + string.Join(" ", fixture.Messages));
-                });
-                ClickCell(grid, row(), "OrderNo", doubleClick: true);
-                Assert.Empty(fixture.Errors);
-                Reload(list);
-                Assert.Equal(4.5m, Convert.ToDecimal(row()["TotalWeight"].Value));
-            }
+                var cargo = Field<SuperGridControl>(dialog, "OrderDetailSuperContrl");
+                TypeInCell(cargo, Rows(cargo).Single(), "CargoWeight", 4.5);
+                TypeInCell(cargo, Rows(cargo).Single(), "UnitTransPrice", 85m);
+                var prepay = Field<CheckBoxX>(dialog, "CheckPrepay");
+                prepay.Checked = false;
+                prepay.Checked = true;
+            });
+            using (var list = ShowLoaded(new OrderDetailForm()))
+                Assert.Equal(4.5m, Convert.ToDecimal(Rows(Field<SuperGridControl>(list, "BusinessGridControl")).Single(r => (string)r["OrderNo"].Value == (string)order["OrderNo"])["TotalWeight"].Value));
             using (var db = Db())
                 Assert.Equal(170m, (decimal)db.GetExpensesDetailsTable(OperationFrame.NetWorkID).Select("ExpenNo='" + order["OrderNo"] + "'").Single()["ClearPay"]);
+        }
+
+        /// <summary>Job 27 (edit): a waybill changed only in its receiver's phone, its cargo lines left alone, is saved.</summary>
+        [Fact]
+        public void Job27_WaybillChangedOutsideItsCargoLinesIsSaved()
+        {
+            DataRow order = OpenWaybill(Unique("货物"));
+            EditWaybill(order, dialog => Field<TextBoxX>(dialog, "ReceCustomerTell").Text = "13900001111");
+            using (var db = Db())
+                Assert.Equal("13900001111", db.GetOrderNoTable((string)order["OrderNo"]).Rows[0]["ReceiverPhone"]);
+        }
+
+        /// <summary>
+        /// Job 27 (edit): a waybill of freight 100 prepaid with 代收货款 1000, changed to 到付 with 代收货款 1200, holds one
+        /// fee line a fee, as a new waybill does: 到付 100 待收, 代收货款 1200 待收 and 1200 待付, and no 预付 line.
+        /// </summary>
+        [Fact]
+        public void Job27_ChangedFeesOfAWaybillKeepOneLineEach()
+        {
+            DataRow order = OpenWaybill(Unique("货物"), form => Field<DoubleInput>(form, "TotalCollectValueBox").Value = 1000);
+            EditWaybill(order, dialog =>
+            {
+                Field<DoubleInput>(dialog, "TotalCollectValueBox").Value = 1200;
+                var prepay = Field<CheckBoxX>(dialog, "CheckPrepay");
+                prepay.Checked = true;
+                prepay.Checked = false;
+                Field<CheckBoxX>(dialog, "CheckArrivepay").Checked = true;
+            });
+            using (var db = Db())
+                Assert.Equal(new[] { "1:1200:0", "1:1200:3", "2:100:0" }, db.GetExpensesDetailsTable(OperationFrame.NetWorkID).Select("ExpenNo='" + order["OrderNo"] + "'")
+                    .Select(r => r["ClearType"] + ":" + Convert.ToDecimal(r["ClearPay"]).ToString("0") + ":" + r["IsEnabled"]).OrderBy(line => line));
         }
 
         /// <summary>Job 28: the goods waiting to ship at this outlet include the new waybill's cargo.</summary>

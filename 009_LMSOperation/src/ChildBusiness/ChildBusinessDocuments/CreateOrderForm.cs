@@ -673,6 +673,7 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
                 DevComponents.DotNetBar.SuperGrid.GridRow gr = new DevComponents.DotNetBar.SuperGrid.GridRow(Value.ToArray());
                 OrderDetailSuperContrl.PrimaryGrid.Rows.Add(gr);
             }
+            TotalOrderDetailsValue(OrderDetailSuperContrl.PrimaryGrid);
         }
         /// <summary>
         /// 检查费用
@@ -680,8 +681,8 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
         /// <returns></returns>
         private bool CheckPrice()
         {            
-            // The totals object only exists after a grid edit or a payment checkbox has run the
-            // totals, so saving before that always fails this check.
+            // The totals object exists once an edit's load, a grid edit or a payment checkbox has
+            // run the totals, so saving a new note before that fails this check.
             if (MyTotalOrderDetails==null)
             {
                 return false;    
