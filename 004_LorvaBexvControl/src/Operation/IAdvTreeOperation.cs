@@ -13,12 +13,12 @@ namespace LorvaBex.vControl.Operation
         /// <summary>
         /// 根据部门创造控件树里的图标
         /// </summary>
-        Node SetDevAdvTreeNode_Department(DataTable vTable, EventHandler NodeEvnet);
+        Node[] SetDevAdvTreeNode_Department(DataTable vTable, EventHandler NodeEvnet);
 
         /// <summary>
         /// 根据部门创造控件树里的图标
         /// </summary>
-        Node SetDevAdvTreeNode_Department(DataTable vTable, Image vImage, EventHandler NodeEvnet);
+        Node[] SetDevAdvTreeNode_Department(DataTable vTable, Image vImage, EventHandler NodeEvnet);
 
         /// <summary>
         /// Adds department nodes under the given node, each using the image and mouse handler

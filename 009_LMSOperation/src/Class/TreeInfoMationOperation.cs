@@ -268,20 +268,19 @@ namespace LMS.Operation.Class {
         /// </summary>
         /// <param name="vTable">The v table.</param>
         /// <param name="NodeEvnet">The node evnet.</param>
-        /// <returns>Node.</returns>
-        public static Node SetDevAdvTreeNode_Department(DataTable vTable, EventHandler NodeEvnet) {
+        /// <returns>Node[].</returns>
+        public static Node[] SetDevAdvTreeNode_Department(DataTable vTable, EventHandler NodeEvnet) {
             var vSelect = vTable.Select("SuperID=0");
-            Node vNode = null;
+            var vNodes = new Node[vSelect.Length];
             for (var i = 0; i < vSelect.Length; i++) {
-                vNode = new Node(vSelect[i]["DepartmentName"].ToString());
+                var vNode = vNodes[i] = new Node(vSelect[i]["DepartmentName"].ToString());
                 vNode.Name = vSelect[i]["ID"].ToString();
                 vNode.NodeClick += NodeEvnet;
                 SetAdvTreeDepartmentNode(vNode, (int) vSelect[i]["ID"], vTable, NodeEvnet);
             }
 
-            // This returns null when no root row exists. With several roots only the last is
-            // returned, and this overload leaves it collapsed.
-            return vNode;
+            // One node per root row; this overload leaves them collapsed.
+            return vNodes;
         }
 
         /// <summary>
@@ -290,13 +289,13 @@ namespace LMS.Operation.Class {
         /// <param name="vTable">The v table.</param>
         /// <param name="vImage">The v image.</param>
         /// <param name="NodeEvnet">The node evnet.</param>
-        /// <returns>Node.</returns>
-        public static Node SetDevAdvTreeNode_Department(DataTable vTable, Image vImage
+        /// <returns>Node[].</returns>
+        public static Node[] SetDevAdvTreeNode_Department(DataTable vTable, Image vImage
             , EventHandler NodeEvnet) {
             var vSelect = vTable.Select("SuperID=0");
-            Node vNode = null;
+            var vNodes = new Node[vSelect.Length];
             for (var i = 0; i < vSelect.Length; i++) {
-                vNode = new Node(vSelect[i]["DepartmentName"].ToString());
+                var vNode = vNodes[i] = new Node(vSelect[i]["DepartmentName"].ToString());
                 vNode.Name = vSelect[i]["ID"].ToString();
                 vNode.NodeClick += NodeEvnet;
                 vNode.Image = vImage;
@@ -304,7 +303,7 @@ namespace LMS.Operation.Class {
                 vNode.Expanded = true;
             }
 
-            return vNode;
+            return vNodes;
         }
 
         /// <summary>
@@ -324,11 +323,9 @@ namespace LMS.Operation.Class {
                 Knode.NodeClick += MouseEvents;
                 Knode.Image = vImage;
                 SetAdvTreeDepartmentNode(Knode, (int) vSelect[i]["ID"], vTable, vImage, MouseEvents);
+                vNode.Nodes.Add(Knode);
             }
 
-            // Knode stays null when no root row exists, and Node collections may reject or
-            // mis-handle a null add. Only the last root is attached to vNode.
-            vNode.Nodes.Add(Knode);
             return vNode;
         }
 

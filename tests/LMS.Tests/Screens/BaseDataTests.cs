@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
@@ -165,6 +168,68 @@ namespace LMS.Tests.Screens
             using (var db = Db())
                 Assert.Equal(new[] { parent, child, staffed }, db.GetDepartmentTable().Select().Select(r => (string)r["DepartmentName"])
                     .Where(n => new[] { staffed, parent, child, empty }.Contains(n)).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        /// <summary>
+        /// Job 14 (trees): 查看公司架构, 人员管理 and 职位信息 list every top-level department under the company, a sub-department
+        /// under its parent; a click on one draws its chart, or shows its persons.
+        /// </summary>
+        [Fact]
+        public void Job14_DepartmentTreesListEveryTopLevelDepartment()
+        {
+            string[] tops = { Unique("i30甲部门"), Unique("i30乙部门"), Unique("i30丙部门") };
+            string child = Unique("i30子部门"), person = Unique("i30丁");
+            int parentID = DepartmentID(tops[0]), staffedID = DepartmentID(tops[1]);
+            DepartmentID(tops[2]);
+            using (var db = Db())
+            {
+                Assert.Null(db.CreateDepartmentInfo(child, "", "", "", 0, parentID, ""));
+                Assert.Null(db.CreatePersonnelInfo(person, person, "男", "", "", "", "", staffedID, 0, "", 30, 0, DateTime.Now, "", fixture.NetWorkID, 0, "", 0));
+            }
+            Func<AdvTree, string, Node> node = (tree, name) => tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == name);
+            Action<Node> click = n => typeof(Node).GetMethod("RaiseNodeClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(n, null);
+            using (var frame = ShowLoaded(new DepartmentFrameForm()))
+            {
+                var tree = Field<AdvTree>(frame, "DepartmentAdvTree");
+                Assert.Equal(child, node(tree, tops[0]).Nodes.Cast<Node>().Single().Text);
+                Func<string, int> chartHeight = name => { click(node(tree, name)); return Field<PictureBox>(frame, "FrameBox").Image.Height; };
+                Assert.True(chartHeight(tops[0]) > chartHeight(tops[1]));
+                Assert.Equal(chartHeight(tops[1]), chartHeight(tops[2]));
+            }
+            using (var list = ShowLoaded(new PersonnelDetailForm()))
+            {
+                var tree = Field<AdvTree>(list, "DepartmentTree");
+                Assert.All(tops, name => node(tree, name));
+                click(node(tree, tops[1]));
+                Assert.Equal(new[] { person }, Rows(Field<SuperGridControl>(list, "PersonnelGridControl")).Select(r => (string)r["UserName"].Value));
+            }
+            using (var list = ShowLoaded(new PostDetailsForm()))
+                Assert.All(tops, name => node(Field<AdvTree>(list, "DepartmentTree"), name));
+        }
+
+        /// <summary>Job 14 (delete): a press on a row's header in 部门信息 makes that row the one 删除部门信息 deletes.</summary>
+        [Fact]
+        public void Job14_RowHeaderPressMakesTheRowTheOneDeleted()
+        {
+            string kept = Unique("i30留部门"), gone = Unique("i30删部门");
+            DepartmentID(kept);
+            DepartmentID(gone);
+            using (var list = ShowLoaded(new DepartmentDetailesForm()))
+            {
+                var grid = Field<SuperGridControl>(list, "DepartmentGrid");
+                Func<string, GridRow> row = name => Rows(grid).SingleOrDefault(r => (string)r["DepartmentName"].Value == name);
+                Func<Control, Control[]> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                var view = all(grid).OfType<DataGridView>().First();
+                int index = Array.IndexOf(Rows(grid), row(gone));
+                Rectangle bounds = view.GetRowDisplayRectangle(index, false);
+                var press = new MouseEventArgs(MouseButtons.Left, 1, view.RowHeadersWidth / 2, bounds.Top + bounds.Height / 2, 0);
+                typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { press });
+                Settle(50);
+                Click(list, "DeleteButtonItem");
+                Assert.True(Pump(() => row(gone) == null), string.Join(" ", fixture.Messages));
+                Assert.NotNull(row(kept));
+            }
         }
 
         /// <summary>Job 16: a person created through CreatePersonnelForm shows in the personnel list with department and outlet names.</summary>

@@ -135,8 +135,7 @@ namespace LMS.Operation.ChildBase.ChildPost
                 var tempCompanyNode = new Node(OperationFrame.CompanyName);
                 tempCompanyNode.Expanded = true;
                 tempCompanyNode.NodeClick += PostDetailForm_NodeClick;
-                Node tempNode = TreeInfoMationOperation.SetDevAdvTreeNode_Department(FromSet.Tables["LMS_Department_Info"], Resources.group, PostDetailForm_NodeClick);
-                if (tempNode != null)
+                foreach (Node tempNode in TreeInfoMationOperation.SetDevAdvTreeNode_Department(FromSet.Tables["LMS_Department_Info"], Resources.group, PostDetailForm_NodeClick))
                 {
                     tempCompanyNode.Nodes.Add(tempNode);
                 }
