@@ -340,8 +340,6 @@ namespace DevComponents.AdvTree
 
         public void Add(Node node)
         {
-            // LMS adds the department tree's root as built, which is null while there is no department: nothing is added
-            if (node == null) return;
             if (node.Parent != null) node.Parent.Nodes.Remove(node);
             else if (node.OwnerTree != null) node.OwnerTree.Nodes.Remove(node);
             _list.Add(node);

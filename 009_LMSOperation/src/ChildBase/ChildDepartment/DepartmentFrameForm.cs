@@ -85,9 +85,9 @@ namespace LMS.Operation.ChildBase.ChildDepartment
                     var RootNode = new Node(OperationFrame.CompanyName);
                     RootNode.Name = "0";
                     // 添加下一步节点
-                    foreach (var vNode in TreeInfoMationOperation
+                    RootNode.Nodes.AddRange(TreeInfoMationOperation
                         .SetDevAdvTreeNode_Department(FormSet.Tables["LMS_Department_Info"],
-                            Resources.group, DepartmentNode_Click)) RootNode.Nodes.Add(vNode);
+                            Resources.group, DepartmentNode_Click));
 
                     DepartmentAdvTree.Nodes.Add(RootNode);
                     // The tree is rebuilt from scratch on every load, and the chart is redrawn

@@ -266,7 +266,7 @@ namespace LMS.Operation.ChildBase.ChildPersonnel
                     {
                         DevComponents.AdvTree.Node RootNode = new DevComponents.AdvTree.Node(OperationFrame.CompanyName);
                         RootNode.NodeClick += new EventHandler(this.Department_NodeClick);
-                        foreach (DevComponents.AdvTree.Node vNode in TreeInfoMationOperation.SetDevAdvTreeNode_Department(this.FormSet.Tables["LMS_Department_Info"], LMS.Operation.Properties.Resources.group, new EventHandler(this.Department_NodeClick))) RootNode.Nodes.Add(vNode);
+                        RootNode.Nodes.AddRange(TreeInfoMationOperation.SetDevAdvTreeNode_Department(this.FormSet.Tables["LMS_Department_Info"], LMS.Operation.Properties.Resources.group, new EventHandler(this.Department_NodeClick)));
                         //删除全部节点
                         DepartmentTree.Nodes.Clear();
                         //添加节点

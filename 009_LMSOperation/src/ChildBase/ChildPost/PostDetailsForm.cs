@@ -135,10 +135,7 @@ namespace LMS.Operation.ChildBase.ChildPost
                 var tempCompanyNode = new Node(OperationFrame.CompanyName);
                 tempCompanyNode.Expanded = true;
                 tempCompanyNode.NodeClick += PostDetailForm_NodeClick;
-                foreach (Node tempNode in TreeInfoMationOperation.SetDevAdvTreeNode_Department(FromSet.Tables["LMS_Department_Info"], Resources.group, PostDetailForm_NodeClick))
-                {
-                    tempCompanyNode.Nodes.Add(tempNode);
-                }
+                tempCompanyNode.Nodes.AddRange(TreeInfoMationOperation.SetDevAdvTreeNode_Department(FromSet.Tables["LMS_Department_Info"], Resources.group, PostDetailForm_NodeClick));
                 DepartmentTree.Nodes.Clear();
                 DepartmentTree.Nodes.Add(tempCompanyNode);
             }
