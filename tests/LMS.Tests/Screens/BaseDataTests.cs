@@ -187,12 +187,11 @@ namespace LMS.Tests.Screens
                 Assert.Null(db.CreatePersonnelInfo(person, person, "男", "", "", "", "", staffedID, 0, "", 30, 0, DateTime.Now, "", fixture.NetWorkID, 0, "", 0));
             }
             Func<AdvTree, string, Node> node = (tree, name) => tree.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == name);
-            Action<Node> click = n => typeof(Node).GetMethod("RaiseNodeClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(n, null);
             using (var frame = ShowLoaded(new DepartmentFrameForm()))
             {
                 var tree = Field<AdvTree>(frame, "DepartmentAdvTree");
                 Assert.Equal(child, node(tree, tops[0]).Nodes.Cast<Node>().Single().Text);
-                Func<string, int> chartHeight = name => { click(node(tree, name)); return Field<PictureBox>(frame, "FrameBox").Image.Height; };
+                Func<string, int> chartHeight = name => { ClickNode(node(tree, name)); return Field<PictureBox>(frame, "FrameBox").Image.Height; };
                 Assert.True(chartHeight(tops[0]) > chartHeight(tops[1]));
                 Assert.Equal(chartHeight(tops[1]), chartHeight(tops[2]));
             }
@@ -200,7 +199,7 @@ namespace LMS.Tests.Screens
             {
                 var tree = Field<AdvTree>(list, "DepartmentTree");
                 Assert.All(tops, name => node(tree, name));
-                click(node(tree, tops[1]));
+                ClickNode(node(tree, tops[1]));
                 Assert.Equal(new[] { person }, Rows(Field<SuperGridControl>(list, "PersonnelGridControl")).Select(r => (string)r["UserName"].Value));
             }
             using (var list = ShowLoaded(new PostDetailsForm()))

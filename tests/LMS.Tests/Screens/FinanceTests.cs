@@ -284,7 +284,7 @@ namespace LMS.Tests.Screens
             using (var form = ShowLoaded(new OrderStatementForm()))
             {
                 var node = Field<DevComponents.AdvTree.AdvTree>(form, "CustomerTree").Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == name);
-                typeof(DevComponents.AdvTree.Node).GetMethod("RaiseNodeClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(node, null);
+                ClickNode(node);
                 GridRow[] rows = Field<SuperGridControl>(form, "ExpenDetailsGridControl").PrimaryGrid.Rows.OfType<GridRow>().ToArray();
                 Assert.NotEmpty(rows);
                 Assert.All(rows, r => Assert.Equal(order["OrderNo"], r["ExpenNo"].Value));

@@ -401,6 +401,12 @@ namespace LMS.Tests.Screens
             Settle(50);
         }
 
+        /// <summary>A user's click on a tree node: the node's NodeClick handlers run.</summary>
+        public static void ClickNode(DevComponents.AdvTree.Node node)
+        {
+            typeof(DevComponents.AdvTree.Node).GetMethod("RaiseNodeClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(node, null);
+        }
+
         /// <summary>
         /// A user's entry in a grid cell as the SuperGrid stand-in's editor commits it: the value taken into the cell,
         /// then EndEdit. A null row is the insert row: a new row is added first.
