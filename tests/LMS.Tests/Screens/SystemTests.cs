@@ -192,6 +192,44 @@ namespace LMS.Tests.Screens
         }
 
         /// <summary>
+        /// Job 7: in a sub-module list with more rows than fit, the wheel scrolls the lowest, 经营收支, into view with its
+        /// tick box over its cell; ticked there, it is saved with the group.
+        /// </summary>
+        [Fact]
+        public void Job7_SubModuleScrolledIntoViewIsTickedAndSaved()
+        {
+            int group = NewGroup();
+            using (var form = ShowLoaded(new OperatorLevelForm()))
+            {
+                var groups = Field<SuperGridControl>(form, "GroupGridControl");
+                var modules = Field<SuperGridControl>(form, "OperatorLevelGrid");
+                form.Height = 500;
+                ClickCell(groups, Rows(groups.PrimaryGrid).Single(r => (int)r["ID"].Value == group), "GroupName");
+                Settle(500);
+                GridRow finance = Rows(modules.PrimaryGrid).Single(r => (string)r["ModuleName"].Value == "财务管理");
+                ClickCell(modules, finance, "ModuleName");
+                Settle();
+                GridRow[] subModules = Rows(finance.Rows.OfType<GridPanel>().Single());
+                Func<Control, Control[]> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
+                var view = all(modules).OfType<DataGridView>().Single(v => v.RowCount == subModules.Length);
+                Assert.True(view.DisplayedRowCount(false) < subModules.Length);
+                var wheel = new MouseEventArgs(MouseButtons.None, 0, 10, view.Height / 2, -120);
+                for (int turn = 0; turn < subModules.Length; turn++)
+                    typeof(DataGridView).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { wheel });
+                Settle();
+                var box = (CheckBox)subModules.Single(r => (string)r["ModuleName"].Value == "经营收支")["Open"].RenderControl;
+                Assert.True(box.Parent == view && box.Visible && view.ClientRectangle.Contains(box.Bounds), box.Bounds.ToString());
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                Settle(50);
+                Click(form, "SaveButtonItem");
+                Assert.True(Pump(() => Field<ButtonItem>(form, "SaveButtonItem").Enabled && !Field<CircularProgressItem>(form, "FormProgressItem").IsRunning));
+            }
+            Assert.Empty(fixture.Messages);
+            Assert.Contains(ClinetDBTable.OperationLevelTable.Select("GroupID=" + group), r => (int)r["ModuleID"] == ModuleID("经营收支"));
+        }
+
+        /// <summary>
         /// Job 7: a clerk's group rights decide the side bar (only the granted screens are enabled) and the screens
         /// (a screen's missing operations are switched off; a screen without rights does not stay open).
         /// </summary>
