@@ -217,9 +217,7 @@ namespace LMS.Tests.Screens
             {
                 var grid = Field<SuperGridControl>(list, "DepartmentGrid");
                 Func<string, GridRow> row = name => Rows(grid).SingleOrDefault(r => (string)r["DepartmentName"].Value == name);
-                Func<Control, Control[]> all = null;
-                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
-                var view = all(grid).OfType<DataGridView>().First();
+                var view = Descendants(grid).OfType<DataGridView>().First();
                 int index = Array.IndexOf(Rows(grid), row(gone));
                 Rectangle bounds = view.GetRowDisplayRectangle(index, false);
                 var press = new MouseEventArgs(MouseButtons.Left, 1, view.RowHeadersWidth / 2, bounds.Top + bounds.Height / 2, 0);

@@ -401,6 +401,12 @@ namespace LMS.Tests.Screens
             Settle(50);
         }
 
+        /// <summary>Every control inside the control, nested ones included (a stand-in grid's DataGridViews).</summary>
+        public static Control[] Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c))).ToArray();
+        }
+
         /// <summary>A user's click on a tree node: the node's NodeClick handlers run.</summary>
         public static void ClickNode(DevComponents.AdvTree.Node node)
         {

@@ -158,6 +158,22 @@ namespace LMS.Tests.Screens
             }
         }
 
+        /// <summary>Picks the group in the rights screen's group list; returns the module list it then shows.</summary>
+        static SuperGridControl PickGroup(OperatorLevelForm form, int group)
+        {
+            var groups = Field<SuperGridControl>(form, "GroupGridControl");
+            ClickCell(groups, Rows(groups.PrimaryGrid).Single(r => (int)r["ID"].Value == group), "GroupName");
+            Settle(500);
+            return Field<SuperGridControl>(form, "OperatorLevelGrid");
+        }
+
+        /// <summary>保存权限配置, waiting until the save is done.</summary>
+        static void SaveRights(OperatorLevelForm form)
+        {
+            Click(form, "SaveButtonItem");
+            Assert.True(Pump(() => Field<ButtonItem>(form, "SaveButtonItem").Enabled && !Field<CircularProgressItem>(form, "FormProgressItem").IsRunning));
+        }
+
         /// <summary>
         /// Job 7: in the rights screen, a group given 职位信息 (which ticks all its operations) without 删除职位信息 is saved
         /// with that module's power = create | edit, and its parent module opened.
@@ -168,10 +184,7 @@ namespace LMS.Tests.Screens
             int group = NewGroup();
             using (var form = ShowLoaded(new OperatorLevelForm()))
             {
-                var groups = Field<SuperGridControl>(form, "GroupGridControl");
-                var modules = Field<SuperGridControl>(form, "OperatorLevelGrid");
-                ClickCell(groups, Rows(groups.PrimaryGrid).Single(r => (int)r["ID"].Value == group), "GroupName");
-                Settle(500);
+                var modules = PickGroup(form, group);
                 GridRow post = modules.PrimaryGrid.Rows.OfType<GridRow>()
                     .SelectMany(top => { top.Expanded = true; return top.Rows.OfType<GridPanel>().SelectMany(Rows); })
                     .Single(r => (string)r["ModuleName"].Value == "职位信息");
@@ -181,8 +194,7 @@ namespace LMS.Tests.Screens
                 GridRow operations = Rows(post.Rows.OfType<GridPanel>().Single()).Single();
                 Assert.Equal(true, operations["删除职位信息"].Value);
                 operations["删除职位信息"].Value = false;
-                Click(form, "SaveButtonItem");
-                Assert.True(Pump(() => Field<ButtonItem>(form, "SaveButtonItem").Enabled && !Field<CircularProgressItem>(form, "FormProgressItem").IsRunning));
+                SaveRights(form);
             }
             Assert.Empty(fixture.Messages);
             DataRow[] levels = ClinetDBTable.OperationLevelTable.Select("GroupID=" + group);
@@ -201,18 +213,13 @@ namespace LMS.Tests.Screens
             int group = NewGroup();
             using (var form = ShowLoaded(new OperatorLevelForm()))
             {
-                var groups = Field<SuperGridControl>(form, "GroupGridControl");
-                var modules = Field<SuperGridControl>(form, "OperatorLevelGrid");
                 form.Height = 500;
-                ClickCell(groups, Rows(groups.PrimaryGrid).Single(r => (int)r["ID"].Value == group), "GroupName");
-                Settle(500);
+                var modules = PickGroup(form, group);
                 GridRow finance = Rows(modules.PrimaryGrid).Single(r => (string)r["ModuleName"].Value == "财务管理");
                 ClickCell(modules, finance, "ModuleName");
                 Settle();
                 GridRow[] subModules = Rows(finance.Rows.OfType<GridPanel>().Single());
-                Func<Control, Control[]> all = null;
-                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x))).ToArray();
-                var view = all(modules).OfType<DataGridView>().Single(v => v.RowCount == subModules.Length);
+                var view = Descendants(modules).OfType<DataGridView>().Single(v => v.RowCount == subModules.Length);
                 Assert.True(view.DisplayedRowCount(false) < subModules.Length);
                 var wheel = new MouseEventArgs(MouseButtons.None, 0, 10, view.Height / 2, -120);
                 for (int turn = 0; turn < subModules.Length; turn++)
@@ -222,8 +229,7 @@ namespace LMS.Tests.Screens
                 Assert.True(box.Parent == view && box.Visible && view.ClientRectangle.Contains(box.Bounds), box.Bounds.ToString());
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
                 Settle(50);
-                Click(form, "SaveButtonItem");
-                Assert.True(Pump(() => Field<ButtonItem>(form, "SaveButtonItem").Enabled && !Field<CircularProgressItem>(form, "FormProgressItem").IsRunning));
+                SaveRights(form);
             }
             Assert.Empty(fixture.Messages);
             Assert.Contains(ClinetDBTable.OperationLevelTable.Select("GroupID=" + group), r => (int)r["ModuleID"] == ModuleID("经营收支"));
