@@ -57,7 +57,7 @@ namespace LorvaBex.Code
                 }
                 else if (properties[j].PropertyType == typeof(DateTime))
                 {
-                    sql += "#" + properties[j].GetValue(entity, null) + "#,";
+                    sql += "#" + FormatDateTime((DateTime)properties[j].GetValue(entity, null)) + "#,";
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace LorvaBex.Code
                     parts = new object[4];
                     parts[0] = current;
                     parts[1] = "#";
-                    parts[2] = properties[h].GetValue(entity, null);
+                    parts[2] = FormatDateTime((DateTime)properties[h].GetValue(entity, null));
                     parts[3] = "#,";
                     sql = string.Concat(parts);
                 }
