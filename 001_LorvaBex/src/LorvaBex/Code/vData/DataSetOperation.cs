@@ -35,7 +35,8 @@ namespace LorvaBex.Code.vData
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetDataRelationTable(DataRow vRows, DataRelation vRelation, params string[] ColumnName)
         {
-            DataTable vTable = vRows.Table;
+            DataTable vTable = vRows.Table.Copy();
+            int vIndex = vRows.Table.Rows.IndexOf(vRows);
             DataRow[] vDataRows = vRows.GetChildRows(vRelation);
             if (vDataRows.Length > 0)
             {
@@ -44,9 +45,9 @@ namespace LorvaBex.Code.vData
                     // Adding a column name the table already has throws, so each name may be
                     // passed only once per table.
                     vTable.Columns.Add(ColumnName[i], typeof(string));
-                    // Only the table's first row receives values, taken from the first child row
-                    // of vRows, not necessarily vRows itself.
-                    vTable.Rows[0][ColumnName[i]] = vDataRows[0][ColumnName[i]];
+                    // Only the copy of vRows receives values, taken from the first child row
+                    // of vRows.
+                    vTable.Rows[vIndex][ColumnName[i]] = vDataRows[0][ColumnName[i]];
                 }
             }
             return vTable;
