@@ -189,7 +189,7 @@ namespace LorvaBex.Code.vNet
 
                         if (ind02 > 0)
                         {
-                            keyValue[1] = keyValue[1].Substring(0, ind02 - 1);
+                            keyValue[1] = keyValue[1].Substring(0, ind02);
                         }
 
                         keyValue[1] = keyValue[1].Replace("\"", string.Empty);
