@@ -50,9 +50,9 @@ namespace Validation
                 i = 0;
                 while (true)
                 {
-                    // An empty string reaches this point at once and counts as a number.
+                    // An empty string reaches this point at once and does not count as a number.
                     if (i >= tempNum.Length)
-                        return true;
+                        return i > 0;
                     b = tempNum[i];
                     // char.IsDigit accepts any Unicode decimal digit, not only 0 to 9.
                     if (!char.IsDigit(b))
