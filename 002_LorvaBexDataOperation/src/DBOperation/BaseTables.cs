@@ -272,6 +272,8 @@ namespace LorvaBex.Data.Operation.DBOperation
                 for (int Hr = 0; Hr < this.dsBaseDB.Tables[vTableName].Rows.Count; Hr++)     //查找表中符合条件的行
                 {
                     vSign = false;
+                    if (this.dsBaseDB.Tables[vTableName].Rows[Hr].RowState == DataRowState.Deleted)
+                        continue;
                     for (vRowCold = 0; vRowCold < Condition.Length; vRowCold++)
                     {
                         // Values are compared as strings, so an int 1 and a string "1" count as
@@ -295,7 +297,7 @@ namespace LorvaBex.Data.Operation.DBOperation
                     vCopyRow = this.dsBaseDB.Tables[vTableName].Rows[Hr];
 
                     vCopyRow.BeginEdit();
-                    vCopyRow = vRow;
+                    vCopyRow.ItemArray = vRow.ItemArray;
                     vCopyRow.EndEdit();
 
                     if (this.SubmitDataRow != null)        //通知表已进行修改
@@ -350,6 +352,8 @@ namespace LorvaBex.Data.Operation.DBOperation
                 for (int Hr = 0; Hr < this.dsBaseDB.Tables[vTableName].Rows.Count; Hr++)     //查找表中符合条件的行
                 {
                     vSign = false;
+                    if (this.dsBaseDB.Tables[vTableName].Rows[Hr].RowState == DataRowState.Deleted)
+                        continue;
                     for (vRowCold = 0; vRowCold < Condition.Length; vRowCold++)
                     {
                         if (!string.Equals(this.dsBaseDB.Tables[vTableName].Rows[Hr][Condition[vRowCold]].ToString(),
