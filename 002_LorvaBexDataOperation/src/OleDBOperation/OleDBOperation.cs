@@ -211,16 +211,14 @@ namespace LorvaBex.Data.Operation.OleDBOperation
         {
             int i;
             if (_connection == null || _connection.State == ConnectionState.Closed) return -1;
-            // When vSql is null only the identity query runs; otherwise it is appended so both
-            // statements go in one command and ExecuteScalar reads the first column of the first
-            // row of the first result.
-            if (vSql == null)
-                vSql = "Select @@Identity";
-            else
-                vSql = vSql + ";Select @@Identity";
-            _command = new OleDbCommand(vSql, _connection);
+            // When vSql is null only the identity query runs; otherwise vSql runs first as its own
+            // command, then the identity query runs and ExecuteScalar reads the first column of
+            // the first row of its result.
+            _command = new OleDbCommand("Select @@Identity", _connection);
             try
             {
+                if (vSql != null)
+                    new OleDbCommand(vSql, _connection).ExecuteNonQuery();
                 object myValue = _command.ExecuteScalar();
                 // A null result or DBNull both map to -1, the same value used for a closed
                 // connection or a failed command, so callers cannot tell these cases apart.
@@ -249,13 +247,13 @@ namespace LorvaBex.Data.Operation.OleDBOperation
         /// </summary>
         IDbTransaction IDBOperation.BegionTransaction()
         {
-            // The transaction created here is returned to the caller but not stored in
-            // _transaction, so CommitTransaction, RollBackTransaction, IsInTransaction and Close
-            // do not see it.
+            // The transaction created here is returned to the caller and stored in _transaction,
+            // so CommitTransaction, RollBackTransaction, IsInTransaction and Close see it.
             if (_connection.State == ConnectionState.Open)
             {
                 OleDbTransaction vOleDbTransaction;
                 vOleDbTransaction = _connection.BeginTransaction();
+                _transaction = vOleDbTransaction;
                 return vOleDbTransaction;
             }
             return null;
@@ -276,6 +274,7 @@ namespace LorvaBex.Data.Operation.OleDBOperation
                 {
                     _transaction.Rollback();
                 }
+                _transaction = null;
             }
         }
 
@@ -287,6 +286,7 @@ namespace LorvaBex.Data.Operation.OleDBOperation
             if (_transaction != null)
             {
                 _transaction.Rollback();
+                _transaction = null;
             }
         }
 
