@@ -89,7 +89,10 @@ namespace LorvaBex.Data.Operation.SqlOperation
         public void CommitTransaction()
         {
             if (trans != null)
+            {
                 trans.Commit();
+                trans = null;
+            }
         }
 
         /// <summary>   
@@ -98,7 +101,10 @@ namespace LorvaBex.Data.Operation.SqlOperation
         public void RollBackTransaction()
         {
             if (trans != null)
+            {
                 trans.Rollback();
+                trans = null;
+            }
         }
 
         /// <summary>
@@ -467,11 +473,11 @@ namespace LorvaBex.Data.Operation.SqlOperation
                     _conn.Close();
                 if (_conn.State == ConnectionState.Closed)
                 {
-                    // Open reads the static field directly, not the ConnectionString property.
+                    // Open reads the ConnectionString property, which uses the static field.
                     // That field is set by ConnectDB(value), by the property setter, or by the
                     // property getter loading it from configuration. It is shared by every
                     // instance in the process.
-                    _conn.ConnectionString = _rlConnStr;
+                    _conn.ConnectionString = ConnectionString;
                     _conn.Open();
                     _isOpend = true;
                 }
@@ -668,6 +674,7 @@ namespace LorvaBex.Data.Operation.SqlOperation
                 {
                     trans.Rollback();
                     trans.Dispose();
+                    trans = null;
                 }
                 _conn.Close();
             }
@@ -676,7 +683,10 @@ namespace LorvaBex.Data.Operation.SqlOperation
                 // If the rollback fails, the transaction is still disposed and the connection
                 // still closed, so the connection is not left open.
                 if (trans != null)
+                {
                     trans.Dispose();
+                    trans = null;
+                }
                 _conn.Close();
             }
         }
