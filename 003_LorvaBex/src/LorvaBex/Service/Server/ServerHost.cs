@@ -174,9 +174,8 @@ namespace LorvaBex.Service.Server
         /// </summary>
         public void Dispose()
         {
-            // Only a host still in the Opening state is closed here; an opened host stays open
-            // until Stop is called.
-            if (vHost != null && (vHost.State == CommunicationState.Opening))
+            // A host in the Opening or Opened state is closed here.
+            if (vHost != null && (vHost.State == CommunicationState.Opening || vHost.State == CommunicationState.Opened))
             {
                 vHost.Close();
             }
