@@ -124,9 +124,12 @@ namespace LorvaBex.vControl.Operation
 
         void ISuperGridOperation.SetSuperChildPanel(GridRow SelectRow, DataRelation vRelation, string vColumnName)
         {
-            // The cell value is inserted straight into a DataTable filter with no quoting, so for
-            // text keys the expression only matches when the value already forms a valid literal.
-            string filterExpression = string.Format(vColumnName + "={0}", SelectRow.Cells[vColumnName]);
+            // The cell value is inserted into a DataTable filter, and text values are quoted so
+            // that text keys form a valid literal.
+            object cellValue = SelectRow.Cells[vColumnName].Value;
+            string filterExpression = (cellValue is string)
+                ? string.Format(vColumnName + "='{0}'", ((string)cellValue).Replace("'", "''"))
+                : string.Format(vColumnName + "={0}", cellValue);
             DataRow[] rowArray = vRelation.ParentTable.Select(filterExpression);
             DataRow[] rowArray2 = null;
             // If no parent row matches, or the match has no child rows, the selected row is left
