@@ -23,7 +23,7 @@ namespace LMS.Class
         }
 
         /// <summary>
-        /// Both paths return null, including when weather data is found.
+        /// Returns the weather data when found, otherwise null.
         /// </summary>
         public static IWeatherInfoMation GetHostWeatherInfo(string City)
         {
@@ -33,7 +33,7 @@ namespace LMS.Class
                 IWeatherInfoMation vWeather = MyServerAPI.GetWeatherInfoMation(vCityFrame.CityCode);
                 if (vWeather != null)
                 {
-                    return null;
+                    return vWeather;
                 }
             }
             return null;
