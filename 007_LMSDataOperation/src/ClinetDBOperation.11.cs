@@ -231,6 +231,10 @@ namespace LMS.Data.Operation
                         SqlList.Add(ConvertTo.ConvertToSQLUpDate(SenderRow, " where ID=" + SenderRow["ID"]));
                         SqlList.Add(ConvertTo.ConvertToSQLUpDate(OrderRow, " where ID=" + OrderRow["ID"]));
                     }
+                    else
+                    {
+                        return "返单信息错误!";
+                    }
                 }
                 else
                 {
@@ -587,7 +591,6 @@ namespace LMS.Data.Operation
                 vRow["Remark"] = Remark;
                 vRow["CustomerID"] = CustomerID;
 
-                vRow["CreateTime"] = DateTime.Now;
                 vRow["EditTime"] = DateTime.Now;
 
                 sql = ConvertTo.ConvertToSQLUpDate(vRow, " where ID=" + ID);
