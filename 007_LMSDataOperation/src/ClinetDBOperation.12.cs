@@ -498,7 +498,7 @@ namespace LMS.Data.Operation
             {
                 // A fresh row from the fetched schema is filled and turned into an UPDATE on
                 // CarrierID. Every listed column is rewritten, not only changed ones. The fetched
-                // row is only used to confirm the carrier exists.
+                // row confirms the carrier exists and supplies its original creation time.
                 DataRow NewRow = Table.NewRow();
                 NewRow["NetWorkID"] = NetWorkID;
                 NewRow["CarrierName"] = CarrierName;
@@ -515,7 +515,7 @@ namespace LMS.Data.Operation
                 NewRow["CarrierCar"] = CarrierCar;
                 NewRow["OpenBank"] = OpenBank;
                 NewRow["BankNo"] = BankNo;
-                NewRow["CreateTime"] = DateTime.Now;
+                NewRow["CreateTime"] = Table.Rows[0]["CreateTime"];
                 NewRow["EditTime"] = DateTime.Now;
                 SQL = ConvertTo.ConvertToSQLUpDate(NewRow, " WHERE ID=" + CarrierID, true);
                 // It returns null on success and a code string when no row was updated.
