@@ -169,12 +169,11 @@ namespace LMS.Data.Operation
             {
                 muldb.Add(ConvertTo.ConvertToSQLInsert(TransDetailRow, true, 1));
             }
-            // The vehicle totals are raised by the detail row's figures after any merge. When the
-            // detail already existed, those figures hold its earlier load plus this one, not just
-            // the pieces added now.
-            TSTransferRows["TotalCount"] = (int)TSTransferRows["TotalCount"] + (int)TransDetailRow["CargoCount"];
-            TSTransferRows["TotalCube"] = (decimal)TSTransferRows["TotalCube"] + (decimal)TransDetailRow["CargoCube"];
-            TSTransferRows["TotalWeight"] = (decimal)TSTransferRows["TotalWeight"] + (decimal)TransDetailRow["CargoWeight"];
+            // The vehicle totals are raised only by the pieces, cube and weight loaded now, shared
+            // out per piece the same way as the detail row.
+            TSTransferRows["TotalCount"] = (int)TSTransferRows["TotalCount"] + CargoCount;
+            TSTransferRows["TotalCube"] = (decimal)TSTransferRows["TotalCube"] + ((decimal)TStorageRows["CargoCube"] > 0 ? (decimal)TStorageRows["CargoCube"] / (int)TStorageRows["CargoCount"] * CargoCount : 0m);
+            TSTransferRows["TotalWeight"] = (decimal)TSTransferRows["TotalWeight"] + ((decimal)TStorageRows["CargoWeight"] > 0 ? (decimal)TStorageRows["CargoWeight"] / (int)TStorageRows["CargoCount"] * CargoCount : 0m);
 
             excutestr = ConvertTo.ConvertToSQLUpDate(TSTransferRows, " where ID=" + TransID, true, 1);
             if (excutestr == null)
@@ -546,8 +545,8 @@ namespace LMS.Data.Operation
             }
             #region 根据明细判断是新增还是资源合并
             //判断当前明细是否存在
-            var excutestr = string.Format("Select * from LMS_TransferDetails_Info where OrderID={0} AND DetailsID={1} AND NetWorkID={2}", 
-                TStorageRows["OrderID"], TStorageRows["DetailsID"], NetWorkID);
+            var excutestr = string.Format("Select * from LMS_TransferDetails_Info where OrderID={0} AND DetailsID={1} AND NetWorkID={2} AND TransID={3}", 
+                TStorageRows["OrderID"], TStorageRows["DetailsID"], NetWorkID, TransID);
             DataTable TransDetailsTable = MyDBOperation.FillToDataTable(excutestr);
             TransDetailsTable.TableName = "LMS_TransferDetails_Info";
             DataRow TransDetailRow = null;
@@ -618,10 +617,10 @@ namespace LMS.Data.Operation
             // The whole stored count is passed so that the full storage row is taken. The vehicle
             // totals are updated in memory before the split result is checked, but nothing is
             // written if it fails.
+            TransRows["TotalCount"] = (int)TransRows["TotalCount"] + (int)TStorageRows["CargoCount"];
+            TransRows["TotalCube"] = (decimal)TransRows["TotalCube"] + (decimal)TStorageRows["CargoCube"];
+            TransRows["TotalWeight"] = (decimal)TransRows["TotalWeight"] + (decimal)TStorageRows["CargoWeight"];
             excutestr = SplitStorageInfo(TStorageRows, (int)TStorageRows["CargoCount"]);
-            TransRows["TotalCount"] = (int)TransRows["TotalCount"] + (int)TransDetailRow["CargoCount"];
-            TransRows["TotalCube"] = (decimal)TransRows["TotalCube"] + (decimal)TransDetailRow["CargoCube"];
-            TransRows["TotalWeight"] = (decimal)TransRows["TotalWeight"] + (decimal)TransDetailRow["CargoWeight"];
             if (excutestr != null)
             {
                 muldb.Add(excutestr);
@@ -706,8 +705,10 @@ namespace LMS.Data.Operation
             set.Tables.Add(GetStorageTable(NetWorkID,set.Tables["LMS_Order_Info"].Select()));
             DataRelation relation = set.Relations.Add("vRelation", set.Tables["LMS_Order_Info"].Columns["ID"],
                    set.Tables["LMS_TStorage_Info"].Columns["OrderID"], false);
-            // Only the first order row is handled, because each branch of the loop returns. The
-            // result depends on that order's type alone.
+            // Every order row is sorted by its type: stock rows are gathered for loading and the
+            // other orders are gathered for booking.
+            var storageIds = new List<int>();
+            var acceptIds = new List<int>();
             foreach (DataRow row in set.Tables["LMS_Order_Info"].Rows)
             {
                 if ((int)row["OrderType"] == (int)OrderType.PickUp)
@@ -715,8 +716,7 @@ namespace LMS.Data.Operation
                     DataRow[] storagerows = row.GetChildRows(relation);
                     if (storagerows.Length > 0)
                     {
-                        var ids = storagerows.Select(dbs => (int)dbs["ID"]).ToArray();
-                        return CargosLoading(TransID, ids, NetWorkID);
+                        storageIds.AddRange(storagerows.Select(dbs => (int)dbs["ID"]));
                     }
                     else
                     {
@@ -725,13 +725,21 @@ namespace LMS.Data.Operation
                 }
                 else
                 {
-                    // The whole ID array goes to the batch pickup overload, so every requested
-                    // order is booked onto the vehicle, not just this one.
-                    return AcceptOrderLoading(TransID, OrderID, NetWorkID);
+                    // Orders of the other type go to the batch pickup overload together.
+                    acceptIds.Add((int)row["ID"]);
                 }
             }
-            // This code is returned only when no order rows were found.
-            return "0X6000010";
+            if (storageIds.Count == 0 && acceptIds.Count == 0)
+            {
+                // This code is returned only when no order rows were found.
+                return "0X6000010";
+            }
+            string result = acceptIds.Count > 0 ? AcceptOrderLoading(TransID, acceptIds.ToArray(), NetWorkID) : null;
+            if (result == null && storageIds.Count > 0)
+            {
+                result = CargosLoading(TransID, storageIds.ToArray(), NetWorkID);
+            }
+            return result;
         }
         #endregion
     }
