@@ -291,13 +291,13 @@ namespace LMS.Data.Operation
 
 		public DataTable GetTransStatusTable(int NetWorkID, TransStatus vTransStatus, DateTime STime, DateTime ETime)
 		{
-			// The window runs from the day before STime to the day after ETime with strict
-			// comparisons, so both whole end days are included.
-			string sql = string.Format("Select * from LMS_Transfer_Info where TransStatus={0} AND NetWorkID={1} AND TransTime>'{2}' AND TransTime<'{3}'", new object[]
+			// The window runs from the start of STime to the start of the day after ETime, so
+			// both whole end days are included.
+			string sql = string.Format("Select * from LMS_Transfer_Info where TransStatus={0} AND NetWorkID={1} AND TransTime>='{2}' AND TransTime<'{3}'", new object[]
 			{
 				(int)vTransStatus,
 				NetWorkID,
-				STime.AddDays(-1.0).ToString("yyyy-MM-dd"),
+				STime.ToString("yyyy-MM-dd"),
 				ETime.AddDays(1.0).ToString("yyyy-MM-dd")
 			});
 			DataTable dt = this.MyDBOperation.FillToDataTable(sql);
@@ -363,7 +363,7 @@ namespace LMS.Data.Operation
 		{
 			// Same widened window as above; with no TransValue the status filter is left out and
 			// every status matches.
-			string sql = string.Format("Select * from LMS_Transfer_Info where NetWorkID={0} AND TransTime>'{1}' AND TransTime<'{2}'", NetWorkID, STime.AddDays(-1.0).ToString("yyyy-MM-dd"), ETime.AddDays(1.0).ToString("yyyy-MM-dd"));
+			string sql = string.Format("Select * from LMS_Transfer_Info where NetWorkID={0} AND TransTime>='{1}' AND TransTime<'{2}'", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1.0).ToString("yyyy-MM-dd"));
 			if (TransValue.Length > 0)
 			{
 				sql += " AND (";
@@ -597,7 +597,7 @@ namespace LMS.Data.Operation
 			chgRow["CargoWeight"] = ((chgRow["CargoWeight"] != null) ? ((decimal)chgRow["CargoWeight"] + (decimal)detailsRow["CargoWeight"]) : detailsRow["CargoWeight"]);
 			chgRow["CargoCube"] = ((chgRow["CargoCube"] != null) ? ((decimal)chgRow["CargoCube"] + (decimal)detailsRow["CargoCube"]) : detailsRow["CargoCube"]);
 			chgRow["CargoCount"] = ((chgRow["CargoCount"] != null) ? ((int)chgRow["CargoCount"] + (int)detailsRow["CargoCount"]) : ((int)detailsRow["CargoCount"]));
-			chgRow["UnitTransPrice"] = ((chgRow["UnitTransPrice"] != null) ? ((decimal)chgRow["UnitTransPrice"] + (decimal)detailsRow["UnitTransPrice"]) : detailsRow["UnitTransPrice"]);
+			chgRow["UnitTransPrice"] = detailsRow["UnitTransPrice"];
 			chgRow["TotalTransPrice"] = ((chgRow["TotalTransPrice"] != null) ? ((decimal)chgRow["TotalTransPrice"] + (decimal)detailsRow["TotalTransPrice"]) : detailsRow["TotalTransPrice"]);
 			if (chgIsAdd)
 			{
@@ -607,9 +607,9 @@ namespace LMS.Data.Operation
 			{
 				sql = ConvertTo.ConvertToSQLUpDate(chgRow, string.Format(" where DetailsID={0} AND NetWorkID={1}", detailsRow["DetailsID"], NetWorkID));
 			}
-			transRow["TotalCount"] = (int)transRow["TotalCount"] - (int)chgRow["CargoCount"];
-			transRow["TotalCube"] = (decimal)transRow["TotalCube"] - (decimal)chgRow["CargoCube"];
-			transRow["TotalWeight"] = (decimal)transRow["TotalWeight"] - (decimal)chgRow["CargoWeight"];
+			transRow["TotalCount"] = (int)transRow["TotalCount"] - (int)detailsRow["CargoCount"];
+			transRow["TotalCube"] = (decimal)transRow["TotalCube"] - (decimal)detailsRow["CargoCube"];
+			transRow["TotalWeight"] = (decimal)transRow["TotalWeight"] - (decimal)detailsRow["CargoWeight"];
 			// TransBack puts the vehicle back into status 1, the only state dispatch accepts.
 			if (TransBack)
 			{
