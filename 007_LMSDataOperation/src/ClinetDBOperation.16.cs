@@ -13,14 +13,14 @@ public partial class ClinetDBOperation : IDisposable
     {
         DataTable myDt = GetDestTransDetails(DestNetWorkID);
         DataTable transT = myDt.DefaultView.ToTable(true, "TransID");
-        string tSQL = string.Format("Select * from LMS_Transfer_Info where (TransStatus={0} OR TransStatus={1}) AND", (int)TransStatus.Arrival, (int)TransStatus.Transing);
+        string tSQL = string.Format("Select * from LMS_Transfer_Info where (TransStatus={0} OR TransStatus={1}) AND (", (int)TransStatus.Arrival, (int)TransStatus.Transing);
         if (transT.Rows.Count > 0)
         {
             for (int i = 0; i < transT.Rows.Count; i++)
             {
                 tSQL += " ID=" + transT.Rows[i]["TransID"] + " OR";
             }
-            tSQL = tSQL.Remove(tSQL.Length - 2, 2);
+            tSQL = tSQL.Remove(tSQL.Length - 2, 2) + ")";
             transT = MyDBOperation.FillToDataTable(tSQL);
             transT.TableName = "LMS_Transfer_Info";
         }
@@ -129,9 +129,9 @@ public partial class ClinetDBOperation : IDisposable
     /// <returns></returns>
     public DataTable GetCarrierTransTable(int NetWorkID, DateTime STime, DateTime ETime)
     {
-        string tSQL = string.Format("Select * from LMS_Transfer_Info where TransType=N'中转' AND NetWorkID={0} AND TransStatus<>{1} AND TransStatus<>{2} AND TransTime>'{3}' AND TransTime<'{4}'"
+        string tSQL = string.Format("Select * from LMS_Transfer_Info where TransType=N'中转' AND NetWorkID={0} AND TransStatus<>{1} AND TransStatus<>{2} AND TransTime>='{3}' AND TransTime<'{4}'"
             , NetWorkID, (int)TransStatus.Leave, (int)TransStatus.Leave,
-            STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
         DataTable transT = MyDBOperation.FillToDataTable(tSQL);
         transT.TableName = "LMS_Transfer_Info";
         DataSet myds = new DataSet();
