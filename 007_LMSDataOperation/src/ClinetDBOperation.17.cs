@@ -89,17 +89,17 @@ namespace LMS.Data.Operation
 
                 // Cube and weight are rescaled before CargoCount is reduced, because the per-unit
                 // value divides by the count held before this sign-off. Example: cube 10 over 5
-                // pieces is 2 per piece. Signing 2 pieces stores 4, and the count drops to 3.
-                if ((decimal)StorageRow["CargoCube"] > 0)
+                // pieces is 2 per piece. Signing 2 pieces leaves 6 for the 3 remaining pieces.
+                if ((decimal)StorageRow["CargoCube"] > 0 && (int)StorageRow["CargoCount"] > 0)
                 {
                     SingleCube = (decimal)(StorageRow["CargoCube"]) / (int)StorageRow["CargoCount"];
-                    StorageRow["CargoCube"] = SingleCube * SignAmount;
+                    StorageRow["CargoCube"] = SingleCube * ((int)StorageRow["CargoCount"] - SignAmount);
                 }
 
-                if ((decimal)StorageRow["CargoWeight"] > 0)
+                if ((decimal)StorageRow["CargoWeight"] > 0 && (int)StorageRow["CargoCount"] > 0)
                 {
                     SingleWeigth = (decimal)(StorageRow["CargoWeight"]) / (int)StorageRow["CargoCount"];
-                    StorageRow["CargoWeight"] = SingleWeigth * SignAmount;
+                    StorageRow["CargoWeight"] = SingleWeigth * ((int)StorageRow["CargoCount"] - SignAmount);
                 }
 
                 // The stock update is queued only when enough pieces remain. Otherwise no stock
@@ -372,18 +372,18 @@ namespace LMS.Data.Operation
 
                 decimal SingleCube, SingleWeigth;
 
-                if ((decimal)StorageRow["CargoCube"] > 0)
+                if ((decimal)StorageRow["CargoCube"] > 0 && (int)StorageRow["CargoCount"] > 0)
                 {
                     // Uses the count before it is reduced below. See the worked example in
                     // CreateOrderSign.
                     SingleCube = (decimal)(StorageRow["CargoCube"]) / (int)StorageRow["CargoCount"];
-                    StorageRow["CargoCube"] = SingleCube * SignAmount;
+                    StorageRow["CargoCube"] = SingleCube * ((int)StorageRow["CargoCount"] - SignAmount);
                 }
 
-                if ((decimal)StorageRow["CargoWeight"] > 0)
+                if ((decimal)StorageRow["CargoWeight"] > 0 && (int)StorageRow["CargoCount"] > 0)
                 {
                     SingleWeigth = (decimal)(StorageRow["CargoWeight"]) / (int)StorageRow["CargoCount"];
-                    StorageRow["CargoWeight"] = SingleWeigth * SignAmount;
+                    StorageRow["CargoWeight"] = SingleWeigth * ((int)StorageRow["CargoCount"] - SignAmount);
                 }
 
                 if ((int)StorageRow["CargoCount"] >= SignAmount)
@@ -590,11 +590,13 @@ namespace LMS.Data.Operation
 
             // Each stock row is signed with zero payments. The order's freight-collect and
             // cash-on-delivery are booked once, below, instead of once per row.
+            int vReceiptCount = ReceiptCount;
             foreach (var vSignValue in StorageDetails)
             {
                 List<string> vList = GetCreateOrderSign(OrderID, OrderNo, 0, 0, vSignValue.DetailsID, vSignValue.StorageID,
-                    SignType, vSignValue.StorageCount, ReceiptCount, 0, 0, SignName, SignPID, Operator, SignTime, Remark,
+                    SignType, vSignValue.StorageCount, vReceiptCount, 0, 0, SignName, SignPID, Operator, SignTime, Remark,
                     NetWorkID, OrderSign, false);
+                vReceiptCount = 0;
                 if (vList != null)
                 {
                     MyList.AddRange(vList);
@@ -820,13 +822,13 @@ namespace LMS.Data.Operation
         #region 查询签收
         /// <summary>
         /// Sign-offs of one branch in a date window. Dates are compared as yyyy-MM-dd text, and the
-        /// bounds are widened by one day each side with strict comparisons. Example: STime on day 5
-        /// and ETime on day 7 give SignTime &gt; day 4 and &lt; day 8.
+        /// start bound is inclusive and the end bound is widened by one day with a strict comparison.
+        /// Example: STime on day 5 and ETime on day 7 give SignTime &gt;= day 5 and &lt; day 8.
         /// </summary>
         public DataTable GetOrderSignTable(int NetWorkID, DateTime STime, DateTime ETime)
         {
-            string MyString = string.Format("Select * From LMS_Sign_Info where NetWorkID={0} AND SignTime>'{1}' AND SignTime<'{2}'",
-                NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string MyString = string.Format("Select * From LMS_Sign_Info where NetWorkID={0} AND SignTime>='{1}' AND SignTime<'{2}'",
+                NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
 
             DataTable vSignTable = MyDBOperation.FillToDataTable(MyString);
             vSignTable.TableName = "LMS_Sign_Info";
