@@ -48,10 +48,8 @@ namespace LMS.Data.Operation
             decimal TotalProceeds,
             decimal TotalDisbursements,int NetWorkID)
         {
-            // Looks up the row by ID, not by TransID, so an existing expense account is detected
-            // only when its ID equals TransID. GetCreateTransExpenses checks the TransID column
-            // instead.
-            string TempSql = string.Format("select * from LMS_TransExpenses_Info where ID={0}", TransID);
+            // Looks up the row by the TransID column, as GetCreateTransExpenses does.
+            string TempSql = string.Format("select * from LMS_TransExpenses_Info where TransID={0}", TransID);
             DataTable TempTable = this.MyDBOperation.FillToDataTable(TempSql);
             TempTable.TableName = "LMS_TransExpenses_Info";
             // An insert happens only when no row is found. When a row already exists, the method
@@ -528,11 +526,10 @@ namespace LMS.Data.Operation
         /// <returns></returns>
         public DataTable GetNetWorkWExpenDetails(int NetWorkID,DateTime STime,DateTime ETime, params ClearEnabled[] vEnabled)
         {
-            // The date window is widened by one day on each side and compared strictly against
-            // dates only. For example, STime 2014-08-05 and ETime 2014-08-10 give CreateTime >
-            // '2014-08-04' AND CreateTime < '2014-08-11'. Rows from the day before STime that
-            // carry a time of day past midnight still match.
-            string TempSql = string.Format("select * from LMS_ExpenDetails_Info where ( CreateTime>'{1}' AND CreateTime<'{2}') AND (NetWorkID={0} OR ReceNetWorkID={0})  AND ", NetWorkID,STime.AddDays(-1).ToString("yyyy-MM-dd"),ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            // The date window runs from the start of STime's day up to, but not including, the
+            // day after ETime. For example, STime 2014-08-05 and ETime 2014-08-10 give CreateTime >=
+            // '2014-08-05' AND CreateTime < '2014-08-11'.
+            string TempSql = string.Format("select * from LMS_ExpenDetails_Info where ( CreateTime>='{1}' AND CreateTime<'{2}') AND (NetWorkID={0} OR ReceNetWorkID={0})  AND ", NetWorkID,STime.ToString("yyyy-MM-dd"),ETime.AddDays(1).ToString("yyyy-MM-dd"));
             if (vEnabled.Length > 0)
             {
                 TempSql += " (";
@@ -569,7 +566,7 @@ namespace LMS.Data.Operation
             // Same date window and state filter as GetNetWorkWExpenDetails, but only rows where
             // NetWorkID matches. Rows where the network appears only as ReceNetWorkID are left
             // out.
-            string TempSql = string.Format("select * from LMS_ExpenDetails_Info where CreateTime>'{1}' AND CreateTime<'{2}' AND NetWorkID={0} AND ", NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string TempSql = string.Format("select * from LMS_ExpenDetails_Info where CreateTime>='{1}' AND CreateTime<'{2}' AND NetWorkID={0} AND ", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             
             if (vEnabled.Length > 0)
             {
