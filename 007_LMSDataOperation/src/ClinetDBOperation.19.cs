@@ -1120,7 +1120,7 @@ namespace LMS.Data.Operation
         {
             string cmdtext = string.Empty;
             if (MobleID.HasValue)
-                cmdtext = string.Format("Delete From LMS_Operatior_Level where GroupID={0} AND MobleID={1}", LogoID, MobleID.Value);
+                cmdtext = string.Format("Delete From LMS_Operatior_Level where GroupID={0} AND ModuleID={1}", LogoID, MobleID.Value);
             else
                 cmdtext = string.Format("Delete From LMS_Operatior_Level where GroupID={0}", LogoID);
             if (MyDBOperation.ExecuteSql(cmdtext) > 0)
