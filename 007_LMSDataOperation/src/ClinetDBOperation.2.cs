@@ -449,7 +449,7 @@ namespace LMS.Data.Operation
 
         public DataTable GetCarUseTable(int NetWorkID)
         {
-            string Sql = string.Format("Select * from LMS_CarUseLog_Info");
+            string Sql = string.Format("Select * from LMS_CarUseLog_Info where NetWorkID={0}", NetWorkID);
             DataTable Data = MyDBOperation.FillToDataTable(Sql);
             Data.TableName = "LMS_CarUseLog_Info";
             DataSet dsData = new DataSet();
