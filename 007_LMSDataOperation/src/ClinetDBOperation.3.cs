@@ -431,10 +431,10 @@ namespace LMS.Data.Operation
         /// <returns></returns>
         public DataTable GetDailyCostTalbe(int NetWorkID,DateTime STime,DateTime ETime)
         {
-            // Both ends are widened by one day and compared strictly. An STime on day D matches
-            // anything after midnight at the start of D-1. An ETime on day E matches anything
-            // before midnight at the end of E. So all of E is included, and so is most of D-1.
-            string SqlStr = string.Format("Select * from LMS_DailyCost_Info where NetWorkID={0} AND CreateTime>'{1}' AND CreateTime<'{2}'", NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            // The end is widened by one day and compared strictly. An STime on day D matches
+            // anything from midnight at the start of D. An ETime on day E matches anything
+            // before midnight at the end of E. So all of E is included, and nothing before D.
+            string SqlStr = string.Format("Select * from LMS_DailyCost_Info where NetWorkID={0} AND CreateTime>='{1}' AND CreateTime<'{2}'", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable dt = MyDBOperation.FillToDataTable(SqlStr);
             dt.TableName = "LMS_DailyCost_Info";
             return dt;
@@ -822,9 +822,9 @@ namespace LMS.Data.Operation
         public string CrateDispatchDestNetWork(int StorageID, int DestNetWorkID, string Operator)
         {
             List<string> StrList = new List<string>();
-            string SqlStr = string.Format("Select * from LMS_Dispatch_Info where 1=2");
+            string SqlStr = string.Format("Select * from LMS_DestNetWorkConfig_Info where 1=2");
             DataTable DBTable = MyDBOperation.FillToDataTable(SqlStr);
-            DBTable.TableName = "LMS_Dispatch_Info";
+            DBTable.TableName = "LMS_DestNetWorkConfig_Info";
             DataTable dt = GetStorageInfo(StorageID);
             // Continues only when exactly one stock row is found; otherwise it returns "stock not
             // found" and writes nothing.
