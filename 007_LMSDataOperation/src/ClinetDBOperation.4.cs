@@ -106,7 +106,7 @@ namespace LMS.Data.Operation
 		/// </summary>
 		public string GetCreateGroupLevelInfo(int GroupID, int ModuleID, int Power)
 		{
-			string LS_SQL = string.Format(@"Select * from LMS_Group_Level where ModuleID={0}", ModuleID);
+			string LS_SQL = string.Format(@"Select * from LMS_Group_Level where GroupID={0} AND ModuleID={1}", GroupID, ModuleID);
 			DataTable LS_Table = MyDBOperation.FillToDataTable(LS_SQL);
 			LS_Table.TableName = "LMS_Group_Level";
 
@@ -316,10 +316,10 @@ namespace LMS.Data.Operation
 		/// </summary>
 		public DataTable GetNetWorkCostTable(int NetWorkID, DateTime STime, DateTime ETime)
 		{
-			STime = STime.AddDays(-1);
+			STime = STime.Date;
 			ETime = ETime.AddDays(1);
 
-			string LS_SQL = string.Format(@"Select * from LMS_NetWorkCost_Info where NetWorkID={0} AND CreateTime>'{1}' AND CreateTime<'{2}'", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.ToString("yyyy-MM-dd"));
+			string LS_SQL = string.Format(@"Select * from LMS_NetWorkCost_Info where NetWorkID={0} AND CreateTime>='{1}' AND CreateTime<'{2}'", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.ToString("yyyy-MM-dd"));
 			DataTable vNetWorkCostTable = MyDBOperation.FillToDataTable(LS_SQL);
 			vNetWorkCostTable.TableName = "LMS_NetWorkCost_Info";
 
@@ -633,10 +633,10 @@ namespace LMS.Data.Operation
 		/// </summary>
 		public DataTable GetOperationLogTable(DateTime STime, DateTime ETime, int? NetWorkID)
 		{
-			STime = STime.AddDays(-1);
+			STime = STime.Date;
 			ETime = ETime.AddDays(1);
 
-			string LS_SQL = string.Format(@"Select * from LMS_OperationLog_Info where OperationTime>'{0}' AND OperationTime<'{1}'", STime.ToString("yyyy-MM-dd"), ETime.ToString("yyyy-MM-dd"));
+			string LS_SQL = string.Format(@"Select * from LMS_OperationLog_Info where OperationTime>='{0}' AND OperationTime<'{1}'", STime.ToString("yyyy-MM-dd"), ETime.ToString("yyyy-MM-dd"));
 			if (NetWorkID.HasValue)
 			{
 				LS_SQL += string.Format(" AND NetWorkID={0}", NetWorkID.Value);
@@ -652,10 +652,10 @@ namespace LMS.Data.Operation
 		/// </summary>
 		public DataTable GetOperationLogTable(int OperatorID, DateTime STime, DateTime ETime)
 		{
-			STime = STime.AddDays(-1);
+			STime = STime.Date;
 			ETime = ETime.AddDays(1);
 
-			string LS_SQL = string.Format(@"Select * from LMS_OperationLog_Info where OperatorID={0} AND OperationTime>'{1}' AND OperationTime<'{2}'", OperatorID, STime.ToString("yyyy-MM-dd"), ETime.ToString("yyyy-MM-dd"));
+			string LS_SQL = string.Format(@"Select * from LMS_OperationLog_Info where OperatorID={0} AND OperationTime>='{1}' AND OperationTime<'{2}'", OperatorID, STime.ToString("yyyy-MM-dd"), ETime.ToString("yyyy-MM-dd"));
 			DataTable LMS_OperationLogTabel = MyDBOperation.FillToDataTable(LS_SQL);
 			LMS_OperationLogTabel.TableName = "LMS_OperationLog_Info";
 
