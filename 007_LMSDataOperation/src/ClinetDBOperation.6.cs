@@ -234,6 +234,7 @@ namespace LMS.Data.Operation
                 vNewRow["TotalCollectValue"] = TotalCollectValue;
                 vNewRow["DeductPay"] = DeductPay;
                 vNewRow["SalesMan"] = SalesMan;
+                vNewRow["Remark"] = Remark;
                 vNewRow["SecurePay"] = SecurePay;
                 vNewRow["Operator"] = SystemFrame.OperationFrame.Operator;
                 
@@ -301,6 +302,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -320,6 +322,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -337,6 +340,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -354,6 +358,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -371,6 +376,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -388,6 +394,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -405,6 +412,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -418,6 +426,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -436,6 +445,7 @@ namespace LMS.Data.Operation
                                     }
                                     else
                                     {
+                                        DeleteOrderOperation(vOrderID);
                                         return "0X7000002";
                                     }
 
@@ -587,6 +597,7 @@ namespace LMS.Data.Operation
                 vRow["TotalCollectValue"] = TotalCollectValue;
                 vRow["DeductPay"] = DeductPay;
                 vRow["SalesMan"] = SalesMan;
+                vRow["Remark"] = Remark;
                 vRow["SecurePay"] = SecurePay;
                 vRow["Operator"] = SystemFrame.OperationFrame.Operator;
                 vRow["SignStatus"] = vRow["SignStatus"];
@@ -849,8 +860,8 @@ namespace LMS.Data.Operation
 
         public int GetNetWorkOrderCount(int NetWorkID)
         {
-            string vSQL = string.Format("select count(*) AS OrderCount from LMS_Order_Info where OrderType={0}",
-             (int)ClinetDBOperation.OrderType.NetWorkOrder);
+            string vSQL = string.Format("select count(*) AS OrderCount from LMS_Order_Info where OrderType={0} and NetWorkID={1}",
+             (int)ClinetDBOperation.OrderType.NetWorkOrder, NetWorkID);
 
 
             DataTable vTable = MyDBOperation.FillToDataTable(vSQL);
