@@ -123,7 +123,8 @@ namespace LMS.Data.Operation
                 UpDataRw[ClinetDBTable.OrderTable_BackPay] = BackPay;
                 UpDataRw[ClinetDBTable.OrderTable_MonthlyPay] = MonthlyPay;
 
-                UpDataRw[ClinetDBTable.OrderTable_SalesMan] = string.Empty;
+                UpDataRw[ClinetDBTable.OrderTable_SalesMan] = SalesMan;
+                UpDataRw["Remark"] = Remark;
                 UpDataRw[ClinetDBTable.OrderTable_AgencyPrice] = AgencyPrice;
                 UpDataRw[ClinetDBTable.OrderTable_AgencyPay] = AgencyPay;
                 UpDataRw[ClinetDBTable.OrderTable_TotalCollectValue] = TotalCollectValue;
