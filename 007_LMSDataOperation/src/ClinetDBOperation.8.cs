@@ -573,7 +573,7 @@ namespace LMS.Data.Operation
             {
                 slq += " OrderID=" + OrderID[i]["ID"] + " OR";
             }
-            slq = slq.Remove(slq.Length - 2, 2);
+            slq = OrderID.Length > 0 ? slq.Remove(slq.Length - 2, 2) : slq + "1=2";
             DataTable MyTable = MyDBOperation.FillToDataTable(slq);
             MyTable.TableName = "LMS_OrderDetails_Info";
             return MyTable;
@@ -676,7 +676,7 @@ namespace LMS.Data.Operation
             {
                 slq += " OrderID=" + OrderID[i]["ID"] + " OR";
             }
-            slq = slq.Remove(slq.Length - 2, 2);
+            slq = OrderID.Length > 0 ? slq.Remove(slq.Length - 2, 2) : slq + "1=2";
             DataTable MyTable = MyDBOperation.FillToDataTable(slq);
             MyTable.TableName = "LMS_OrderDetails_Info";
             return MyTable;
