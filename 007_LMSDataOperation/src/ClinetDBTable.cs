@@ -564,7 +564,7 @@ namespace LMS.Data.Operation
             tTable.Rows.Add(tRow);
 
             tRow = tTable.NewRow();
-            tRow["TypeNo"] = 9;
+            tRow["TypeNo"] = 20;
             tRow["ClearType"] = "通行费";
             tTable.Rows.Add(tRow);
 
