@@ -156,8 +156,12 @@ namespace LMS.Operation.ChildArrival
             if (e.Error == null)
             {
                 // Paging and binding run here on the UI thread, after the worker has filled
-                // FormSet.
-                GeneralPageCheck();
+                // FormSet. A new result starts from the first page; changing the page box
+                // re-pages through its ValueChanged handler.
+                if (this.MaxPageCountBox.Value != 1)
+                    this.MaxPageCountBox.Value = 1;
+                else
+                    GeneralPageCheck();
             }
             // Cleared even when the load failed so that the next date change can reload. On error
             // the grid keeps its previous data.
@@ -169,6 +173,12 @@ namespace LMS.Operation.ChildArrival
         /// </summary>
         private void GeneralPageCheck()
         {
+            // While a load runs or after a failed one there is no table yet, so the grid keeps
+            // what it shows.
+            System.Data.DataTable vSource = FormSet == null ? null : FormSet.Tables["LMS_TransferArrival_Info"];
+            if (vSource == null)
+                return;
+
             ArrivalCargoGridControl.BeginUpdate();
 
             // The grid is unbound first and rebound inside BeginUpdate/EndUpdate, so it redraws
@@ -178,7 +188,7 @@ namespace LMS.Operation.ChildArrival
             // The cached table is copied, so cutting out a page never changes FormSet and later
             // page changes can re-page from the full result without another query. The table name
             // must match the one the query returns.
-            vTable = DataPageOperation(FormSet.Tables["LMS_TransferArrival_Info"].Copy(), MaxPageCountBox.Value, ClinetConfigFrame.PageCount);
+            vTable = DataPageOperation(vSource.Copy(), MaxPageCountBox.Value, ClinetConfigFrame.PageCount);
 
             ArrivalCargoGridControl.PrimaryGrid.DataSource = vTable;
             ArrivalCargoGridControl.PrimaryGrid.DataMember = "LMS_TransferArrival_Info";
