@@ -111,9 +111,10 @@ namespace LMS.Operation.ChildBase.ChildCar
             {
                 this.FormProgressItem.IsRunning = true;
             }));
-            FormSet = new DataSet();
+            DataSet vSet = new DataSet();
             ClinetDBOperation LoadData = new ClinetDBOperation();
-            FormSet.Tables.Add(LoadData.GetCarTable(OperationFrame.NetWorkID, this.STimeInput.Value, this.ETimeInput.Value));
+            vSet.Tables.Add(LoadData.GetCarTable(OperationFrame.NetWorkID, this.STimeInput.Value, this.ETimeInput.Value));
+            FormSet = vSet;
             // The flag makes only the first load write an operation log entry; later reloads from
             // date or page changes skip it.
             if (this.CreateOperationLog)
@@ -131,6 +132,9 @@ namespace LMS.Operation.ChildBase.ChildCar
         {
             if (e.Error == null)
             {
+                this.MaxPageCountBox.ValueChanged -= MaxPageCountBox_ValueChanged;
+                this.MaxPageCountBox.Value = 1;
+                this.MaxPageCountBox.ValueChanged += MaxPageCountBox_ValueChanged;
                 GeneralPageCheck();
             }
             this.FormProgressItem.IsRunning = false;
