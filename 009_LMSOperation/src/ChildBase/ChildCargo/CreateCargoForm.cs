@@ -327,7 +327,7 @@ namespace LMS.Operation.ChildBase.ChildCargo {
                 if (CallMsg != null) {
                     ShowMessageBox.ShowErrBox(CallMsg, "提示", MessageBoxButtons.OK);
                     _isKeyDown = true;
-                    BeginInvoke(new Action(() => {
+                    PostToForm(new Action(() => {
                         FormProgressItem.IsRunning = false;
                     }));
                     return;
@@ -340,11 +340,11 @@ namespace LMS.Operation.ChildBase.ChildCargo {
                 // which resets the inputs to blank only if SelectCargoRow is null. That holds only
                 // in create mode, where F6 is visible.
                 if (CloseMode) {
-                    BeginInvoke(new Action(() => {
+                    PostToForm(new Action(() => {
                         Close();
                     }));
                 } else {
-                    BeginInvoke(new Action(() => {
+                    PostToForm(new Action(() => {
                         RunLoadWork();
                     }));
                 }
@@ -364,6 +364,15 @@ namespace LMS.Operation.ChildBase.ChildCargo {
 
         private void CloseButtonItem_Click(object sender, EventArgs e) {
             Close();
+        }
+
+        private void PostToForm(Action action) {
+            try {
+                if (!IsDisposed) {
+                    BeginInvoke(action);
+                }
+            } catch (InvalidOperationException) {
+            }
         }
 
         protected override void Dispose(bool disposing) {
