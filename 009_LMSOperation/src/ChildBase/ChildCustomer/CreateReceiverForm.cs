@@ -297,6 +297,12 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 this._isKeyDown = true;
                 return;
             }
+            if (this.CustomerBox.SelectedValue == null)
+            {
+                LMS.Operation.Class.ShowMessageBox.ShowErrBox("请选择所属发货方!");
+                this._isKeyDown = true;
+                return;
+            }
             this.CustomerID = (int)this.CustomerBox.SelectedValue;
             // All control values are read here on the UI thread, before the work item starts. The
             // worker only uses these locals.
