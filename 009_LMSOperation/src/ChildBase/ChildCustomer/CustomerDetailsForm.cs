@@ -178,12 +178,12 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 {
                     var _DataTable = (DataTable)CustomerDetailsGridControl.PrimaryGrid.DataSource;
                     // SingleOrDefault assumes customer IDs are unique in the page table. If the ID
-                    // is not on the current page, _ActionRow is null and the next line throws.
+                    // is not on the current page, _ActionRow is null and no receivers are shown.
                     var _Row = _DataTable.Select().Where(dbs => (int)dbs["ID"] == CustormID);
                     _ActionRow = _Row.SingleOrDefault();
-                    CustomerValue = _ActionRow["CustomerName"].ToString();
+                    CustomerValue = _ActionRow != null ? _ActionRow["CustomerName"].ToString() : string.Empty;
                     //将选择的结果放入DataRow,这就会变成客户选择与收货方互动,并且载入常用货物
-                    var _CommonCargoRow = _ActionRow.GetChildRows("CustomerRelation");
+                    var _CommonCargoRow = _ActionRow != null ? _ActionRow.GetChildRows("CustomerRelation") : new DataRow[0];
                     // A customer with no receivers leaves the receiver grid unbound, with the
                     // footer count set to 0 above.
                     if (_CommonCargoRow.Length > 0)
@@ -362,20 +362,20 @@ namespace LMS.Operation.ChildBase.ChildCustomer
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
             this.BeginInvoke(new Action(() => { FormProgressItem.IsRunning = true; }));
-            FormSet = new DataSet();
+            var _FormSet = new DataSet();
             var _Clinet = new ClinetDBOperation();
             //替代表
             if (OperationFrame.NetWorkID > 0)
             {
-                FormSet.Tables.Add(_Clinet.GetReplaceCustomerTable(OperationFrame.NetWorkID));
-                FormSet.Tables.Add(_Clinet.GetReplaceReceiverTable(OperationFrame.NetWorkID));
-                FormSet.Tables.Add(_Clinet.GetCommonCargoTable(OperationFrame.NetWorkID));
+                _FormSet.Tables.Add(_Clinet.GetReplaceCustomerTable(OperationFrame.NetWorkID));
+                _FormSet.Tables.Add(_Clinet.GetReplaceReceiverTable(OperationFrame.NetWorkID));
+                _FormSet.Tables.Add(_Clinet.GetCommonCargoTable(OperationFrame.NetWorkID));
             }
             else
             {
-                FormSet.Tables.Add(_Clinet.GetCustomerTableClone());
-                FormSet.Tables.Add(_Clinet.GetReceiverTableClone());
-                FormSet.Tables.Add(_Clinet.GetCommonCargoTableClone());
+                _FormSet.Tables.Add(_Clinet.GetCustomerTableClone());
+                _FormSet.Tables.Add(_Clinet.GetReceiverTableClone());
+                _FormSet.Tables.Add(_Clinet.GetCommonCargoTableClone());
             }
             // The button columns exist only when the matching permission button is enabled, and
             // DataBindingComplete sets editors on them under the same checks. SetOrdinal(0) places
@@ -386,8 +386,8 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 _NewColumn.DefaultValue = "添加常用货物";
                 _NewColumn.DataType = typeof(string);
                 _NewColumn.ColumnName = "CargoButton";
-                FormSet.Tables["LMS_Receiver_Info"].Columns.Add(_NewColumn);
-                FormSet.Tables["LMS_Receiver_Info"].Columns["CargoButton"].SetOrdinal(0);
+                _FormSet.Tables["LMS_Receiver_Info"].Columns.Add(_NewColumn);
+                _FormSet.Tables["LMS_Receiver_Info"].Columns["CargoButton"].SetOrdinal(0);
             }
             if (DeleteReceiverButtonItem.Enabled)
             {
@@ -395,9 +395,10 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 _NewColumn.DefaultValue = "删除常用货物";
                 _NewColumn.DataType = typeof(string);
                 _NewColumn.ColumnName = "DeleteCargoButton";
-                FormSet.Tables["LMS_CommonCargo_Info"].Columns.Add(_NewColumn);
-                FormSet.Tables["LMS_CommonCargo_Info"].Columns["DeleteCargoButton"].SetOrdinal(0);
+                _FormSet.Tables["LMS_CommonCargo_Info"].Columns.Add(_NewColumn);
+                _FormSet.Tables["LMS_CommonCargo_Info"].Columns["DeleteCargoButton"].SetOrdinal(0);
             }
+            FormSet = _FormSet;
             // The flag is cleared after the first load, so refreshes do not write another
             // operation-log entry for the same visit.
             if (CreateOperationLog)
@@ -426,7 +427,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 ReceiverDetailsGridControl.PrimaryGrid.DataSource = null;
                 ReceiverDetailsGridControl.EndUpdate();
                 // After a refresh, the customer selected before is shown again. ActionGridRow
-                // throws if that ID is no longer on the current page.
+                // shows no receivers if that ID is no longer on the current page.
                 if (SelectActionID > 0)
                 {
                     ActionGridRow(SelectActionID);
@@ -602,7 +603,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 FormProgressItem.IsRunning = true;
                 DataTable _OutCustomerTable = null;
                 DataTable _OutReceiverDetailsTable = null;
-                DataTable _CommonCargoTable = null;
+                DataTable _CommonCargoTable = FormSet.Tables["LMS_CommonCargo_Info"].Clone();
                 // For a filtered export, rows are matched against the full FormSet customer table,
                 // not the current page. Each column's text is applied as a LIKE '%value%' filter,
                 // and single quotes are doubled for the expression syntax.
@@ -614,7 +615,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                         DataRow[] _TempRows = null;
                         if (_Rows == null)
                         {
-                            _Rows = FormSet.Tables["LMS_Customer_Info"].Select(string.Format("{0} like '%{1}%'", dbs.Key, dbs.Value.Replace("'", "''")));
+                            _Rows = FormSet.Tables["LMS_Customer_Info"].Select(string.Format("Convert([{0}], 'System.String') like '%{1}%'", dbs.Key, dbs.Value.Replace("'", "''")));
                         }
                         else
                         {
@@ -622,7 +623,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                             // result is empty, the loop stops and the empty result stands.
                             if (_Rows.Length > 0)
                             {
-                                _TempRows = _Rows.CopyToDataTable().Select(String.Format(@"{0} like '%{1}%'", dbs.Key, dbs.Value.Replace("'", "''")));
+                                _TempRows = _Rows.CopyToDataTable().Select(String.Format(@"Convert([{0}], 'System.String') like '%{1}%'", dbs.Key, dbs.Value.Replace("'", "''")));
                             }
                             else
                             {
@@ -671,15 +672,15 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                     }
                     else
                     {
-                        // No matching customer means nothing is exported. This return leaves the
-                        // progress indicator running.
+                        // No matching customer means nothing is exported.
+                        FormProgressItem.IsRunning = false;
                         return;
                     }
 
                 }
                 else if (this.CustomerDetailsGridControl.PrimaryGrid.DataSource.GetType() == typeof(DataTable))
                 {
-                    _OutCustomerTable = (DataTable)CustomerDetailsGridControl.PrimaryGrid.DataSource;
+                    _OutCustomerTable = ((DataTable)CustomerDetailsGridControl.PrimaryGrid.DataSource).Copy();
                     var _FliterString = string.Empty;
                     for (var i = 0; i < _OutCustomerTable.Rows.Count; i++)
                     {
@@ -696,6 +697,9 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                     if (_Rows.Length > 0)
                     {
                         _OutReceiverDetailsTable = _Rows.CopyToDataTable();
+                        var _CargoRows = FormSet.Tables["LMS_CommonCargo_Info"].Select(string.Join(" OR ", _Rows.Select(dbs => "ReceiverID=" + dbs["ID"])));
+                        if (_CargoRows.Length > 0)
+                            _CommonCargoTable = _CargoRows.CopyToDataTable();
                     }
                     else
                     {
@@ -707,6 +711,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                     var _DataSet = (DataSet)CustomerDetailsGridControl.PrimaryGrid.DataSource;
                     _OutCustomerTable = _DataSet.Tables["LMS_Customer_Info"].Copy();
                     _OutReceiverDetailsTable = _DataSet.Tables["LMS_Receiver_Info"].Copy();
+                    _CommonCargoTable = _DataSet.Tables["LMS_CommonCargo_Info"].Copy();
                 }
                 SaveFileDialog NSaveFileDialog = new SaveFileDialog();
                 NSaveFileDialog.Title = @"导出客户信息";
