@@ -171,6 +171,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 // flat list.
                 if (ShowCustomeButton.Checked == true)
                 {
+                    CustomerGridControl.PrimaryGrid.ShowTreeButtons = true;
                     CustomerGridControl.PrimaryGrid.DataSource = this.FormSet;
                     CustomerGridControl.PrimaryGrid.DataMember = "LMS_Customer_Info";
                 }
