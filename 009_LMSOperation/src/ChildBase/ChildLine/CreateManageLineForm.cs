@@ -339,11 +339,15 @@ namespace LMS.Operation.ChildBase.ChildLine
                                  EndRow[0]["NetWorkAddress"].ToString();
                 }
 
-                // Intermediate stops are taken in row order and exclude the first and last rows.
-                // They use only province and city, with no street address.
-                for (int i = 1; i < SelectNetWorkTable.Rows.Count - 1; i++)
+                // Intermediate stops are taken in ONLine order and exclude the first and last
+                // stops. They use only province and city, with no street address.
+                for (int i = 2; i < SelectNetWorkTable.Rows.Count; i++)
                 {
-                    OtherAddress.Add(SelectNetWorkTable.Rows[i]["ProvinceID"].ToString() + SelectNetWorkTable.Rows[i]["CityID"].ToString());
+                    DataRow[] OtherRow = SelectNetWorkTable.Select("ONLine=" + i);
+                    if (OtherRow.Length > 0)
+                    {
+                        OtherAddress.Add(OtherRow[0]["ProvinceID"].ToString() + OtherRow[0]["CityID"].ToString());
+                    }
 
                 }
             }
@@ -532,6 +536,13 @@ namespace LMS.Operation.ChildBase.ChildLine
                         ORightRow.Delete();
                     }
                 }
+
+                // The remaining stops are renumbered 1..n in their current order.
+                int vIndex = 1;
+                foreach (DataRow OStopRow in SelectNetWorkTable.Select().OrderBy(dbs => (int) dbs["ONLine"]).ToArray())
+                {
+                    OStopRow["ONLine"] = vIndex++;
+                }
             }
 
             SelectNetWorkGridControl.PrimaryGrid.DataSource = SelectNetWorkTable;
@@ -592,7 +603,7 @@ namespace LMS.Operation.ChildBase.ChildLine
             }
 
             // The grid is rebound to a copy sorted by ONLine. The table itself keeps insertion
-            // order, which is what GetLineMapButtonItem_Click reads for intermediate stops.
+            // order.
             var OSortServer = from dbs in SelectNetWorkTable.Select()
                               orderby  dbs["ONLine"] ascending 
                                   select dbs;
