@@ -330,8 +330,11 @@ namespace LMS.Operation.ChildBase.ChildNetWork
                     }
                     else
                     {
-                        ShowMessageBox.ShowInfoBox(Result, "提示", MessageBoxButtons.OK);
-                        FormProgressItem.IsRunning = false;
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            ShowMessageBox.ShowInfoBox(Result, "提示", MessageBoxButtons.OK);
+                            FormProgressItem.IsRunning = false;
+                        }));
                     }
                 }));
             }
