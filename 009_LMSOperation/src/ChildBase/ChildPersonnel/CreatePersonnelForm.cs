@@ -342,7 +342,7 @@ using SystemFrame = LMS.Frame.SystemFrame;
                 string WorkNoValue = this.WorkNoBox.Text.Trim();
                 string UserNameValue = this.UserNameBox.Text.Trim();
                 string UserSexValue = this.UserSexBox.Text.Trim();
-                string PIDTypeValue = this.PIDTypeBox.SelectedItem.ToString();
+                string PIDTypeValue = this.PIDTypeBox.SelectedItem == null ? string.Empty : this.PIDTypeBox.SelectedItem.ToString();
                 string PIDValue = this.PIDBox.Text.Trim();
                 string PhoneBoxValue = this.PhoneBox.Text.Trim();
                 string AddressValue = this.AddressBox.Text.Trim();
