@@ -301,8 +301,11 @@ namespace LMS.Operation.ChildBase.ChildPost
                     }
                     else
                     {
-                        ShowMessageBox.ShowInfoBox(vResult, "提示", MessageBoxButtons.OK);
-                        FormProgressItem.IsRunning = false;
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            FormProgressItem.IsRunning = false;
+                            ShowMessageBox.ShowInfoBox(vResult, "提示", MessageBoxButtons.OK);
+                        }));
                     }
                 });
             }
