@@ -691,16 +691,16 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
             // in-payment deduction lowers the required sum by that amount. Example: total 500,
             // deduction 100, so prepay 300 plus arrival pay 100 passes and prepay 400 alone does
             // not.
-            double CheckPrice = PrepayBox.Value + ArrivepayBox.Value + BackPayBox.Value +MonthlyPayBox.Value;
+            decimal CheckPrice = (decimal)PrepayBox.Value + (decimal)ArrivepayBox.Value + (decimal)BackPayBox.Value + (decimal)MonthlyPayBox.Value;
             if (DeductPayBox.Value>0)
             {
-                if (CheckPrice == (MyTotalOrderDetails.TotalPrice-DeductPayBox.Value))
+                if (CheckPrice == ((decimal)MyTotalOrderDetails.TotalPrice - (decimal)DeductPayBox.Value))
                 {
                     return true;
                 }
                 return false;
             }
-            if (CheckPrice != MyTotalOrderDetails.TotalPrice)
+            if (CheckPrice != (decimal)MyTotalOrderDetails.TotalPrice)
             {
                 return false;
             }
@@ -918,8 +918,8 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
 
             MyOrderValue.NetWorkID = (int)NetWorkBox.SelectedValue;
             MyOrderValue.DestAddress = DescAddress.Text.Trim();
-            MyOrderValue.TransMode = TransTypeBox.SelectedItem.ToString();
-            MyOrderValue.ReceiptType = ReceiptTypeBox.SelectedItem.ToString();
+            MyOrderValue.TransMode = TransTypeBox.SelectedItem == null ? string.Empty : TransTypeBox.SelectedItem.ToString();
+            MyOrderValue.ReceiptType = ReceiptTypeBox.SelectedItem == null ? string.Empty : ReceiptTypeBox.SelectedItem.ToString();
 
             MyOrderValue.DataCount = DataCountBox.Value;
             MyOrderValue.ReceiptCount = ReceiptCountBox.Value;            
