@@ -191,6 +191,8 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         internal GridPanel Panel { get { return Parent as GridPanel; } }
 
+        public GridPanel GridPanel { get { return Panel; } }
+
         internal object GetValue(GridColumn column)
         {
             DataRow row = View == null ? null : View.Row;

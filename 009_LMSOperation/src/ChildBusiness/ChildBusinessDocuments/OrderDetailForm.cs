@@ -112,7 +112,7 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
             {
                 // The cell's row must carry an integer ID column. The edit form is modal and is
                 // disposed once it closes.
-                CreateOrderForm CfromINOrder = new CreateOrderForm((int)row["ID"].Value, LMS.Data.Operation.ClinetDBOperation.TOrderType.INOrder);
+                CreateOrderForm CfromINOrder = new CreateOrderForm((int)row[row.GridPanel.DataMember == "LMS_OrderDetails_Info" ? "OrderID" : "ID"].Value, LMS.Data.Operation.ClinetDBOperation.TOrderType.INOrder);
                 CfromINOrder.StartPosition = FormStartPosition.CenterScreen;
                 CfromINOrder.ShowDialog();
                 CfromINOrder.Dispose();
@@ -227,21 +227,22 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
             // LoadDoWork runs on the background worker, so the progress item is touched through
             // BeginInvoke rather than directly.
             this.BeginInvoke(new Action(() => { this.FormProgressItem.IsRunning = true; }));
-            FormSet = new DataSet();
+            DataSet vFormSet = new DataSet();
             ClinetDBOperation DBOperation = new ClinetDBOperation();
 
-            FormSet.Tables.Add(DBOperation.GetReplaceOrderTable(LMS.Frame.SystemFrame.OperationFrame.NetWorkID, LMS.Data.Operation.ClinetDBOperation.TOrderType.INOrder, STimeInput.Value, ETimeInput.Value));
+            vFormSet.Tables.Add(DBOperation.GetReplaceOrderTable(LMS.Frame.SystemFrame.OperationFrame.NetWorkID, LMS.Data.Operation.ClinetDBOperation.TOrderType.INOrder, STimeInput.Value, ETimeInput.Value));
             // Detail rows are fetched for the order rows just added, so this call must stay after
             // the order table is loaded.
-            FormSet.Tables.Add(DBOperation.GetReplaceOrderDetails(FormSet.Tables["LMS_Order_Info"].Select()));
-            FormSet.Tables.Add(DBOperation.GetNetWorkCustomerTable(LMS.Frame.SystemFrame.OperationFrame.NetWorkID));
+            vFormSet.Tables.Add(DBOperation.GetReplaceOrderDetails(vFormSet.Tables["LMS_Order_Info"].Select()));
+            vFormSet.Tables.Add(DBOperation.GetNetWorkCustomerTable(LMS.Frame.SystemFrame.OperationFrame.NetWorkID));
             // SignStatus is moved to the third column so the sign-off state shows near the front
             // of the order grid.
-            FormSet.Tables["LMS_Order_Info"].Columns["SignStatus"].SetOrdinal(2);
+            vFormSet.Tables["LMS_Order_Info"].Columns["SignStatus"].SetOrdinal(2);
 
             // The last argument is false, so no constraints are created. Detail rows whose OrderNo
             // has no matching order do not throw.
-            FormSet.Relations.Add("OrderDetailsRelation", FormSet.Tables["LMS_Order_Info"].Columns["OrderNo"], FormSet.Tables["LMS_OrderDetails_Info"].Columns["OrderNo"],false);
+            vFormSet.Relations.Add("OrderDetailsRelation", vFormSet.Tables["LMS_Order_Info"].Columns["OrderNo"], vFormSet.Tables["LMS_OrderDetails_Info"].Columns["OrderNo"],false);
+            FormSet = vFormSet;
             #region 创建操作日志业务编码项
             //创建业务操作日志
             if (this.CreateOperationLog)
@@ -464,11 +465,11 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
             DataTable _OutOrderTable = null;
             DataTable _OutOrderDetails= null;
             //是否启用过滤
-            if (this.BusinessGridControl.PrimaryGrid.IsColumnFiltered && FilterValue!=null)
+            if (this.BusinessGridControl.PrimaryGrid.IsColumnFiltered && FilterValue!=null && FormSet.Tables["LMS_Order_Info"].Columns.Contains(FilterColumn))
             {
                 // This uses the LIKE form '%value%', so it is a contains-match on the stored
                 // column.
-                var rows = FormSet.Tables["LMS_Order_Info"].Select(string.Format("{0} like '%{1}%'",FilterColumn,EscapeFilterValue(FilterValue)));
+                var rows = FormSet.Tables["LMS_Order_Info"].Select(string.Format("Convert([{0}], 'System.String') like '%{1}%'",FilterColumn,EscapeFilterValue(FilterValue)));
                 if (rows.Length>0)
                 {
                     _OutOrderTable = rows.CopyToDataTable();
@@ -495,6 +496,7 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
                 }
                 else
                 {
+                    this.FormProgressItem.IsRunning = false;
                     return;
                 }
             }
