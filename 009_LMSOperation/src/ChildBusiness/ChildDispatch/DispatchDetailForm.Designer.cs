@@ -308,7 +308,7 @@ namespace LMS.Operation.ChildBusiness.ChildDispatch
             bool ElseOrder = false;
             List<string> StringList =new List<string>();
             List<int> OrderIDList = new List<int>();
-            if (TransDispatchGridControl.PrimaryGrid.ActiveRow.GetType() == typeof(GridRow))
+            if (TransDispatchGridControl.PrimaryGrid.ActiveRow == null || TransDispatchGridControl.PrimaryGrid.ActiveRow.GetType() == typeof(GridRow))
             {
                 var SelectRow = (GridRow)TransDispatchGridControl.PrimaryGrid.ActiveRow;
                 if (SelectRow != null)
@@ -501,8 +501,8 @@ namespace LMS.Operation.ChildBusiness.ChildDispatch
         private void CancelTransButtonItem_Click(object sender, EventArgs e)
         {
             string CallBack = null;
-            var GridRow =(GridRow) TransDispatchGridControl.PrimaryGrid.ActiveRow;
-            if (GridRow.Rows.Count == 0)
+            var GridRow = TransDispatchGridControl.PrimaryGrid.ActiveRow as GridRow;
+            if (GridRow == null)
             {
                 ShowMessageBox.ShowErrBox("请选择需要发运的车辆!", "提示", MessageBoxButtons.OK);
                 return;
