@@ -474,6 +474,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             // in its default string form.
             string e = DeliveryTermBox.Text.Trim().Length > 0 ? DeliveryTermBox.Value.ToString() : string.Empty;
             DataTable TmpTable = this.FormSet.Tables["LMS_OrderDetails_Info"].Copy();
+            this.MyTotalOrderDetails = new LMS.Operation.Class.TotalOrderDetails();
             foreach (DevComponents.DotNetBar.SuperGrid.GridRow item in this.OrderDetailSuperContrl.PrimaryGrid.Rows)
             {
                 if (item.IsDeleted)
@@ -499,6 +500,9 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                     {
                         row["CargoCount"] = 1;
                     }
+                    this.MyTotalOrderDetails.TotalAmount += int.Parse(row["CargoCount"].ToString());
+                    this.MyTotalOrderDetails.TotalCube += item["CargoCube"].Value == null ? 0 : decimal.Parse(item["CargoCube"].Value.ToString());
+                    this.MyTotalOrderDetails.TotalPrice += item["TotalTransPrice"].Value == null ? 0 : double.Parse(item["TotalTransPrice"].Value.ToString());
                     row["NetWorkID"] = LMS.Frame.SystemFrame.OperationFrame.NetWorkID;
                     TmpTable.Rows.Add(row);
                 }
@@ -516,15 +520,14 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                 }
             }
             // A null SelectedValue means the sender was typed rather than picked, so a new
-            // customer is created first. The casts of the province and city boxes then need an int
-            // to be selected in both.
+            // customer is created first. An unselected province or city box is sent as 0.
             if (this.SendCustomeNameBox.SelectedValue == null)
             {
                 if (this.SendCustomeNameBox.Text.Trim().Length > 0)
                 {
                     GetSendCustomID = this.MyClinetDBOperation.CreateCustomerGetNo(
     this.SendCustomeNameBox.Text, string.Empty, string.Empty, 1, this.SendLinkManBox.Text.Trim(),
- this.SendCustomeTellBox.Text.Trim(), string.Empty, (int)this.SendProvinceBox.SelectedValue, (int)SendCityBox.SelectedValue,
+ this.SendCustomeTellBox.Text.Trim(), string.Empty, this.SendProvinceBox.SelectedValue == null ? 0 : (int)this.SendProvinceBox.SelectedValue, SendCityBox.SelectedValue == null ? 0 : (int)SendCityBox.SelectedValue,
  this.SendCustomerAddressBox.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 0, string.Empty, string.Empty, string.Empty, 
  LMS.Frame.SystemFrame.OperationFrame.NetWorkID, string.Empty);
                 }
@@ -535,14 +538,14 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                     return;
                 }
                 // A receiver is created only when the new sender got a positive id. If it did not,
-                // GetReceCustomID stays 0 and the worker skips the order.
+                // GetReceCustomID stays 0 and the save stops before the worker is queued.
                 if (GetSendCustomID > 0)
                 {
                     if (this.ReceCustomerNameBox.Text.Trim().Length > 0)
                     {
                         GetReceCustomID = this.MyClinetDBOperation.CreateReceiverGetNo(
     this.ReceCustomerNameBox.Text.Trim(), string.Empty, string.Empty, 0, this.ReceLinkManBox.Text.Trim(), this.ReceCustomerTell.Text.Trim(),
- string.Empty, (int)this.ReceProvinceBox.SelectedValue, (int)this.ReceCityBox.SelectedValue, this.ReceAddressBox.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, 
+ string.Empty, this.ReceProvinceBox.SelectedValue == null ? 0 : (int)this.ReceProvinceBox.SelectedValue, this.ReceCityBox.SelectedValue == null ? 0 : (int)this.ReceCityBox.SelectedValue, this.ReceAddressBox.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, 
  string.Empty, string.Empty, 0, string.Empty, string.Empty, string.Empty, LMS.Frame.SystemFrame.OperationFrame.NetWorkID, GetSendCustomID, string.Empty);
                     }
                     else
@@ -601,7 +604,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             MyOrderValue.ReceiptType = ReceiptTypeBox.SelectedItem == null ? string.Empty : ReceiptTypeBox.SelectedItem.ToString();
             MyOrderValue.DataCount =0;
             MyOrderValue.ReceiptCount =0;
-            // These totals come from the last EndEdit pass, not from the rows saved above. Weight
+            // These totals are summed from the rows saved above. Weight
             // and the pay fields are never filled on this form, so they keep whatever
             // TotalOrderDetails starts with.
             int _totalAmount = this.MyTotalOrderDetails.TotalAmount;
@@ -621,6 +624,12 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             MyOrderValue.SecurePay = decimal.Parse(this.MyTotalOrderDetails.SecurePay.ToString());
             MyOrderValue.SalesMan = LMS.Frame.SystemFrame.OperationFrame.Operator;
             MyOrderValue.Remark = string.Empty;
+            if (GetSendCustomID <= 0 || GetReceCustomID <= 0)
+            {
+                Class.ShowMessageBox.ShowErrBox("发货方或收货方保存失败", "提示", MessageBoxButtons.OK);
+                isKeyDown = true;
+                return;
+            }
             this.FormProgressItem.IsRunning = true;
             this.SaveButtonItem.Enabled = false;
             this.SaveCreateButtonItem.Enabled = false;
@@ -631,9 +640,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                 System.Threading.WaitCallback(
                     (object PlanOrderThread) =>
                     {
-                        // If either id is still zero, nothing is sent, the progress indicator
-                        // keeps running, and isKeyDown stays false. Both save buttons stay
-                        // disabled until the form is reloaded.
+                        // Both ids were checked before queuing, so this condition holds here.
                         if (GetSendCustomID > 0 && GetReceCustomID > 0)
                         {
                             //下单
