@@ -230,10 +230,10 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             if (e.Error == null)
             {
                 GeneralPageCheck();
+                // Setting Checked raises CheckedChanged, which binds the grid again when the value
+                // actually changes.
+                ShowDetailsBoxItem.Checked = true;
             }
-            // Setting Checked raises CheckedChanged, which binds the grid again when the value
-            // actually changes.
-            ShowDetailsBoxItem.Checked = true;
             // The loader is finished, so the date pickers may start a reload again.
             FormProgressItem.IsRunning = false;
         }
@@ -432,7 +432,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                 // quotes are doubled so a quote in the typed value stays inside the literal. The
                 // match is a substring "like", so a filter of "12" also selects IDs such as 112 or
                 // 120.
-                DataRow[] _OutOrderRowArray = FormSet.Tables["LMS_Order_Info"].Select(string.Format("{0} like '%{1}%'", FilterColumn, FilterValue.Replace("'", "''")));
+                DataRow[] _OutOrderRowArray = FormSet.Tables["LMS_Order_Info"].Select(string.Format("Convert({0}, 'System.String') like '%{1}%'", FilterColumn, FilterValue.Replace("'", "''")));
                 if (_OutOrderRowArray.Length > 0)
                 {
                     _OutOrderTable = _OutOrderRowArray.CopyToDataTable();
