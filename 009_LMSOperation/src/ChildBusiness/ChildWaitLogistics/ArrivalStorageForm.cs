@@ -33,6 +33,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
         private LorvaBex.vControl.Operation.ISuperGridOperation vGridOperation = new LorvaBex.vControl.Operation.SuperGridOperation();//GridControl操作的实例
         private LorvaBex.vControl.vControlsMenu.IvContextMenuStrip MyContextMeun = new LorvaBex.vControl.vControlsMenu.vContextMenuStrip();//右键菜单呢的实体
         private List<Node> CNodes = new List<Node>();
+        private List<DevComponents.DotNetBar.SuperGrid.GridPanel> MenuPanels = new List<DevComponents.DotNetBar.SuperGrid.GridPanel>();
         private bool CreateOperationLog = true;
 
         #endregion
@@ -85,6 +86,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                     PanelHeadOperation.SetPanelHeadValue(e.GridPanel, vTableFrame.OutStorageDetails);//设置表头和隐藏列的属性
                     MenuStripOperation.LoadMenuStripHead(e.GridPanel);
 
+                    MenuPanels.Add(e.GridPanel);
                     MyContextMeun.CreateGridContextMenu(e.GridPanel, MenuStripClick);//快捷菜单呢
                     // These sums cover only the rows bound to this panel, which is the current
                     // page when paging is active, not the whole query.
@@ -122,10 +124,10 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                             hweigth += tempTotal;
                         }
 
-                        // The footer is rewritten on every row, so the last pass holds the full
-                        // sums. With no rows the footer keeps its previous text.
-                        e.GridPanel.Footer.Text = string.Format(TotalString, Total, Count, Cubage, hweigth);
                     }
+                    // The footer is written once after the loop, with zero sums when there are no
+                    // rows.
+                    e.GridPanel.Footer.Text = string.Format(TotalString, Total, Count, Cubage, hweigth);
                     break;
                 #endregion
                 #region 主查询到时间表
@@ -198,9 +200,9 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                 {
                     menuitem.Checked = false;
                 }
-                // This targets PrimaryGrid, so in a grouped view it toggles parent-panel columns
-                // only.
-                this.ArrivalStorageGridControl.PrimaryGrid.Columns[menuitem.Name].Visible = menuitem.Checked;
+                // This targets every stock panel bound so far, also those nested in a grouped view.
+                foreach (DevComponents.DotNetBar.SuperGrid.GridPanel panel in MenuPanels)
+                    if (panel.Columns[menuitem.Name] != null) panel.Columns[menuitem.Name].Visible = menuitem.Checked;
             }
             // The header menu state is saved even when the sender is not a menu item.
             MenuStripOperation.SaveMenuStripHead(this.ArrivalStorageGridControl.PrimaryGrid);
@@ -245,6 +247,11 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
             {
                 GeneralPageCheck();
             }
+            else
+            {
+                this.FormProgressItem.IsRunning = false;
+                MessageBox.Show(e.Error.Message);
+            }
         }
         #endregion
 
@@ -283,6 +290,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
             this.ArrivalStorageGridControl.PrimaryGrid.DataSource = null;
             this.ArrivalStorageGridControl.PrimaryGrid.DataMember = null;
             this.ArrivalStorageGridControl.PrimaryGrid.Columns.Clear();
+            this.MenuPanels.Clear();
             // The date view wins when both boxes are checked, though the click handlers keep them
             // exclusive.
             if (this.ShowTimeBoxItem.Checked)
