@@ -118,11 +118,11 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                             Weight += VPrice;
                         }
 
-                        // This runs once per row, so after the loop the footer holds the totals of
-                        // every row. With no rows it is never set, and the footer keeps whatever
-                        // text it had before.
-                        e.GridPanel.Footer.Text = string.Format(TotalString, PriceCount, ConCount, CubeCount, Weight);
                     }
+
+                    // This runs once after the loop, so the footer holds the totals of every row,
+                    // and zero totals when there are no rows.
+                    e.GridPanel.Footer.Text = string.Format(TotalString, PriceCount, ConCount, CubeCount, Weight);
 
                     break;
                 case "OrderNoTable":
@@ -213,6 +213,11 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
             if (e.Error == null)
             {
                 GeneralPageCheck();
+            }
+            else
+            {
+                FormProgressItem.IsRunning = false;
+                MessageBox.Show(e.Error.Message);
             }
         }
         #endregion================列表显示数据结束==================
