@@ -128,6 +128,10 @@ namespace LMS.Operation.ChildDispatch
             {
                 this.GeneralPageCheck();
             }
+            else
+            {
+                LMS.Operation.Class.ShowMessageBox.ShowInfoBox(e.Error.Message, "提示", MessageBoxButtons.OK);
+            }
             this.FormProgressItem.IsRunning = false;
         }
 
@@ -169,6 +173,10 @@ namespace LMS.Operation.ChildDispatch
         {
             // DataSource is cleared inside BeginUpdate so the old page is dropped before the new
             // one binds, with a single redraw.
+            if (this.FormSet == null || !this.FormSet.Tables.Contains("LMS_Carrier_Info"))
+            {
+                return;
+            }
             this.CarrierDetailsGridControl.BeginUpdate();
             this.CarrierDetailsGridControl.PrimaryGrid.DataSource = null;          
             // The grid is fed from a copy, so paging never alters the loaded carrier table; the
