@@ -60,6 +60,7 @@ namespace LMS.Operation.ChildFinance
         private void DailyCostDetailsGridControl_CellDoubleClick(object sender, DevComponents.DotNetBar.SuperGrid.GridCellDoubleClickEventArgs e)
         {
             DevComponents.DotNetBar.SuperGrid.GridRow Row = e.GridCell.GridRow;
+            if (Row.GridPanel.DataMember != "LMS_DailyCost_Info") return;
             // The ID cell is cast straight to int, so a row whose ID is null or not an int throws
             // here.
             CreateDailyCostForm vcresste = new CreateDailyCostForm((int)Row["ID"].Value);
@@ -212,9 +213,10 @@ namespace LMS.Operation.ChildFinance
         private void GeneralPageCheck()
         {
             // GeneralPageCheck is also reached from a page change, when no load is running, so the
-            // indicator is switched on here. LoadWorkerCompleted switches it off only after a
-            // load.
-            if (!FormProgressItem.IsRunning) FormProgressItem.IsRunning = true;
+            // indicator is switched on here and off again at the end. LoadWorkerCompleted switches
+            // it off after a load.
+            bool vPageRun = !FormProgressItem.IsRunning;
+            if (vPageRun) FormProgressItem.IsRunning = true;
             DailyCostDetailsGridControl.BeginUpdate();
             // Source, member and columns are cleared first, so binding the new DataSet builds its
             // columns again instead of keeping those of the previous table.
@@ -234,6 +236,7 @@ namespace LMS.Operation.ChildFinance
             DailyCostDetailsGridControl.PrimaryGrid.DataSource = dataSet;
             DailyCostDetailsGridControl.PrimaryGrid.DataMember = "LMS_DailyCost_Info";
             DailyCostDetailsGridControl.EndUpdate();
+            if (vPageRun) FormProgressItem.IsRunning = false;
         }
         /// <summary>
         /// 分页数据
@@ -250,7 +253,8 @@ namespace LMS.Operation.ChildFinance
                 // Caps the page box at the computed page count, so the last-page button and typed
                 // values stay within range.
                 MaxPageCountBox.MaxValue = vMaxPageCount;
-                PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, vMaxPageCount);
+                PageIndex = Math.Min(PageIndex, vMaxPageCount);
+                PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, PageIndex, vMaxPageCount);
                 return LorvaBex.Code.vData.DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
             else
