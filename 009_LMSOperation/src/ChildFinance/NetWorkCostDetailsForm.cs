@@ -135,7 +135,7 @@ namespace LMS.Operation.ChildFinance
             {
                 // The grid is rebound only when the load succeeded; on error it keeps its previous
                 // data.
-                NetWorkCostGridControl.PrimaryGrid.DataSource = FormSet;
+                this.GeneralPageCheck();
             }
             // The flag is cleared on success and on error, so later date changes can start a
             // reload again.
@@ -158,6 +158,7 @@ namespace LMS.Operation.ChildFinance
             // DataMember is set after DataSource, naming the table the grid should show.
             NetWorkCostGridControl.PrimaryGrid.DataMember = "LMS_NetWorkCost_Info";
             NetWorkCostGridControl.EndUpdate();
+            FormProgressItem.IsRunning = false;
         }
 
         private DataTable DataPageOperation(DataTable vTable, int PageIndex, int MaxCount)
