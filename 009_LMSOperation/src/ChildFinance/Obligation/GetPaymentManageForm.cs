@@ -139,7 +139,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             // The flag is set through BeginInvoke because this work method is not the place to
             // touch controls directly.
             BeginInvoke((Action)(() => { FormProgressItem.IsRunning = true; }));
-            this.FormSet = new DataSet();  //载入数据集
+            DataSet FormSet = new DataSet();  //载入数据集
             this.MyClinetDBOperation = new LMS.Data.Operation.ClinetDBOperation();
             //载入付款单
             FormSet.Tables.Add(MyClinetDBOperation.GetPaymentTable(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value, ClinetDBOperation.ClearEnabled.Create));
@@ -147,6 +147,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             FormSet.Tables.Add(MyClinetDBOperation.GetReplacePaymentDetailsTable(FormSet.Tables["LMS_Payment_Info"].Select()));
             //创建单据收款单主附从数据关系
             FormSet.Relations.Add("PaymentRelation", FormSet.Tables["LMS_Payment_Info"].Columns["PayNo"], FormSet.Tables["LMS_PaymentDetails_Info"].Columns["PayNo"],false);
+            this.FormSet = FormSet;
             // The operation log is written only on the first load of this form instance; later
             // reloads from date changes skip it.
             if (CreateOperationLog)
