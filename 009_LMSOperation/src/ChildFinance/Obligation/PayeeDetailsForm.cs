@@ -136,11 +136,12 @@ namespace LMS.Operation.ChildFinance.Obligation
                 FormProgressItem.IsRunning = true; 
             }));
 
-            FormSet = new DataSet();
+            DataSet vSet = new DataSet();
             ClinetDBOperation vClinetDBOperation = new ClinetDBOperation();
             // Only charges in the not-cleared, waiting and partly-cleared states are fetched, for
             // the current branch and date range.
-            FormSet.Tables.Add(vClinetDBOperation.GetOrderGExpenDetails(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value, ClinetDBOperation.ClearEnabled.NoClear, ClinetDBOperation.ClearEnabled.WaitClear, ClinetDBOperation.ClearEnabled.PartlyClear));
+            vSet.Tables.Add(vClinetDBOperation.GetOrderGExpenDetails(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value, ClinetDBOperation.ClearEnabled.NoClear, ClinetDBOperation.ClearEnabled.WaitClear, ClinetDBOperation.ClearEnabled.PartlyClear));
+            FormSet = vSet;
 
             if (CreateOperationLog)
             {
