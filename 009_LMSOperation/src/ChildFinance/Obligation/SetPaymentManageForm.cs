@@ -142,10 +142,13 @@ namespace LMS.Operation.ChildFinance.Obligation
         /// 重写后台进程完成后界面处理函数
         /// </summary>
         protected override void LoadWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            // After a failed load the grid keeps its previous contents and the progress item keeps
-            // running.
+            // After a failed load the grid keeps its previous contents and the progress item is
+            // stopped.
             if (e.Error == null) {
                 this.GeneralPageCheck();
+            } else {
+                this.FormProgressItem.IsRunning = false;
+                share.ShowInfoBox(e.Error.Message, "提示", MessageBoxButtons.OK);
             }
         }
 
@@ -501,6 +504,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             this.MaxPageCountBox.Size = new System.Drawing.Size(29, 21);
             this.MaxPageCountBox.TabIndex = 1;
             this.MaxPageCountBox.Value = 1;
+            this.MaxPageCountBox.ValueChanged += new System.EventHandler(this.MaxPageCountBox_ValueChanged);
             // 
             // UpButtonX
             // 
@@ -512,6 +516,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             this.UpButtonX.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.UpButtonX.TabIndex = 0;
             this.UpButtonX.Text = "上一页";
+            this.UpButtonX.Click += new System.EventHandler(this.UpButtonX_Click);
             // 
             // FirstPageButton
             // 
@@ -523,6 +528,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             this.FirstPageButton.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.FirstPageButton.TabIndex = 0;
             this.FirstPageButton.Text = "第一页";
+            this.FirstPageButton.Click += new System.EventHandler(this.FirstPageButton_Click);
             // 
             // NextButtonX
             // 
@@ -534,6 +540,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             this.NextButtonX.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.NextButtonX.TabIndex = 0;
             this.NextButtonX.Text = "下一页";
+            this.NextButtonX.Click += new System.EventHandler(this.NextButtonX_Click);
             // 
             // LastButtonX
             // 
@@ -545,6 +552,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             this.LastButtonX.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.LastButtonX.TabIndex = 0;
             this.LastButtonX.Text = "最后一页";
+            this.LastButtonX.Click += new System.EventHandler(this.LastButtonX_Click);
             // 
             // controlContainerItem1
             // 
