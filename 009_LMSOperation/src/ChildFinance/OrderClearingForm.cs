@@ -119,12 +119,16 @@ namespace LMS.Operation.ChildFinance
                 FormProgressItem.IsRunning = true;
             }));
 
-            FormSet = new DataSet();
+            DataSet LoadSet = new DataSet();
             ClinetDBOperation OperationDB = new ClinetDBOperation();
             // The start and end pickers bound the carrier date range. Expense details are loaded
             // for the whole network without a date filter.
-            FormSet.Tables.Add(OperationDB.GetOrderExpenTable(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value));
-            FormSet.Tables.Add(OperationDB.GetExpenDetailsTable(OperationFrame.NetWorkID));
+            LoadSet.Tables.Add(OperationDB.GetOrderExpenTable(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value));
+            LoadSet.Tables.Add(OperationDB.GetExpenDetailsTable(OperationFrame.NetWorkID));
+            this.Invoke(new Action(() =>
+            {
+                FormSet = LoadSet;
+            }));
             if (CreateOperationLog)
             {
                 OperationDB.CreateOperationLog(DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, this.Text, string.Empty);
@@ -138,6 +142,10 @@ namespace LMS.Operation.ChildFinance
             if (e.Error == null)
             {
                 GeneralPageCheck();
+            }
+            else
+            {
+                MessageBox.Show(e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             FormProgressItem.IsRunning = false;
         }
