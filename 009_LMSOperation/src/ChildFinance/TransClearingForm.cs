@@ -104,10 +104,11 @@ namespace LMS.Operation.ChildFinance
             {
                 FormProgressItem.IsRunning = true;
             }));
-            FormSet = new DataSet();
+            DataSet vLoadSet = new DataSet();
             ClinetDBOperation vClinetDBOp = new ClinetDBOperation();
-            FormSet.Tables.Add(vClinetDBOp.GetTransExpensesTable());
-            FormSet.Tables.Add(vClinetDBOp.GetTransExpensesDetails());
+            vLoadSet.Tables.Add(vClinetDBOp.GetTransExpensesTable());
+            vLoadSet.Tables.Add(vClinetDBOp.GetTransExpensesDetails());
+            FormSet = vLoadSet;
             // Only the first load is logged. Later reloads from date changes skip this.
             if (CreateOperationLog)
             {
