@@ -92,7 +92,7 @@ namespace LMS.Operation.ChildOther
                         if ((int)NetWorkRow.Rows[0]["IsEnabled"] <= 0)
                         {
                             ShowMessageBox.ShowInfoBox("当前登录人员网点已停用,请与管理员联系!", "提示", MessageBoxButtons.OK);
-                            this.BeginInvoke(new Action(() => { this.LogonButton.Enabled = true; this.FormProgress.IsRunning = false; }));
+                            this.BeginInvoke(new Action(() => { this.LogonButton.Enabled = true; this.FormProgress.IsRunning = false; OnLogo = false; }));
                             return;
                         }
                         NetWorkName = NetWorkRow.Rows[0]["NetWorkName"].ToString();
@@ -110,11 +110,11 @@ namespace LMS.Operation.ChildOther
                     {
                         case ClinetDBOperation.EnabledStatus.禁用:
                             ShowMessageBox.ShowErrBox("当前人员未启用,请与管理员联系!", "提示", MessageBoxButtons.OK);
-                            this.BeginInvoke(new Action(() => { this.LogonButton.Enabled = true; this.FormProgress.IsRunning = false; }));
+                            this.BeginInvoke(new Action(() => { this.LogonButton.Enabled = true; this.FormProgress.IsRunning = false; OnLogo = false; }));
                             return;
                         case ClinetDBOperation.EnabledStatus.离职:
                             ShowMessageBox.ShowErrBox("当前人员未启用,请与管理员联系!", "提示", MessageBoxButtons.OK);
-                            this.BeginInvoke(new Action(() => { this.LogonButton.Enabled = true; this.FormProgress.IsRunning = false; }));
+                            this.BeginInvoke(new Action(() => { this.LogonButton.Enabled = true; this.FormProgress.IsRunning = false; OnLogo = false; }));
                             return;
                     }
 
