@@ -102,7 +102,10 @@ namespace LMS.Operation.ChildSign
                 case Keys.F5:
                     // Hotkeys reuse the button handlers; null arguments are fine because those
                     // handlers never read them.
-                    SaveButtonItem_Click(null, null);
+                    if (this.SaveButtonItem.Enabled)
+                    {
+                        SaveButtonItem_Click(null, null);
+                    }
                     break;
                 case Keys.Escape:
                     CloseButtonItem_Click(null, null);
@@ -460,7 +463,12 @@ namespace LMS.Operation.ChildSign
                 }
                 else
                 {
-                    LMS.Operation.Class.ShowMessageBox.ShowInfoBox(ErrorMessage, "提示", MessageBoxButtons.OK);
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        this.FromProgressItem.IsRunning = false;
+                        this.SaveButtonItem.Enabled = true;
+                        LMS.Operation.Class.ShowMessageBox.ShowInfoBox(ErrorMessage, "提示", MessageBoxButtons.OK);
+                    }));
                 }
 
 
