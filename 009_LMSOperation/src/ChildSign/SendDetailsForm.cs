@@ -182,7 +182,7 @@ namespace LMS.Operation.ChildSign
 
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
-            this.FormSet = new System.Data.DataSet();
+            System.Data.DataSet set = new System.Data.DataSet();
             // LoadDoWork runs on the background worker thread, so the progress item is updated
             // through BeginInvoke on the UI thread.
             base.BeginInvoke(new Action(() =>
@@ -191,11 +191,12 @@ namespace LMS.Operation.ChildSign
             }));
             ClinetDBOperation operation = new ClinetDBOperation();
             System.Data.DataTable transStatusTable = operation.GetTransStatusTable(OperationFrame.NetWorkID, ClinetDBOperation.TransStatus.在途, this.STimeInput.Value, this.ETimeInput.Value);
-            this.FormSet.Tables.Add(operation.GetSendTransDetailsTable(transStatusTable.Select()));
+            set.Tables.Add(operation.GetSendTransDetailsTable(transStatusTable.Select()));
             // The vehicle table is built from the detail rows, not from transStatusTable. A
             // vehicle with no details is therefore absent from the top grid. The detail table must
             // be added first because it is looked up by name here.
-            this.FormSet.Tables.Add(operation.GetTransTable(this.FormSet.Tables["LMS_TransferDetails_Info"].Select()));
+            set.Tables.Add(operation.GetTransTable(set.Tables["LMS_TransferDetails_Info"].Select()));
+            this.FormSet = set;
             if (this.CreateOperationLog)
             {
                 operation.CreateOperationLog(System.DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, base.Text, string.Empty);
