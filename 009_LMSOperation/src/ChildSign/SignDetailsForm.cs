@@ -168,8 +168,8 @@ namespace LMS.Operation.ChildSign
 
 
             // A new DataSet is built on every load, so tables and the relation added below never
-            // collide with a previous run's names.
-            FormSet = new DataSet();
+            // collide with a previous run's names. It is handed to the form only when complete.
+            DataSet FormSet = new DataSet();
             // This runs on the background worker thread, so the progress indicator is set through
             // BeginInvoke; while it spins the date pickers do not start another load.
             this.BeginInvoke(new Action(() => { FormProgressItem.IsRunning = true; }));
@@ -195,7 +195,7 @@ namespace LMS.Operation.ChildSign
             }
             // Clears the details grid so lines from the previous date range are not shown against
             // the new order list.
-            OrderDetailsGridControl.PrimaryGrid.DataSource = null;
+            this.BeginInvoke(new Action(() => { OrderDetailsGridControl.PrimaryGrid.DataSource = null; }));
             DataColumn OrderColumn = new DataColumn();
             OrderColumn.ColumnName = "OrderSignButton";
             OrderColumn.DataType = typeof(String);
@@ -218,6 +218,7 @@ namespace LMS.Operation.ChildSign
             // The final false means no constraints are created, so storage lines whose order was
             // filtered out (not self pickup) do not make this call throw.
             FormSet.Relations.Add("TableRelation", FormSet.Tables["LMS_Order_Info"].Columns["ID"], FormSet.Tables["LMS_TStorage_Info"].Columns["OrderID"], false);
+            this.FormSet = FormSet;
 
             // The opening of the screen is logged once per form instance; reloads after a date
             // change do not log again.
