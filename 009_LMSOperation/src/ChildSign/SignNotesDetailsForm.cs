@@ -179,6 +179,10 @@ namespace LMS.Operation.ChildSign
                 // data.
                 SignNotesGridControl.PrimaryGrid.DataSource = FormSet;
             }
+            else
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             //关闭进度条
             FormProgressItem.IsRunning = false;
