@@ -189,7 +189,7 @@ namespace LMS.Operation.ChildTransfer
             }
             ));
 
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
             FormSet.Tables.Add(MyClinetDBOperation.GetCarrierTransTable(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value));
             FormSet.Tables.Add(MyClinetDBOperation.GetTransDetailsNTable(FormSet.Tables["LMS_Transfer_Info"].Select()));
@@ -218,6 +218,7 @@ namespace LMS.Operation.ChildTransfer
                 MyClinetDBOperation.CreateOperationLog(DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, Text, string.Empty);
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         protected override void LoadWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -225,6 +226,10 @@ namespace LMS.Operation.ChildTransfer
             if(e.Error==null)
             { 
                  GeneralPageCheck();
+            }
+            else
+            {
+                MessageBox.Show(e.Error.Message);
             }
             FormProgressItem.IsRunning = false;
         }
@@ -266,6 +271,7 @@ namespace LMS.Operation.ChildTransfer
                 PagePanex.Visible = true;
                 int PageCount = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 MaxPageCountBox.MaxValue = PageCount;
+                PageIndex = Math.Min(PageIndex, PageCount);
                 PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, PageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
