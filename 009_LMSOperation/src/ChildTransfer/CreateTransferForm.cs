@@ -743,8 +743,9 @@ namespace LMS.Operation.ChildTransfer
             #region 保存之前判断各项保存条件
             // Clearing this flag stops TransTypeBox_SelectedValueChanged from rebuilding the
             // vehicle and driver lists while the save is running. LoadWorkerCompleted sets it back
-            // after a reload.
+            // after a reload, and a failed save sets it back at once.
             OnShowBoole = false;
+            MyTransValue = new TransValue() { STransID = MyTransValue.STransID, ParenTransID = MyTransValue.ParenTransID, TransKM = MyTransValue.TransKM };
 
             MyTransValue.TransType = TransTypeBox.Text.Trim();//类型
             MyTransValue.TransTime = TransTimeBox.Value;
@@ -897,6 +898,7 @@ namespace LMS.Operation.ChildTransfer
                 this.BeginInvoke(new Action(() =>
                 {
                     SaveButtonItem.Enabled = true;
+                    OnShowBoole = true;
                     FormProgressItem.IsRunning = false;
                 }));
             }
@@ -958,9 +960,14 @@ namespace LMS.Operation.ChildTransfer
             {
                 MyTransValue.LineID = (int)LineBox.SelectedValue;
             }
-            else
+            else if (DestNetWorkID.SelectedValue != null)
             {
                 MyTransValue.DestNetWorkID = (int)DestNetWorkID.SelectedValue;
+            }
+            else
+            {
+                OutString = "请选择线路或到货网点!";
+                return false;
             }
             //车辆
             if (LicenseNumberBox.Text.Trim().Length == 0 && LicenseNumberBox.SelectedValue == null)
@@ -1008,10 +1015,10 @@ namespace LMS.Operation.ChildTransfer
                 MyTransValue.DriverID = MyClinetDBOperation.CreateDriverInfoNo(DriverNameBox.Text.Trim(), DriverTell.Text.Trim(),
                                                                                PIDTypeBox.Text.Trim(), PIDBox.Text.Trim(), 0, OperationFrame.NetWorkID);
 
-                // This failure returns without setting OutString, so the caller's error text stays
-                // null.
+                // This failure returns a message code, and the caller shows it as it stands.
                 if (MyTransValue.DriverID < 0)
                 {
+                    OutString = "0X3000001";
                     return false;
                 }
                 else
@@ -1233,13 +1240,12 @@ namespace LMS.Operation.ChildTransfer
         {
             // The four payment parts (prepay, arrive, back and oil card amount) must add up
             // exactly to the total freight charge, for example 1000 = 600 + 0 + 300 + 100. The
-            // comparison is on doubles with an exact zero difference, so parts entered with
-            // fractions can miss by a rounding error and be rejected.
-            double YF = TransPrepay.Value + TransArrivepayBox.Value + TransBackpay.Value + OilMoneyBox.Value;
+            // comparison is on decimals, so parts entered with fractions add up exactly.
+            decimal YF = Convert.ToDecimal(TransPrepay.Value) + Convert.ToDecimal(TransArrivepayBox.Value) + Convert.ToDecimal(TransBackpay.Value) + Convert.ToDecimal(OilMoneyBox.Value);
 
             // The values are copied into MyTransValue only when the sum matches, so a failed check
             // leaves the earlier amounts in place.
-            if (TransPriceBox.Value - YF == 0)
+            if (Convert.ToDecimal(TransPriceBox.Value) - YF == 0)
             {
                 MyTransValue.OilCard = OilCardIDBox.Text.Trim();
                 MyTransValue.OilMoney = Convert.ToDecimal(OilMoneyBox.Value);
