@@ -34,9 +34,9 @@ namespace LMS.Operation.ChildTransfer
         private bool OnShowBoole = false;
 
         /// <summary>
-        /// Collects the validated values that the save passes to EditTransferInfo. It lives for the
-        /// whole form, so a value filled on one save attempt (for example TransKM from the route
-        /// box) carries into the next.
+        /// Collects the validated values that the save passes to EditTransferInfo. Each save starts
+        /// it anew, keeping only TransKM from the route box, so a value filled on one save attempt
+        /// does not carry into the next.
         /// </summary>
         TransValue MyTransValue = new TransValue();
 
@@ -447,7 +447,7 @@ namespace LMS.Operation.ChildTransfer
                 }
                 DataTable TransTable = MyClinetDBOperation.GetTransTable(this.TransID);
                 // Anything other than exactly one row leaves SelectTransRow null.
-                // LoadWorkerCompleted reads it without a null check.
+                // LoadWorkerCompleted then shows the load error instead of filling the controls.
                 if (TransTable.Rows.Count == 1)
                 {
                     this.SelectTransRow = TransTable.Rows[0];
@@ -476,7 +476,7 @@ namespace LMS.Operation.ChildTransfer
         /// </summary>
         protected override void LoadWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Error == null)
+            if (e.Error == null && SelectTransRow != null)
             {
                 this.LineBox.Enabled = false;
                 this.DestNetWorkID.Enabled = false;
@@ -585,6 +585,7 @@ namespace LMS.Operation.ChildTransfer
             // Turns off the transport-type handler for the rest of the save, so control changes
             // during the save do not reset fields.
             this.OnShowBoole = false;
+            MyTransValue = new TransValue() { TransKM = MyTransValue.TransKM };
             MyTransValue.TransType = this.TransTypeBox.Text.Trim();
             MyTransValue.TransTime = this.TransTimeBox.Value ;
             MyTransValue.TransNo = this.TransNoBox.Text.Trim();
@@ -593,11 +594,18 @@ namespace LMS.Operation.ChildTransfer
             {
                 case "专线":
                     MyTransValue.TransType = this.TransTypeBox.Text.Trim();
-                    // The 专线 path gives no message of its own for a cost mismatch. Whatever text
-                    // CheckLineTransValue set is kept.
-                    if (CheckLineTransValue(ref CallBak) && CheckTransCostValue())
+                    // A cost mismatch after the route checks pass gets the same message as the
+                    // other types.
+                    if (CheckLineTransValue(ref CallBak))
                     {
-                        CallBak = null;
+                        if (CheckTransCostValue())
+                        {
+                            CallBak = null;
+                        }
+                        else
+                        {
+                            CallBak = "发运费用不符!请检查!";
+                        }
                     }
                     break;
                 case "中转":
@@ -707,10 +715,20 @@ namespace LMS.Operation.ChildTransfer
                             
                             if (ShowFormErrMessage == null) ShowFormErrMessage = () =>{
                                 this.SaveButtonItem.Enabled = true;
+                                this.OnShowBoole = true;
                                 this.FormProgressItem.IsRunning = false;
                             };
                             this.BeginInvoke(ShowFormErrMessage);
                         }
+                    }
+                    else
+                    {
+                        ShowMessageBox.ShowInfoBox(CallBak, "提示", MessageBoxButtons.OK);
+                        this.BeginInvoke(new Action(() => {
+                            this.SaveButtonItem.Enabled = true;
+                            this.OnShowBoole = true;
+                            this.FormProgressItem.IsRunning = false;
+                        }));
                     }
                 }
             ));
@@ -919,15 +937,20 @@ namespace LMS.Operation.ChildTransfer
             else
             {
                 // A selected route wins over the branch. If the route box has text but no
-                // SelectedValue, the branch's SelectedValue is cast, and that throws when it is
-                // null.
+                // SelectedValue, the branch's SelectedValue is used, and the check fails when it
+                // is null.
                 if (this.LineBox.SelectedValue != null)
                 {
                     MyTransValue.LineID = (int)this.LineBox.SelectedValue;
                 }
-                else
+                else if (this.DestNetWorkID.SelectedValue != null)
                 {
                     MyTransValue.DestNetWorkID = (int)this.DestNetWorkID.SelectedValue;
+                }
+                else
+                {
+                    OutString = "请选择线路或到货网点!";
+                    return false;
                 }
             }
             //车辆信息
@@ -996,9 +1019,10 @@ namespace LMS.Operation.ChildTransfer
                                                                      this.PIDBox.Text.Trim(),
                                                                     0,
                                                                     SystemFrame.OperationFrame.NetWorkID);
-                    // A failed driver creation returns without setting OutString.
+                    // A failed driver creation returns false with a message.
                     if (MyTransValue.DriverID< 0)
                     {
+                        OutString = "驾驶人员信息错误!";
                         return false;
                     }
                     else
@@ -1129,7 +1153,7 @@ namespace LMS.Operation.ChildTransfer
         private bool CheckTransCostValue()
         {
             //发运费用
-            if (this.TransPriceBox.Value - (this.TransPrepay.Value + this.TransArrivepayBox.Value + this.TransBackpay.Value + this.OilMoneyBox.Value) != 0)
+            if (Convert.ToDecimal(this.TransPriceBox.Value) - (Convert.ToDecimal(this.TransPrepay.Value) + Convert.ToDecimal(this.TransArrivepayBox.Value) + Convert.ToDecimal(this.TransBackpay.Value) + Convert.ToDecimal(this.OilMoneyBox.Value)) != 0)
             {
                 return false;
             }
