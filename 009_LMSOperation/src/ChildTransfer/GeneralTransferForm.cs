@@ -578,7 +578,7 @@ namespace LMS.Operation.ChildTransfer
                     this.OrderArrivePayBox.Value = Convert.ToDouble((from x in this.FormSet.Tables["LMS_Order_Info"].Select() select (decimal)x["ArrivePay"]).Sum());
                     this.TransBackArrive.Value = this.OrderArrivePayBox.Value;
                 }
-                else
+                else if (this.GetTransBack != null)
                 {
                     // This loads an existing shipment. Its fields are shown read-only through
                     // EditTransRow(false).
@@ -638,10 +638,16 @@ namespace LMS.Operation.ChildTransfer
 
         private void SaveButtonItem_Click(object sender, EventArgs e)
         {
+            // F5, F6 and 保存并打印 call this directly; nothing starts while Save is disabled.
+            if (!this.SaveButtonItem.Enabled)
+            {
+                return;
+            }
             string CallBak = string.Empty;
             // OnShowBoole is cleared here so that any change to the transport type during or after
             // saving does not reset the dependent controls.
             this.OnShowBoole = false;
+            this.MyTransValue = new TransValue() { STransID = this.MyTransValue.STransID, ParenTransID = this.MyTransValue.ParenTransID, TransKM = this.MyTransValue.TransKM };
             this.MyTransValue.TransType = this.TransTypeBox.Text.Trim();
             this.MyTransValue.TransTime = this.TransTimeBox.Value;
             this.MyTransValue.TransNo = this.TransNoBox.Text.Trim();
@@ -655,10 +661,9 @@ namespace LMS.Operation.ChildTransfer
             // CallBak stays empty, not null, so the worker still shows it as an error.
             switch (str2)
             {
-                // This branch sets nothing, so CallBak stays empty and the save is shown as a
-                // message instead of being written.
+                // This type is checked in the same way as the other transport types.
                 case "接货":
-                    break;
+                    goto default;
 
                 case "专线":
                     this.MyTransValue.TransType = this.TransTypeBox.Text.Trim();
@@ -678,16 +683,19 @@ namespace LMS.Operation.ChildTransfer
                         {
                             // Only orders still ticked in the collect-value grid are sent with the
                             // shipment as cash-on-delivery and arrival-pay entries.
-                            foreach (DataRow row in this.FormSet.Tables["LMS_Order_Info"].Rows)
+                            if (this.FormSet.Tables.Contains("LMS_Order_Info"))
                             {
-                                if ((bool)row["SelectButton"])
+                                foreach (DataRow row in this.FormSet.Tables["LMS_Order_Info"].Rows)
                                 {
-                                    CollectOrderValue orderValue = new CollectOrderValue();
-                                    orderValue.CollectValue = (decimal)row["TotalCollectValue"];
-                                    orderValue.OrderID = (int)row["ID"];
-                                    orderValue.OrderNo = row["OrderNo"].ToString();
-                                    orderValue.ArriveValue = (decimal)row["ArrivePay"];
-                                    dBCollectOrderValue.Add(orderValue);
+                                    if ((bool)row["SelectButton"])
+                                    {
+                                        CollectOrderValue orderValue = new CollectOrderValue();
+                                        orderValue.CollectValue = (decimal)row["TotalCollectValue"];
+                                        orderValue.OrderID = (int)row["ID"];
+                                        orderValue.OrderNo = row["OrderNo"].ToString();
+                                        orderValue.ArriveValue = (decimal)row["ArrivePay"];
+                                        dBCollectOrderValue.Add(orderValue);
+                                    }
                                 }
                             }
                             CallBak = null;
@@ -873,7 +881,7 @@ namespace LMS.Operation.ChildTransfer
         private bool CheckLineTransValue(ref string OutString)
         {
             // Either a route or a destination branch has to have text. If the route has no
-            // selection, the branch's selected value is cast to int.
+            // selection, a selected branch is required.
             if ((this.LineBox.Text.Trim().Length + this.DestNetWorkID.Text.Trim().Length) == 0)
             {
                 OutString = "请选择线路或到货网点!";
@@ -883,9 +891,14 @@ namespace LMS.Operation.ChildTransfer
             {
                 this.MyTransValue.LineID = (int)this.LineBox.SelectedValue;
             }
-            else
+            else if (this.DestNetWorkID.SelectedValue != null)
             {
                 this.MyTransValue.DestNetWorkID = (int)this.DestNetWorkID.SelectedValue;
+            }
+            else
+            {
+                OutString = "请选择线路或到货网点!";
+                return false;
             }
             if ((this.LicenseNumberBox.Text.Trim().Length == 0) && (this.LicenseNumberBox.SelectedValue == null))
             {
@@ -1001,10 +1014,10 @@ namespace LMS.Operation.ChildTransfer
             // parts are prepay, on-arrival, monthly, return, fuel-card money and the amount
             // deducted from cash on delivery. For example, a cost of 1000 split as 400 + 300 + 0 +
             // 100 + 200 + 0 passes. The deposit is not one of the parts, so it can be any value.
-            double num = this.TransPrepay.Value + this.TransArrivepayBox.Value + this.TransMonthlyPay.Value + this.TransBackpay.Value + this.OilMoneyBox.Value + this.TransDeductPayBox.Value;
-            // The test is exact equality on doubles. Any leftover difference, however small,
+            decimal num = Convert.ToDecimal(this.TransPrepay.Value) + Convert.ToDecimal(this.TransArrivepayBox.Value) + Convert.ToDecimal(this.TransMonthlyPay.Value) + Convert.ToDecimal(this.TransBackpay.Value) + Convert.ToDecimal(this.OilMoneyBox.Value) + Convert.ToDecimal(this.TransDeductPayBox.Value);
+            // The test is exact equality on decimal amounts. Any leftover difference, however small,
             // returns false and leaves MyTransValue without the fee fields.
-            if (this.TransPriceBox.Value - num != 0.0)
+            if (Convert.ToDecimal(this.TransPriceBox.Value) - num != 0M)
             {
                 return false;
             }
