@@ -301,14 +301,14 @@ namespace LMS.Operation.ChildTransfer
             }));
             // A new DataSet replaces the old one on every reload. The detail and arrival tables
             // are fetched only for the shipments returned by the first query.
-            FormSet = new DataSet();
+            DataSet NewSet = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
-            FormSet.Tables.Add(MyClinetDBOperation.GetReplaceTransTable(OperationFrame.NetWorkID,
+            NewSet.Tables.Add(MyClinetDBOperation.GetReplaceTransTable(OperationFrame.NetWorkID,
             STimeInput.Value,
             ETimeInput.Value, ClinetDBOperation.TransStatus.已调度, ClinetDBOperation.TransStatus.已到站, ClinetDBOperation.TransStatus.已到货, ClinetDBOperation.TransStatus.已发车, ClinetDBOperation.TransStatus.已配载));
 
-            FormSet.Tables.Add(MyClinetDBOperation.GetTransDetailsTable(FormSet.Tables["LMS_Transfer_Info"].Select()));
-            FormSet.Tables.Add(MyClinetDBOperation.GetArrivalTable(FormSet.Tables["LMS_Transfer_Info"].Select()));
+            NewSet.Tables.Add(MyClinetDBOperation.GetTransDetailsTable(NewSet.Tables["LMS_Transfer_Info"].Select()));
+            NewSet.Tables.Add(MyClinetDBOperation.GetArrivalTable(NewSet.Tables["LMS_Transfer_Info"].Select()));
 
             // Adding a column with a DefaultValue fills that value into the rows already in the
             // table, so every detail line shows the cancel text. SetOrdinal(0) makes it the first
@@ -317,9 +317,10 @@ namespace LMS.Operation.ChildTransfer
             BackTransButton.ColumnName = "BackTransButton";
             BackTransButton.DefaultValue = "取消配载";
 
-            FormSet.Tables["LMS_TransferDetails_Info"].Columns.Add(BackTransButton);
-            FormSet.Tables["LMS_TransferDetails_Info"].Columns["BackTransButton"].SetOrdinal(0);
-            FormSet.Tables["LMS_Transfer_Info"].Columns["TransStatus"].SetOrdinal(3);
+            NewSet.Tables["LMS_TransferDetails_Info"].Columns.Add(BackTransButton);
+            NewSet.Tables["LMS_TransferDetails_Info"].Columns["BackTransButton"].SetOrdinal(0);
+            NewSet.Tables["LMS_Transfer_Info"].Columns["TransStatus"].SetOrdinal(3);
+            FormSet = NewSet;
             // The operation log is written only once per form instance, on the first load.
             if (CreateOperationLog)
             {
@@ -467,17 +468,30 @@ namespace LMS.Operation.ChildTransfer
         /// <param name="e"></param>
         private void PrintTransButtonItem_Click(object sender, EventArgs e)
         {
-            // The report is built on a thread-pool thread. Only the progress reset is marshalled
-            // back to the UI thread.
+            // A thread-pool work item runs the report on the UI thread, then marshals the
+            // progress reset back to the UI thread.
             FormProgressItem.IsRunning = true;
             ThreadPool.QueueUserWorkItem(
                 delegate(object PrintThread)
                 {
-                    PrintReportValue();
-                    this.BeginInvoke(new Action(() =>
+                    try
                     {
-                        FormProgressItem.IsRunning = false;
-                    }));
+                        this.Invoke(new Action(() =>
+                        {
+                            PrintReportValue();
+                        }));
+                    }
+                    catch
+                    {
+                        ShowMessageBox.ShowInfoBox("打印运输配载清单失败!", "提示", MessageBoxButtons.OK);
+                    }
+                    finally
+                    {
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            FormProgressItem.IsRunning = false;
+                        }));
+                    }
                 });
         }
 
@@ -560,11 +574,24 @@ namespace LMS.Operation.ChildTransfer
             ThreadPool.QueueUserWorkItem(
                 delegate(object PrintThread)
                 {
-                    PrintReportValue(true);
-                    this.BeginInvoke(new Action(() =>
+                    try
                     {
-                        FormProgressItem.IsRunning = false;
-                    }));
+                        this.Invoke(new Action(() =>
+                        {
+                            PrintReportValue(true);
+                        }));
+                    }
+                    catch
+                    {
+                        ShowMessageBox.ShowInfoBox("预览运输配载清单失败!", "提示", MessageBoxButtons.OK);
+                    }
+                    finally
+                    {
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            FormProgressItem.IsRunning = false;
+                        }));
+                    }
                 });
         }
         #endregion
@@ -584,19 +611,19 @@ namespace LMS.Operation.ChildTransfer
             {
                 // The filter value is matched as a substring with LIKE. Single quotes are doubled
                 // so the value cannot end the string literal.
-                DataRow[] MyRow = FormSet.Tables["LMS_Transfer_Info"].Select(string.Format("{0} like '%{1}%'", FilterColumn, FilterValue.Replace("'", "''")));
+                DataRow[] MyRow = FormSet.Tables["LMS_Transfer_Info"].Select(string.Format("Convert({0}, 'System.String') like '%{1}%'", FilterColumn, FilterValue.Replace("'", "''")));
                 if (MyRow.Length > 0)
                 {
                     _OutTransTable = MyRow.CopyToDataTable<DataRow>();
                     _OutTransTable.TableName = "LMS_Transfer_Info";
                     string Filter = string.Empty;
-                    // For IDs 5 and 8 this builds "TransID=5 ORTransID=8 OR". Removing the last
-                    // two characters leaves "TransID=5 ORTransID=8 " for the Select below.
+                    // For IDs 5 and 8 this builds "TransID=5 OR TransID=8 OR ". Removing the last
+                    // three characters leaves "TransID=5 OR TransID=8 " for the Select below.
                     for (int i = 0; i < MyRow.Length; i++)
                     {
-                        Filter += string.Format("TransID={0} OR", MyRow[i]["ID"]);
+                        Filter += string.Format("TransID={0} OR ", MyRow[i]["ID"]);
                     }
-                    Filter = Filter.Remove(Filter.Length - 2, 2);
+                    Filter = Filter.Remove(Filter.Length - 3, 3);
                     DataRow[] DetailsRow = FormSet.Tables["LMS_TransferDetails_Info"].Select(Filter);
                     if (DetailsRow.Length > 0)
                     {
