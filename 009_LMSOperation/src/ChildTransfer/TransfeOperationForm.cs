@@ -135,27 +135,37 @@ namespace LMS.Operation.ChildTransfer
             OperationFrame.NowSelectTransID = int.Parse(e.GridCell.GridRow["ID"].Value.ToString());
             SelectTransValue = ((DataRowView)e.GridCell.GridRow.DataItem).Row;
             this.TransCarProgressItem.IsRunning = true;
-            // A vehicle with ParentTransID above 0 has its cancel button disabled. This handler
-            // never re-enables it; only other paths set it back to true.
+            // A vehicle with ParentTransID above 0 has its cancel button disabled, and any other
+            // vehicle has it enabled again.
             if ((int)e.GridCell.GridRow["ParentTransID"].Value > 0)
             {
                 CancelTransButtonItem.Enabled = false;
             }
+            else
+            {
+                CancelTransButtonItem.Enabled = true;
+            }
+            DataSet DetailsSet = FormSet;
             ThreadPool.QueueUserWorkItem(new WaitCallback(GetTransDetails=>
                 {
+                    DataTable DetailsTable = MyClinetDBOperation.GetTransDetailsTable(OperationFrame.NowSelectTransID);
                     // The details table is removed and re-added under this lock so that other
-                    // changes to the set that also lock FormSet cannot interleave with the swap.
-                    lock (FormSet)
+                    // changes to the set that also lock it cannot interleave with the swap. The
+                    // swap runs on the UI thread so UI handlers never see it half done.
+                    lock (DetailsSet)
                     {
-                        try
-                        {
-                            // Remove throws when the table is not yet in the set, as on the first
-                            // vehicle click. The exception is swallowed so the fresh table is
-                            // still added.
-                            FormSet.Tables.Remove("LMS_TransferDetails_Info");
-                        }
-                        catch { }
-                        FormSet.Tables.Add(MyClinetDBOperation.GetTransDetailsTable(OperationFrame.NowSelectTransID));
+                        this.Invoke(new Action(() =>
+                            {
+                                try
+                                {
+                                    // Remove throws when the table is not yet in the set, as on the first
+                                    // vehicle click. The exception is swallowed so the fresh table is
+                                    // still added.
+                                    DetailsSet.Tables.Remove("LMS_TransferDetails_Info");
+                                }
+                                catch { }
+                                DetailsSet.Tables.Add(DetailsTable);
+                            }));
                     }
                     // Grid rebinding must happen on the UI thread, so the refresh is marshalled
                     // back after the pool thread finishes loading.
@@ -286,8 +296,8 @@ namespace LMS.Operation.ChildTransfer
                         {
                             CargoWeight += CargWeight;
                         }
-                        (e.GridPanel.Footer as GridTextRow).Text = string.Format(TotalString, TotalTransPrice, CargoCount, CargoCube, CargoWeight);
                     }
+                    (e.GridPanel.Footer as GridTextRow).Text = string.Format(TotalString, TotalTransPrice, CargoCount, CargoCube, CargoWeight);
                     break;
                 case "LMS_TStorage_Info":
                     e.GridPanel.Columns["TransButton"].HeaderText = "装车操作";
@@ -330,8 +340,8 @@ namespace LMS.Operation.ChildTransfer
                         {
                             CargoWeight += ItemCargWeight;
                         }
-                        (e.GridPanel.Footer as GridTextRow).Text = string.Format(TotalString, TotalTransPrice, CargoCount, CargoCube, CargoWeight);
                     }
+                    (e.GridPanel.Footer as GridTextRow).Text = string.Format(TotalString, TotalTransPrice, CargoCount, CargoCube, CargoWeight);
                     break;
             }
             // Filtering, selection and alignment are applied after the per-table setup, whatever
