@@ -51,6 +51,11 @@ namespace LMS.Operation.Class.ChildControl
                             {
                                 ExpensesRow = ExpensesTables.Rows[0];
                             }
+                            if (ExpensesRow == null)
+                            {
+                                ShowMessageBox.ShowInfoBox("未找到订单费用信息", "提示", System.Windows.Forms.MessageBoxButtons.OK);
+                                return;
+                            }
                             DataRow PaymentRow = null;
                             // PaymentRow is always null here, so a new payment header is always
                             // created.
@@ -60,8 +65,8 @@ namespace LMS.Operation.Class.ChildControl
                                 // current hundredths of a second, so two clicks in the same
                                 // hundredth on one network get the same number.
                                 string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", System.DateTime.Now, LMS.Frame.SystemFrame.OperationFrame.NetWorkID, System.DateTime.Now);
-                                // ExpensesRow is null unless exactly one expenses row came back,
-                                // and indexing it then throws.
+                                // ExpensesRow is set here, since the flow stops earlier unless
+                                // exactly one expenses row came back.
                                 PaymentRow = MyClinetDBOperation.CreateNetWorkPaymentInfo(ClinetDBOperation.ClearEnabled.AllClear, PaymentNo, LMS.Frame.SystemFrame.OperationFrame.Operator, LMS.Frame.SystemFrame.OperationFrame.NetWorkID, (int)ExpensesRow["NetWorkID"]);
                             }
                             // The back-pay amount goes in as both amount values, with type code 3
