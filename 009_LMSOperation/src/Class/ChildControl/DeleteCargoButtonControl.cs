@@ -25,10 +25,11 @@ namespace LMS.Operation.Class.ChildControl
             if (vDialogResult == DialogResult.Yes)
             {
                 //下面将常用货物删除
+                int vCargoID = (int)EditorCell.GridRow["ID"].Value;
                 ThreadPool.QueueUserWorkItem(DeleteCargoThread =>
                 {
                     ClinetDBOperation cdo = new ClinetDBOperation(); 
-                    string ErrMsg = cdo.DeleteCommonCargo((int)EditorCell.GridRow["ID"].Value);
+                    string ErrMsg = cdo.DeleteCommonCargo(vCargoID);
                     if (ErrMsg != null)
                     {
                         ShowMessageBox.ShowInfoBox(ErrMsg, "提示", MessageBoxButtons.OK);
