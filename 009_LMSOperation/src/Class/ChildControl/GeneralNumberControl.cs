@@ -18,6 +18,7 @@ namespace LMS.Operation.Class.ChildControl
                 this.TmpTable = vTable;
                 SelectValue = _SelectValue;
                 ParameValue = value;
+                this.TextChanged += GeneralNumberControl_TextChanged;
             }
             catch
             { }
