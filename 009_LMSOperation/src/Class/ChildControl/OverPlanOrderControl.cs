@@ -24,10 +24,15 @@ namespace LMS.Operation.Class.ChildControl
             ReceiverRow = (DataRowView)this.EditorCell.GridRow.DataItem;
             if ((int)ReceiverRow.Row["SignStatus"] == 4)
             {
-                // Each text change on a status-4 row adds another handler, so repeated changes
-                // open the form several times per click.
+                // Keep a single handler attached, so each click opens the form once.
+                this.Click -= new EventHandler(OverPlanOrderControl_Click);
                 this.Click += new EventHandler(OverPlanOrderControl_Click);
                 Enabled = true;
+            }
+            else
+            {
+                this.Click -= new EventHandler(OverPlanOrderControl_Click);
+                Enabled = false;
             }
         }
 
