@@ -99,13 +99,16 @@ namespace LMS.Operation.Class
                                 continue;
                             }
                             Stream ws = MysServer.GetVersionFile(FormGUID, VersionFrame.VersionNumber, item.Key, item.Value);
-                            StreamReader ms = new StreamReader(ws);
-
-                            StreamWriter mss = new StreamWriter(vPackFile);
-                            mss.WriteLine(ms.ReadToEnd());
-                            mss.Flush();
-                            mss.Close();
-                            ms.Close();
+                            using (FileStream mss = new FileStream(vPackFile, FileMode.Create, FileAccess.Write))
+                            {
+                                byte[] vBuffer = new byte[8192];
+                                int vRead;
+                                while ((vRead = ws.Read(vBuffer, 0, vBuffer.Length)) > 0)
+                                {
+                                    mss.Write(vBuffer, 0, vRead);
+                                }
+                            }
+                            ws.Close();
                         }
 
                         //MD5 验证
