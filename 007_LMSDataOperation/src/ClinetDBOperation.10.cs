@@ -218,8 +218,6 @@ namespace LMS.Data.Operation
                 PostRow["PostID"] = PostID;
                 PostRow["PostMaxCount"] = PostMaxCount;
                 PostRow["Remark"] = Remark;
-                // Edit also overwrites CreateTime with the current time.
-                PostRow["CreateTime"] = DateTime.Now;
                 PostRow["EditTime"] = DateTime.Now;
 
                 UserSqlValue = PostRow.ConvertToSQLUpDate(" where ID=" + ID, true);
