@@ -163,7 +163,7 @@ namespace LMS.Data.Operation
             string vSQL = "Select * from LMS_TransferArrival_Info where";
             for (int i = 0; i < vRows.Length; i++)
             { vSQL = vSQL + " TransID=" + vRows[i]["ID"] + " OR"; }
-            vSQL = vSQL.Remove(vSQL.Length - 2, 2);
+            vSQL = vRows.Length > 0 ? vSQL.Remove(vSQL.Length - 2, 2) : vSQL + " 1=2";
             DataTable vTable = MyDBOperation.FillToDataTable(vSQL);
             vTable.TableName = "LMS_TransferArrival_Info";
             return ReplaceArrivalTable(vTable, vRows);
