@@ -73,12 +73,11 @@ namespace LMS.Data.Operation
         {
             // Only stock held by this outlet that it also sent out, with a positive count, is
             // returned.
-            string SQL = "Select * from LMS_TStorage_Info where NetWorkID={0} AND SendNetWorkID={0} AND CargoCount>0 AND CreateTime>'{1}' AND CreateTime<'{2}'";
-            // The window is widened by one day on each side and cut to dates only, and the
-            // comparisons are strict. With STime on day D and ETime on day E, this keeps rows
-            // created after midnight at the start of day D-1 and before midnight at the start of
-            // day E+1. So all of day E is in, and so is most of day D-1.
-            SQL = string.Format(SQL, NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string SQL = "Select * from LMS_TStorage_Info where NetWorkID={0} AND SendNetWorkID={0} AND CargoCount>0 AND CreateTime>='{1}' AND CreateTime<'{2}'";
+            // The window is cut to dates only and its end widened by one day. With STime on day D
+            // and ETime on day E, this keeps rows created from midnight at the start of day D and
+            // before midnight at the start of day E+1. So all of days D to E are in.
+            SQL = string.Format(SQL, NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable Table = MyDBOperation.FillToDataTable(SQL);
             Table.TableName = "LMS_TStorage_Info";
             // The distinct OrderID list is taken before any column is swapped for a name, while
@@ -170,8 +169,8 @@ namespace LMS.Data.Operation
         {
             // Unlike the overload above, the sender is not restricted here. This returns all of
             // the outlet's positive stock in the window.
-            string SQL = "Select * from LMS_TStorage_Info where NetWorkID={0} AND CargoCount>0 AND CreateTime>'{1}' AND CreateTime<'{2}'";
-            SQL = string.Format(SQL, NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string SQL = "Select * from LMS_TStorage_Info where NetWorkID={0} AND CargoCount>0 AND CreateTime>='{1}' AND CreateTime<'{2}'";
+            SQL = string.Format(SQL, NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable Table = MyDBOperation.FillToDataTable(SQL);
             Table.TableName = "LMS_TStorage_Info";
             DataTable OrderIDTable = Table.DefaultView.ToTable(true, new string[] { "OrderID" });
@@ -209,8 +208,8 @@ namespace LMS.Data.Operation
         {
             // Arriving stock: the destination is this outlet. Order fields are not joined here, so
             // DestAddress, TransMode and ReceiptType are not added.
-            string SQL = "Select * from LMS_TStorage_Info where CargoCount>0 AND NetWorkID={0} AND DestNetWorkID={0} AND CreateTime>'{1}' AND CreateTime<'{2}'";
-            SQL = string.Format(SQL, NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string SQL = "Select * from LMS_TStorage_Info where CargoCount>0 AND NetWorkID={0} AND DestNetWorkID={0} AND CreateTime>='{1}' AND CreateTime<'{2}'";
+            SQL = string.Format(SQL, NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable Table = MyDBOperation.FillToDataTable(SQL);
             Table.TableName = "LMS_TStorage_Info";
             #region
