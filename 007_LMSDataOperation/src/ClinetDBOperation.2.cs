@@ -193,10 +193,10 @@ namespace LMS.Data.Operation
         }
         public DataTable GetCarTable(int NetWorkID, DateTime STime, DateTime ETime)
         {
-            // The date window is widened by one day on each side. A range from the 10th to the
-            // 12th becomes BuyTime >= the 9th and <= the 13th. Only cars with CarrierID 0 are
+            // The end of the date window is widened by one day. A range from the 10th to the
+            // 12th becomes BuyTime >= the 10th and < the 13th. Only cars with CarrierID 0 are
             // included.
-            string Sql = string.Format("Select * from LMS_Cars_Info where (NetWorkID={0} OR NowNetWorkID={0}) AND CarrierID=0 AND BuyTime>='{1}' AND BuyTime<='{2}'", NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string Sql = string.Format("Select * from LMS_Cars_Info where (NetWorkID={0} OR NowNetWorkID={0}) AND CarrierID=0 AND BuyTime>='{1}' AND BuyTime<'{2}'", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable Data = MyDBOperation.FillToDataTable(Sql);
             Data.TableName = "LMS_Cars_Info";
             // The lookup tables are gathered in one DataSet so that relations can be built between
