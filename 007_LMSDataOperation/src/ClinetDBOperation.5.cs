@@ -95,8 +95,8 @@ namespace LMS.Data.Operation
         /// <returns></returns>
         public DataTable GetOrderExpenTable(int NetWorkID,DateTime STime,DateTime ETime)
         {
-            string vSql = string.Format("select * from LMS_OrderExpenses_Info where NetWorkID={0} AND ReceiptDate>'{1}' AND ReceiptDate<'{2}'"
-                , NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string vSql = string.Format("select * from LMS_OrderExpenses_Info where NetWorkID={0} AND ReceiptDate>='{1}' AND ReceiptDate<'{2}'"
+                , NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
 
             DataTable _ExpensesTable = MyDBOperation.FillToDataTable(vSql);
             _ExpensesTable.TableName = "LMS_OrderExpenses_Info";
