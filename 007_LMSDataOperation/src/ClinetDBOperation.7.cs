@@ -673,12 +673,11 @@ namespace LMS.Data.Operation
         /// <returns></returns>
         public DataTable GetReplaceOrderTable(int NetWorkID, TOrderType OrderType, DateTime STime, DateTime ETime)
         {
-            // The bounds are widened by one day on each side. For a start day D and end day E,
-            // rows are kept when ReceiptDate is after midnight of D-1 and at or before midnight of
-            // E+1.
-            string cmdstr = string.Format("Select * from LMS_Order_Info where {0}={1} AND {2}={3} AND {4}>'{5}' AND {4}<='{6}'",
+            // The end is widened by one day. For a start day D and end day E, rows are kept when
+            // ReceiptDate is from midnight of D and before midnight of E+1.
+            string cmdstr = string.Format("Select * from LMS_Order_Info where {0}={1} AND {2}={3} AND {4}>='{5}' AND {4}<'{6}'",
             ClinetDBTable.OrderTable_NetWorkID, NetWorkID, ClinetDBTable.OrderTable_OrderType, (int)OrderType, ClinetDBTable.OrderTable_ReceiptDate,
-            STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(+1).ToString("yyyy-MM-dd"));
+            STime.ToString("yyyy-MM-dd"), ETime.AddDays(+1).ToString("yyyy-MM-dd"));
             
             DataTable rtTable = MyDBOperation.FillToDataTable(cmdstr);
             rtTable.TableName = ClinetDBTable.OrderTable;
