@@ -23,11 +23,11 @@ namespace LMS.Data.Operation
         /// <param name="ETime">结束时间</param>
         public DataTable GetReplaceOrderTable(DataRow[] OrderIDRow, DateTime STime, DateTime ETime)
         {
-            // The window is widened by one day on each side, and only the date part is kept. For a
-            // range from the 10th to the 12th, the query asks for ReceiptDate after the 9th and
+            // The end of the window is widened by one day, and only the date part is kept. For a
+            // range from the 10th to the 12th, the query asks for ReceiptDate from the 10th and
             // before the 13th. This way orders received at any time on the boundary days are still
             // returned.
-            string slq = string.Format("Select * from LMS_Order_Info where ReceiptDate>'{0}' AND ReceiptDate<'{1}'", STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string slq = string.Format("Select * from LMS_Order_Info where ReceiptDate>='{0}' AND ReceiptDate<'{1}'", STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable MyTable = null;
 
             // Callers pass rows that hold an OrderID column, not order rows. An empty array falls
