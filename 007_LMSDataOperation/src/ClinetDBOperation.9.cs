@@ -133,14 +133,14 @@ namespace LMS.Data.Operation
             string SQLString = string.Empty;
             if (NetWorkID.HasValue)
             {
-                SQLString = String.Format("Select * from LMS_Payment_Info where NetWorkID={0} AND PayType={1} AND CreateTime>'{2}' AND CreateTime<'{3}'",
-                NetWorkID, (int)vType, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));//获得当前人员票据
+                SQLString = String.Format("Select * from LMS_Payment_Info where NetWorkID={0} AND PayType={1} AND CreateTime>='{2}' AND CreateTime<'{3}'",
+                NetWorkID, (int)vType, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));//获得当前人员票据
             }
             else
             {
-                SQLString = String.Format("Select * from LMS_Payment_Info where PayType={0} AND CreateTime>'{1}' AND CreateTime<'{2}'",
+                SQLString = String.Format("Select * from LMS_Payment_Info where PayType={0} AND CreateTime>='{1}' AND CreateTime<'{2}'",
                     (int)vType,
-                    STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));//获得当前人员票据
+                    STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));//获得当前人员票据
             }
 
             DataTable PaymentTable = MyDBOperation.FillToDataTable(SQLString);
