@@ -148,7 +148,7 @@ namespace LMS.Data.Operation
         /// <returns></returns>
         public DataTable GetArrivalTable(int NetWorkID, DateTime STime, DateTime ETime)
         {
-            string vSQL = string.Format("Select * from LMS_TransferArrival_Info where NetWorkID={0} AND ArrivalTime>'{1}' AND ArrivalTime<'{2}'", NetWorkID, STime.AddDays(-1).ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
+            string vSQL = string.Format("Select * from LMS_TransferArrival_Info where NetWorkID={0} AND ArrivalTime>='{1}' AND ArrivalTime<'{2}'", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable vTable = MyDBOperation.FillToDataTable(vSQL);
             vTable.TableName = "LMS_TransferArrival_Info";
             return ReplaceArrivalTable(vTable);
