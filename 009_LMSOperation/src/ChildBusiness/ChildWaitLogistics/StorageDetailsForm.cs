@@ -32,6 +32,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
         ISuperGridOperation vGridOperation;
         IvContextMenuStrip MyContextMeun;
         List<Node> CNodes;
+        List<GridPanel> MenuPanels = new List<GridPanel>();
 
         /// <summary>
         /// The opening of the form is logged only on its first load, not on every reload.
@@ -87,6 +88,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                     PanelHeadOperation.SetPanelHeadValue(e.GridPanel, vTableFrame.OutStorageDetails);
                     
                     MenuStripOperation.LoadMenuStripHead(e.GridPanel);
+                    MenuPanels.Add(e.GridPanel);
                     MyContextMeun.CreateGridContextMenu(e.GridPanel, MenuStripClick);
 
                     decimal PriceCount = new decimal(0);
@@ -164,8 +166,10 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                 {
                     VMenu.Checked = false;
                 }
-                // Each menu item is named after the column it toggles.
-                StorageGridControl.PrimaryGrid.Columns[VMenu.Name].Visible = VMenu.Checked;
+                // Each menu item is named after the column it toggles, in every stock panel bound
+                // so far, also those nested in a grouped view.
+                foreach (GridPanel panel in MenuPanels)
+                    if (panel.Columns[VMenu.Name] != null) panel.Columns[VMenu.Name].Visible = VMenu.Checked;
             }
 
             // The column visibility is saved on every click, including clicks from senders that
@@ -251,6 +255,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
             StorageGridControl.PrimaryGrid.DataSource = null;
             StorageGridControl.PrimaryGrid.DataMember = null;
             StorageGridControl.PrimaryGrid.Columns.Clear();
+            MenuPanels.Clear();
             // When both boxes are checked, the carriage-date view wins. The click handlers
             // normally keep only one of them checked.
             if (ShowTimeBoxItem.Checked)
