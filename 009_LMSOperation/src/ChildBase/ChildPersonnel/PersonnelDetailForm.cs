@@ -215,17 +215,17 @@ namespace LMS.Operation.ChildBase.ChildPersonnel
             //开启定时器
             this.BeginInvoke(new Action(() => this.FormProgressItem.IsRunning = true));
             //实例化全局变量
-            this.FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             this.MyClinetDBOperation = new ClinetDBOperation();
             //从服务器获取网点列表
-            this.FormSet.Tables.Add(this.MyClinetDBOperation.GetPersonnelNetWorkTable(null));
+            FormSet.Tables.Add(this.MyClinetDBOperation.GetPersonnelNetWorkTable(null));
             //从服务器获取部门列表
-            this.FormSet.Tables.Add(this.MyClinetDBOperation.GetDepartmentTable());
+            FormSet.Tables.Add(this.MyClinetDBOperation.GetDepartmentTable());
             //设置指定列位置
-            this.FormSet.Tables["LMS_Personnel_Info"].Columns["DepartmentName"].SetOrdinal(7);
-            this.FormSet.Tables["LMS_Personnel_Info"].Columns["PostName"].SetOrdinal(8);
-            this.FormSet.Tables["LMS_Personnel_Info"].Columns["NetWorkName"].SetOrdinal(9);
-            this.FormSet.Tables["LMS_Personnel_Info"].Columns["Address"].SetOrdinal(this.FormSet.Tables["LMS_Personnel_Info"].Columns.Count - 1);
+            FormSet.Tables["LMS_Personnel_Info"].Columns["DepartmentName"].SetOrdinal(7);
+            FormSet.Tables["LMS_Personnel_Info"].Columns["PostName"].SetOrdinal(8);
+            FormSet.Tables["LMS_Personnel_Info"].Columns["NetWorkName"].SetOrdinal(9);
+            FormSet.Tables["LMS_Personnel_Info"].Columns["Address"].SetOrdinal(FormSet.Tables["LMS_Personnel_Info"].Columns.Count - 1);
             //新增操作日志
             if (this.CreateOperationLog == true)
             {
@@ -246,6 +246,7 @@ namespace LMS.Operation.ChildBase.ChildPersonnel
                 //设置操作日志状态
                 this.CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         /// <summary>
