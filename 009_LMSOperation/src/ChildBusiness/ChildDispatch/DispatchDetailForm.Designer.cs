@@ -197,7 +197,7 @@ namespace LMS.Operation.ChildBusiness.ChildDispatch
         #region 后台工作
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
            BeginInvoke((Action)(() => { FormProgressItem.IsRunning = true;}));
             MyClinetDBOperation = new ClinetDBOperation();        
             FormSet.Tables.Add(MyClinetDBOperation.GetReplaceDispatchTransTable(OperationFrame.NetWorkID, ClinetDBOperation.TransStatus.装卸货));    
@@ -216,6 +216,7 @@ namespace LMS.Operation.ChildBusiness.ChildDispatch
                 MyClinetDBOperation.CreateOperationLog(DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, Text, string.Empty);
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         protected override void LoadWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
