@@ -173,7 +173,7 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
             //加载让用户看到的数据
             this.BeginInvoke(new Action(() => { FormProgressItem.IsRunning = true; }));
             // The data set is rebuilt on every load, so the tables from earlier loads are dropped.
-            Formset = new DataSet();
+            DataSet Formset = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
             Formset.Tables.Add(MyClinetDBOperation.GetReplaceOrderTable(LMS.Frame.SystemFrame.OperationFrame.NetWorkID, ClinetDBOperation.TOrderType.所有托运单, STimeInput.Value, ETimeInput.Value));
             // Moves SignStatus to the third column, at zero-based position 2, before the grid
@@ -222,6 +222,7 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
               OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, this.Text, String.Empty);
                 CreateOperationLog = false;
             }
+            this.Formset = Formset;
         }
 
         /// <summary>
