@@ -203,7 +203,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
         /// </summary>
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
             FormSet.Tables.Add(MyClinetDBOperation.GetReplaceOrderTable(OperationFrame.NetWorkID, ClinetDBOperation.TOrderType.PlanOrder, STimeInput.Value, ETimeInput.Value));
             FormSet.Tables.Add(MyClinetDBOperation.GetReplaceOrderDetails(FormSet.Tables["LMS_Order_Info"].Select()));
@@ -220,6 +220,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                 //不再创建日志
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         //主资料载入完成
