@@ -216,12 +216,12 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
         protected override void LoadDoWork(object sender, DoWorkEventArgs e)
         {
 
-            this.FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             var _sqlstring = new LMS.Data.Operation.ClinetDBOperation();
-            this.FormSet.Tables.Add(_sqlstring.GetArrivalStorageTable(OperationFrame.NetWorkID,this.STimeInput.Value,this.ETimeInput.Value));
+            FormSet.Tables.Add(_sqlstring.GetArrivalStorageTable(OperationFrame.NetWorkID,this.STimeInput.Value,this.ETimeInput.Value));
             // The order table is built from the detail rows, so it must follow the detail table.
             // The detail table must keep the name LMS_TStorage_Info.
-            this.FormSet.Tables.Add(_sqlstring.GetOrderIDTable(this.FormSet.Tables["LMS_TStorage_Info"].Select()));
+            FormSet.Tables.Add(_sqlstring.GetOrderIDTable(FormSet.Tables["LMS_TStorage_Info"].Select()));
 
             // The operation is logged only on the first load of this form instance. Later reloads
             // caused by date changes are not logged.
@@ -230,6 +230,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                 _sqlstring.CreateOperationLog(DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, this.Text, string.Empty);
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         private void vNode_NodeClick(object sender, EventArgs e)
