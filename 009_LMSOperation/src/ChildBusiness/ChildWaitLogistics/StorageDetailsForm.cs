@@ -189,7 +189,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                 FormProgressItem.IsRunning = true;
             }));
 
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
 
             ClinetDBOperation CWaybillBasicWork = new ClinetDBOperation();
             FormSet.Tables.Add(CWaybillBasicWork.GetStorageTable(SystemFrame.OperationFrame.NetWorkID , STimeInput.Value , ETimeInput.Value));
@@ -203,6 +203,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                 SystemFrame.OperationFrame.NetWorkName, SystemFrame.OperationFrame.NetWorkID, this.Text, string.Empty);
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
         private void vNode_NodeClick(object sender, EventArgs e)
         {
