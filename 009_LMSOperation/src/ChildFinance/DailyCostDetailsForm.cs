@@ -155,7 +155,7 @@ namespace LMS.Operation.ChildFinance
             //进度条打开
             BeginInvoke(new Action(() => { this.FormProgressItem.IsRunning = true; }));
             //新建表格集合
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             //在线客户端数据库查询对象
             ClinetDBOperation oOperation = new ClinetDBOperation();
             //获取日常费用表
@@ -170,6 +170,7 @@ namespace LMS.Operation.ChildFinance
                 // write no further log entries.
                 this.CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
         #endregion
         #region LoadWorkerCompleted控件线程数据处理完成
