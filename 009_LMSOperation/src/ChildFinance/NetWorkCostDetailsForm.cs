@@ -111,7 +111,7 @@ namespace LMS.Operation.ChildFinance
             {
                 FormProgressItem.IsRunning = true;
             }));
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
             // The dates are read from the pickers at the moment the worker runs.
             FormSet.Tables.Add(MyClinetDBOperation.GetNetWorkCostTable(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value));
@@ -122,6 +122,7 @@ namespace LMS.Operation.ChildFinance
                 // Only the first load is logged; reloads from date changes are not.
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         /// <summary>
