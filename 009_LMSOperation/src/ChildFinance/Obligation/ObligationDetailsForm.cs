@@ -109,7 +109,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                 FormProgressItem.IsRunning = true;
             }));
 
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             ClinetDBOperation vClinetDBOperation = new ClinetDBOperation();
             // 本网点在日期范围内待付的费用
             FormSet.Tables.Add(vClinetDBOperation.GetOrderGExpenDetails(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value, ClinetDBOperation.ClearEnabled.NPay));
@@ -129,6 +129,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                     );
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         protected override void LoadWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
