@@ -124,7 +124,7 @@ namespace LMS.Operation.ChildFinance.Obligation
         #region 重写加载后台进程
 
         protected override void LoadDoWork(object sender, DoWorkEventArgs e) {
-            FormSet = new System.Data.DataSet();
+            System.Data.DataSet FormSet = new System.Data.DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
             FormSet.Tables.Add(MyClinetDBOperation.GetPaymentTable(OperationFrame.NetWorkID, this.STimeInput.Value, this.ETimeInput.Value, ClinetDBOperation.ClearEnabled.All));
             // Details are fetched for every payment row in the date range, not just the visible
@@ -136,6 +136,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                 MyClinetDBOperation.CreateOperationLog(System.DateTime.Now, OperationFrame.Operator, OperationFrame.OperatorID, OperationFrame.OperatorDepatID, OperationFrame.OperatiorPostID, OperationFrame.NetWorkName, OperationFrame.NetWorkID, this.Text, string.Empty);
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
 
         /// <summary>
