@@ -371,7 +371,7 @@ namespace LMS.Operation.ChildTransfer
             }));
             // Each load builds a new set. Bindings from the previous load keep pointing at the old
             // tables until they are rebound in LoadWorkerCompleted.
-            FormSet = new DataSet();
+            DataSet FormSet = new DataSet();
             lock (FormSet)
             {
                 MyClinetDBOperation = new ClinetDBOperation();
@@ -443,6 +443,7 @@ namespace LMS.Operation.ChildTransfer
                                                    string.Empty);
                 CreateOperationLog = false;
             }
+            this.FormSet = FormSet;
         }
         void SetControlSuperTitle()
         {
