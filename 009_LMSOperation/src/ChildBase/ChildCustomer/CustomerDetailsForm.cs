@@ -488,6 +488,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                 // Capping MaxValue at the page count keeps Next and Last within range. MinValue is
                 // 1 from the designer, so Previous cannot go below page 1.
                 MaxPageCountBox.MaxValue = _PageCount;
+                PageIndex = Math.Min(PageIndex, _PageCount);
                 PagePanex.Text = String.Format(@"共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count,
                                                MaxPageCountBox.Value, _PageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
