@@ -435,6 +435,7 @@ namespace LMS.Operation.ChildBase.ChildPersonnel
                 int MaxPageCount = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 //设置最大分页数量
                 this.MaxPageCountBox.MaxValue = MaxPageCount;
+                PageIndex = Math.Min(PageIndex, MaxPageCount);
                 this.PagePanex.Text = string.Format
                     (
                         "共:{0}条数据 当前第:{1}页 共:{2}页",
