@@ -331,6 +331,7 @@ namespace LMS.Operation.ChildBusiness.ChildBusinessDocuments
                 int pagecount = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 // MaxValue bounds the page box, and LastButtonX jumps to this value.
                 this.MaxPageCountBox.MaxValue = pagecount;
+                PageIndex = Math.Min(PageIndex, pagecount);
                 this.PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, this.MaxPageCountBox.Value, pagecount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
