@@ -280,6 +280,7 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
                 int PageCount = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 // LastButtonX_Click jumps to this MaxValue. The designer sets MinValue to 1.
                 MaxPageCountBox.MaxValue = PageCount;
+                PageIndex = Math.Min(PageIndex, PageCount);
                 this.PagePanex.Text = String.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, PageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
