@@ -354,6 +354,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                 int _NewMaxIndex = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 //分页显示设置
                 MaxPageCountBox.MaxValue = _NewMaxIndex;
+                PageIndex = Math.Min(PageIndex, _NewMaxIndex);
                 PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, _NewMaxIndex);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
