@@ -269,6 +269,7 @@ namespace LMS.Operation.ChildBusiness.ChildWaitLogistics
                 // Capping MaxValue keeps Next and Last within range. For example, 250 rows at 100
                 // per page give 3 pages when the count rounds up.
                 this.MaxPageCountBox.MaxValue = TotalPage;
+                PageIndex = Math.Min(PageIndex, TotalPage);
 
                 // Shows the total rows, the current page and the page count.
                 this.PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, this.MaxPageCountBox.Value, TotalPage);
