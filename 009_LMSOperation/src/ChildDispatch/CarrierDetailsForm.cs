@@ -199,6 +199,7 @@ namespace LMS.Operation.ChildDispatch
                 // Setting the page box maximum here bounds the next, previous and last buttons,
                 // which only change the box value and rely on its MinValue of 1 and this MaxValue.
                 this.MaxPageCountBox.MaxValue = _tpagecont;
+                PageIndex = Math.Min(PageIndex, _tpagecont);
                 this.PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, this.MaxPageCountBox.Value, _tpagecont);
                 return LorvaBex.Code.vData.DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
