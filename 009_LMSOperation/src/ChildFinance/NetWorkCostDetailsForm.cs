@@ -173,6 +173,7 @@ namespace LMS.Operation.ChildFinance
                 // Capping the page box at the page count keeps the last-page button on a real
                 // page.
                 MaxPageCountBox.MaxValue = SumPage;
+                PageIndex = Math.Min(PageIndex, SumPage);
                 PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, SumPage);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
