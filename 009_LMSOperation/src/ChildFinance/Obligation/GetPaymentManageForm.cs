@@ -252,6 +252,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                 // The page box's maximum is set to the page count so the last-page button and
                 // manual entry stop at the final page.
                 this.MaxPageCountBox.MaxValue = PageCount;
+                PageIndex = Math.Min(PageIndex, PageCount);
                 this.PagePanex.Text = String.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, this.MaxPageCountBox.Value, PageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
