@@ -181,6 +181,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                 this.PagePanex.Visible = true;
                 Int32 MaxPageCount = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 MaxPageCountBox.MaxValue = MaxPageCount;
+                PageIndex = Math.Min(PageIndex, MaxPageCount);
                 PagePanex.Text = String.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, MaxPageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
