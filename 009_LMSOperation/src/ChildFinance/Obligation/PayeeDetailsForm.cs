@@ -227,6 +227,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                 // Caps the page box so that the next and last buttons cannot go past the final
                 // page.
                 MaxPageCountBox.MaxValue = MaxPageCount;
+                PageIndex = Math.Min(PageIndex, MaxPageCount);
                 PagePanex.Text = String.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, MaxPageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
