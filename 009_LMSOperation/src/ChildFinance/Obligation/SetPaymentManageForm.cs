@@ -229,6 +229,7 @@ namespace LMS.Operation.ChildFinance.Obligation
                 // The spinner's MaxValue caps the Next and Last buttons. Its designer MinValue of
                 // 1 caps Previous.
                 this.MaxPageCountBox.MaxValue = MaxPageCount;
+                PageIndex = Math.Min(PageIndex, MaxPageCount);
                 // The page shown is the spinner value, which is the same value passed in as
                 // PageIndex.
                 this.PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, this.MaxPageCountBox.Value, MaxPageCount);
