@@ -178,6 +178,7 @@ namespace LMS.Operation.ChildFinance
                 PagePanex.Visible = true;
                 int PageCount = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 MaxPageCountBox.MaxValue = PageCount;
+                PageIndex = Math.Min(PageIndex, PageCount);
                 PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, PageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
