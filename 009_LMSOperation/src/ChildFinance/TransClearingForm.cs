@@ -176,6 +176,7 @@ namespace LMS.Operation.ChildFinance
                 int Pages = DataTableOperation.GetPageCount(vTable.Rows.Count, MaxCount);
                 // Keeps the page box within the number of pages for the current data.
                 MaxPageCountBox.MaxValue = Pages;
+                PageIndex = Math.Min(PageIndex, Pages);
                 //设置分页的显示文字
                 PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, MaxPageCountBox.Value, Pages);
                 //调用数据集分页数据集
