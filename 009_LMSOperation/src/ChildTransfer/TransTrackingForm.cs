@@ -400,6 +400,7 @@ namespace LMS.Operation.ChildTransfer
                 // The page box upper bound follows the page count. Its lower bound is 1, as set in
                 // the designer.
                 this.MaxPageCountBox.MaxValue = PageCount;
+                PageIndex = Math.Min(PageIndex, PageCount);
                 this.PagePanex.Text = string.Format("共:{0}条数据 当前第:{1}页 共:{2}页", vTable.Rows.Count, this.MaxPageCountBox.Value, PageCount);
                 return DataTableOperation.GetPagedTable(vTable, PageIndex, MaxCount);
             }
