@@ -183,7 +183,7 @@ namespace LMS.Operation.ChildFinance.Obligation
             this.MaxPageCountBox.Size = new System.Drawing.Size(29, 21);
             this.MaxPageCountBox.TabIndex = 1;
             this.MaxPageCountBox.Value = 1;
-            this.MaxPageCountBox.Click += new System.EventHandler(this.MaxPageCountBox_ValueChanged);
+            this.MaxPageCountBox.ValueChanged += new System.EventHandler(this.MaxPageCountBox_ValueChanged);
             // 
             // UpButtonX
             // 
