@@ -234,6 +234,10 @@ namespace LMS.Operation.ChildSign
                 // row is clicked.
                 this.SendTransDetailsGridControl.PrimaryGrid.DataSource = null;
             }
+            else
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             this.FormProgressItem.IsRunning = false;
         }
 
