@@ -234,9 +234,14 @@ namespace LMS.Operation.ChildSign
             if (e.Error == null)
             {
                 // The grid is bound only on success; after an error it keeps its previous data,
-                // but the progress indicator is still stopped so reloads work again.
+                // the error is shown, and the progress indicator is still stopped so reloads work
+                // again.
                 SignStorageGridControl.PrimaryGrid.DataSource = FormSet.Tables["LMS_Order_Info"];
                 SignStorageGridControl.PrimaryGrid.DataMember = "LMS_Order_Info";
+            }
+            else
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             FormProgressItem.IsRunning = false;
         }
