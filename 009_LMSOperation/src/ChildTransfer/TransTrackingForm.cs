@@ -339,6 +339,10 @@ namespace LMS.Operation.ChildTransfer
                 GeneralPageCheck();
                 TransTrackingGridControl_CellMouseDown(null, null);
             }
+            else
+            {
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             FormProgressItem.IsRunning = false;
         }
 
