@@ -282,6 +282,20 @@ namespace LMS.Operation.ChildBase.ChildCustomer
             }
         }
 
+        private void PostToForm(Action action)
+        {
+            try
+            {
+                if (!IsDisposed)
+                {
+                    BeginInvoke(action);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         /// <summary>
         /// 保存方法
         /// </summary>
@@ -337,7 +351,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                                 // Cancelling releases the guard and the progress indicator but
                                 // saves nothing.
                                 this._isKeyDown = true;
-                                this.BeginInvoke(new Action(() =>
+                                this.PostToForm(new Action(() =>
                                     {
                                         this.FormProgressItem.IsRunning = false;
                                     }));
@@ -361,7 +375,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                         ClinetSocket.ConnectSocket(LMS.Frame.SockFrame.NetCommand.View, "UPDATE,CustomerDetailsForm");
                         if (this.CloseMode)
                         {
-                            this.BeginInvoke(new Action(() =>
+                            this.PostToForm(new Action(() =>
                                 {
                                     this.Close();
                                 }));
@@ -371,7 +385,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                         }
                         else
                         {
-                            this.BeginInvoke(new Action(() =>
+                            this.PostToForm(new Action(() =>
                             {
                                 // "Save and new" reloads the form. With no receiver row, the
                                 // fields come back empty for the next entry.
@@ -385,7 +399,7 @@ namespace LMS.Operation.ChildBase.ChildCustomer
                         LMS.Operation.Class.ShowMessageBox.ShowErrBox(CallBack);
                     }
                     this._isKeyDown = true;
-                    this.BeginInvoke(new Action(() =>
+                    this.PostToForm(new Action(() =>
                         {
                             this.FormProgressItem.IsRunning = false;
                         }));
