@@ -383,6 +383,20 @@ namespace LMS.Operation.ChildBase.ChildLine
 
 
 
+        private void PostToForm(Action action)
+        {
+            try
+            {
+                if (!IsDisposed)
+                {
+                    BeginInvoke(action);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         private void Save()
         {
             // The flag is cleared before validation. Every early return must set it back, or
@@ -458,14 +472,14 @@ namespace LMS.Operation.ChildBase.ChildLine
 
                                                     if (CloseMode)
                                                     {
-                                                        this.BeginInvoke(new Action(() =>
+                                                        this.PostToForm(new Action(() =>
                                                         {
                                                             this.Close();
                                     }));
                                                     }
                                                     else
                                                     {
-                                                        this.BeginInvoke(new Action(() =>
+                                                        this.PostToForm(new Action(() =>
                                                                                         {
                                                                                             // Save-and-new reloads the form from the database,
                                                                                             // which resets CloseMode and re-enables saving.
@@ -479,7 +493,7 @@ namespace LMS.Operation.ChildBase.ChildLine
                                                 {
                                                     ShowMessageBox.ShowErrBox(CallBack, "提示", MessageBoxButtons.OK);
                  this._isKeyDown = true;
-                 this.BeginInvoke(new Action(() => { FormProgressItem.IsRunning = false; }));
+                 this.PostToForm(new Action(() => { FormProgressItem.IsRunning = false; }));
              }
              });
        
