@@ -281,6 +281,20 @@ using SystemFrame = LMS.Frame.SystemFrame;
             }
         }
 
+        private void PostToForm(Action action)
+        {
+            try
+            {
+                if (!IsDisposed)
+                {
+                    BeginInvoke(action);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         private void SavePersonnel()
         {
             ClinetDBOperation.PersonnelLevel SelectPersonnelLevel;
@@ -369,18 +383,18 @@ using SystemFrame = LMS.Frame.SystemFrame;
                         new ClinetSocket().ConnectSocket(NetCommand.MESSAGE, "UPDATE,PersonnelDetailForm");
                         if (this.CloseMode)
                         {
-                            base.BeginInvoke(new Action(() => base.Close()));
+                            this.PostToForm(new Action(() => base.Close()));
                         }
                         else
                         {
-                            base.BeginInvoke(new Action(() => base.RunLoadWork()));
+                            this.PostToForm(new Action(() => base.RunLoadWork()));
                         }
                     }
                     else
                     {
                         ShowMessageBox.ShowErrBox(CallBack, "提示", MessageBoxButtons.OK);
                         this._isKeyDown = true;
-                        base.BeginInvoke(new Action(() => this.FormProgressItem.IsRunning = false));
+                        this.PostToForm(new Action(() => this.FormProgressItem.IsRunning = false));
                     }
                 });
             }
