@@ -461,6 +461,20 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             }
         }
 
+        private void PostToForm(Action action)
+        {
+            try
+            {
+                if (!IsDisposed)
+                {
+                    BeginInvoke(action);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         private void Save()
         {
             // isKeyDown guards against a second save while one is running. Every early return
@@ -695,11 +709,11 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                                 // CloseMode is not set back to true.
                                 if (this.CloseMode == true)
                                 {
-                                    this.BeginInvoke(new Action(() => { this.Close(); }));
+                                    this.PostToForm(new Action(() => { this.Close(); }));
                                 }
                                 else
                                 {
-                                    this.BeginInvoke(new Action(() => { this.RunLoadWork(); }));
+                                    this.PostToForm(new Action(() => { this.RunLoadWork(); }));
                                 }
                             }
                             else
@@ -709,7 +723,7 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
                                 // again after a failed save.
                                 Class.ShowMessageBox.ShowInfoBox(CallBack, "提示", MessageBoxButtons.OK);
                                 isKeyDown = true;
-                                this.BeginInvoke(new Action(() => { this.FormProgressItem.IsRunning = false; }));
+                                this.PostToForm(new Action(() => { this.FormProgressItem.IsRunning = false; }));
                             }
                         } 
                     }
