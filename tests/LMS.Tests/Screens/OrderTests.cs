@@ -78,9 +78,10 @@ namespace LMS.Tests.Screens
         public void Job26_WaybillIsNumberedPricedAndStocked()
         {
             string cargo = Unique("货物");
-            DataRow order = OpenWaybill(cargo);
+            DataRow order = OpenWaybill(cargo, f => Field<TextBoxX>(f, "RemarkBox").Text = "易碎");
             string prefix = global::LorvaBex.Code.ConvertTo.ConvertToHeadCharacter(OperationFrame.NetWorkName) + OperationFrame.NetWorkID + DateTime.Now.ToString("yyyyMMdd");
             Assert.StartsWith(prefix, (string)order["OrderNo"]);
+            Assert.Equal("易碎", order["Remark"]);
             Assert.Equal(100m, Convert.ToDecimal(order["Prepay"]));
             Assert.Equal(100m, Convert.ToDecimal(order["TotalPrice"]));
             using (var db = Db())
@@ -189,6 +190,14 @@ namespace LMS.Tests.Screens
                 row.Expanded = true;
                 GridPanel details = row.Rows.OfType<GridPanel>().Single();
                 Assert.Equal(cargo, details.Rows.OfType<GridRow>().Single()["CargoName"].Value);
+            }
+            // a waybill received the day before the list's first day is not listed
+            TransportData.Sql("UPDATE LMS_Order_Info SET ReceiptDate=@p0 WHERE ID=@p1", DateTime.Today.AddDays(-1).AddHours(12), order["ID"]);
+            using (var list = ShowLoaded(new OrderDetailForm()))
+            {
+                Field<DateTimePicker>(list, "STimeInput").Value = DateTime.Today;
+                Reload(list);
+                Assert.DoesNotContain(Rows(Field<SuperGridControl>(list, "BusinessGridControl")), r => (string)r["OrderNo"].Value == (string)order["OrderNo"]);
             }
         }
 

@@ -129,16 +129,20 @@ namespace LMS.Tests.Screens
             DataRow order = NewOrder(), whole = NewOrder(); // 10 pieces, 5 kg, 100 freight
             DataRow trip = NewTrip();
             Load(trip, whole);
-            using (var form = ShowWithTrip(trip))
+            Action<int> split = count =>
             {
-                fixture.OnShown<TransSplitForm>(dialog =>
+                using (var form = ShowWithTrip(trip))
                 {
-                    Field<DevComponents.Editors.IntegerInput>(dialog, "SplitCountBox").Value = 4;
-                    Click(dialog, "SaveButtonItem");
-                    Assert.True(Pump(() => !dialog.Visible), "TransSplitForm did not close after saving");
-                });
-                ClickButton(Row(Field<SuperGridControl>(form, "StorageGridControl"), "OrderID", order["ID"]), "SplitButton");
-            }
+                    fixture.OnShown<TransSplitForm>(dialog =>
+                    {
+                        Field<DevComponents.Editors.IntegerInput>(dialog, "SplitCountBox").Value = count;
+                        Click(dialog, "SaveButtonItem");
+                        Assert.True(Pump(() => !dialog.Visible), "TransSplitForm did not close after saving");
+                    });
+                    ClickButton(Row(Field<SuperGridControl>(form, "StorageGridControl"), "OrderID", order["ID"]), "SplitButton");
+                }
+            };
+            split(4);
             using (var db = Db())
             {
                 DataRow loaded = db.GetTransDetailsTable((int)trip["ID"]).Select("OrderID=" + order["ID"]).Single();
@@ -158,6 +162,14 @@ namespace LMS.Tests.Screens
             {
                 MouseDown(Row(Field<SuperGridControl>(form, "TransTrackingGridControl"), "ID", trip["ID"]), "TransNo");
                 Assert.Equal(expected, listed(Field<SuperGridControl>(form, "TrackingDetailsGridControl")));
+            }
+            // a second split of the same order joins its line, and the trip grows by the 3 pieces alone
+            split(3);
+            using (var db = Db())
+            {
+                Assert.Equal(7, db.GetTransDetailsTable((int)trip["ID"]).Select("OrderID=" + order["ID"]).Single()["CargoCount"]);
+                trip = db.GetTransTable((int)trip["ID"]).Rows[0];
+                Assert.Equal(new object[] { 17, 8.5m }, new[] { trip["TotalCount"], trip["TotalWeight"] });
             }
         }
 
@@ -206,7 +218,8 @@ namespace LMS.Tests.Screens
             using (var db = Db())
             {
                 Assert.True(Pump(() => db.GetTransDetailsTable((int)trip["ID"]).Rows.Count == 0), "the goods stayed on the trip");
-                Assert.Equal(10, (int)db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows[0]["CargoCount"]);
+                DataRow stock = db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows[0];
+                Assert.Equal(new object[] { 10, 10m }, new[] { stock["CargoCount"], stock["UnitTransPrice"] });
             }
             Assert.Empty(fixture.Errors);
         }
