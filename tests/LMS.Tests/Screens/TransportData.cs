@@ -329,7 +329,7 @@ namespace LMS.Tests.Screens
         /// A trip of the operator's outlet made through CreateTransferForm's own save (专线: to the destination outlet)
         /// with a new vehicle and driver typed in; returns the trip row.
         /// </summary>
-        public static DataRow NewTrip(string type = "专线", decimal price = 300)
+        public static DataRow NewTrip(string type = "专线", decimal price = 300, decimal backpay = 0)
         {
             string transNo = Unique("FY"), plate = Unique("沪T"), driver = Unique("司机");
             using (var form = ShowLoaded(new CreateTransferForm()))
@@ -351,7 +351,8 @@ namespace LMS.Tests.Screens
                 Field<ComboBoxEx>(form, "DriverNameBox").Text = driver;
                 Field<TextBoxX>(form, "DriverTell").Text = "13900000000";
                 Field<DoubleInput>(form, "TransPriceBox").Value = (double)price;
-                Field<DoubleInput>(form, "TransPrepay").Value = (double)price;
+                Field<DoubleInput>(form, "TransPrepay").Value = (double)(price - backpay);
+                Field<DoubleInput>(form, "TransBackpay").Value = (double)backpay;
                 Click(form, "SaveButtonItem");
                 Assert.True(Pump(() => form.IsDisposed || !form.Visible), "CreateTransferForm did not close after saving");
             }

@@ -69,6 +69,14 @@ namespace LMS.Tests.Screens
             Assert.Empty(fixture.Errors);
         }
 
+        /// <summary>Job 31: a freight of 0.3, paid 0.1 ahead and 0.2 on return, adds up and the trip is saved.</summary>
+        [Fact]
+        public void Job31_TripWithAFractionalFreightSplitIsSaved()
+        {
+            DataRow trip = NewTrip(price: 0.3m, backpay: 0.2m);
+            Assert.Equal(new object[] { 0.3m, 0.2m }, new[] { trip["TransPrice"], trip["TransBackPay"] });
+        }
+
         /// <summary>Job 31 (refusal): the save's worker refuses a trip without a driver in a box on the UI thread.</summary>
         [Fact]
         public void Job31_TripWithoutDriverRefusedInABoxOnTheUIThread()
