@@ -3,7 +3,7 @@ using TSignStatus = LMS.Data.Operation.ClinetDBOperation.TSignStatus;
 namespace HaulageModule
 {
     /// <summary>
-    /// ClinetDBOperation 旧命名空间下的订单枚举 (ClinetDBOperation.6.cs CreateOrderInfo 仍在使用)
+    /// ClinetDBOperation 旧命名空间下的订单枚举 (ClinetDBOperation.OrderEntry.cs CreateOrderInfo 仍在使用)
     /// </summary>
     public static class ClinetDBOperation
     {
