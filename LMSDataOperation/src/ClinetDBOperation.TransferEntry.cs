@@ -166,8 +166,8 @@ namespace LMS.Data.Operation
                     item.Add(ConvertTo.ConvertToSQLInsert(row2, true, 1, new string[0]));
                 }
             }
-            string str2 = this.MyDBOperation.ExecuteSqlList(item.ToArray());
-            if (str2 == null)
+            string tResult = this.MyDBOperation.ExecuteSqlList(item.ToArray());
+            if (tResult == null)
             {
                 return null;
             }
@@ -281,32 +281,32 @@ namespace LMS.Data.Operation
         public string SetSelectTransferInfo(DataRow TransRow, IEnumerable<CollectOrderValue> Collect)
         {
             int tTransID = (int)TransRow["ID"];
-            decimal num10 = (decimal)TransRow["TransPrice"];
-            string str2 = TransRow["OilCardID"].ToString();
+            decimal tTransPrice = (decimal)TransRow["TransPrice"];
+            string tOilCardID = TransRow["OilCardID"].ToString();
             string tTransNumber = TransRow["TransNo"].ToString();
-            decimal num2 = (decimal)TransRow["TransPrePay"];
-            decimal num3 = (decimal)TransRow["TransArrivePay"];
-            decimal num4 = (decimal)TransRow["TransBackPay"];
-            decimal num11 = (decimal)TransRow["TransMonthlyPay"];
-            decimal num5 = (decimal)TransRow["TransDeposit"];
-            decimal num6 = (decimal)TransRow["TransCollect"];
-            decimal num12 = (decimal)TransRow["TransBackCollect"];
-            decimal num7 = (decimal)TransRow["TransDeductPay"];
-            decimal num13 = (decimal)TransRow["TransBackArrive"];
-            decimal num8 = (decimal)TransRow["OilMoney"];
-            int num9 = (int)TransRow["NetWorkID"];
+            decimal tTransPrePay = (decimal)TransRow["TransPrePay"];
+            decimal tTransArrivePay = (decimal)TransRow["TransArrivePay"];
+            decimal tTransBackPay = (decimal)TransRow["TransBackPay"];
+            decimal tTransMonthlyPay = (decimal)TransRow["TransMonthlyPay"];
+            decimal tTransDeposit = (decimal)TransRow["TransDeposit"];
+            decimal tTransCollect = (decimal)TransRow["TransCollect"];
+            decimal tTransBackCollect = (decimal)TransRow["TransBackCollect"];
+            decimal tTransDeductPay = (decimal)TransRow["TransDeductPay"];
+            decimal tTransBackArrive = (decimal)TransRow["TransBackArrive"];
+            decimal tOilMoney = (decimal)TransRow["OilMoney"];
+            int tNetWorkID = (int)TransRow["NetWorkID"];
             List<string> item = new List<string>();
             string sql = null;
             DataRow nTransExpenses = this.GetNTransExpenses(tTransID);
             if (nTransExpenses == null)
             {
-                sql = this.GetCreateNTransExpenses(tTransID, tTransNumber, TransRow["TransType"].ToString(), (DateTime)TransRow["TransTime"], num10, num6, num7, str2, num9);
+                sql = this.GetCreateNTransExpenses(tTransID, tTransNumber, TransRow["TransType"].ToString(), (DateTime)TransRow["TransTime"], tTransPrice, tTransCollect, tTransDeductPay, tOilCardID, tNetWorkID);
                 if (sql == null)
                 {
                     return "0X7000003";
                 }
-                int num14 = this.MyDBOperation.ExecuteScalar(sql);
-                if (num14 <= 0)
+                int tExpensesID = this.MyDBOperation.ExecuteScalar(sql);
+                if (tExpensesID <= 0)
                 {
                     return "0X7000003";
                 }
@@ -318,9 +318,9 @@ namespace LMS.Data.Operation
                     nTransExpenses = transExpensesTable.Rows[0];
                 }
             }
-            if (num2 > 0M)
+            if (tTransPrePay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 0, num2, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 0, tTransPrePay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -330,9 +330,9 @@ namespace LMS.Data.Operation
                     return "0X7000004";
                 }
             }
-            if (num3 > 0M)
+            if (tTransArrivePay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 2, num3, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 2, tTransArrivePay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -342,9 +342,9 @@ namespace LMS.Data.Operation
                     return "0X7000004";
                 }
             }
-            if (num4 > 0M)
+            if (tTransBackPay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 3, num4, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 3, tTransBackPay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -356,9 +356,9 @@ namespace LMS.Data.Operation
             }
             // A deposit produces two entries of type 14, one Uncollected and one NPay, so it
             // appears both as receivable and as payable.
-            if (num5 > 0M)
+            if (tTransDeposit > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, num5, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.Uncollected);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, tTransDeposit, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.Uncollected);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -367,7 +367,7 @@ namespace LMS.Data.Operation
                 {
                     return "0X7000004";
                 }
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, num5, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, tTransDeposit, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -379,9 +379,9 @@ namespace LMS.Data.Operation
             }
             // Collected amounts also produce a paired Uncollected/NPay entry of type 1. A failure
             // building the second entry is ignored here rather than aborting.
-            if (num6 > 0M)
+            if (tTransCollect > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, num6, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.Uncollected);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, tTransCollect, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.Uncollected);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -390,15 +390,15 @@ namespace LMS.Data.Operation
                 {
                     return "0X7000004";
                 }
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, num6, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, tTransCollect, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
                 }
             }
-            if (num7 > 0M)
+            if (tTransDeductPay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 11, num7, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 11, tTransDeductPay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -408,9 +408,9 @@ namespace LMS.Data.Operation
                     return "0X7000004";
                 }
             }
-            if (num8 > 0M)
+            if (tOilMoney > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 10, num8, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 10, tOilMoney, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -441,10 +441,10 @@ namespace LMS.Data.Operation
             {
                 // The distinct OrderID view gives each order a single sign-status update and a
                 // single log entry, even when it has several detail rows on this transfer.
-                foreach (DataRow row5 in transDetailsTable.DefaultView.ToTable(true, new string[] { "OrderID" }).Select())
+                foreach (DataRow tOrderRow in transDetailsTable.DefaultView.ToTable(true, new string[] { "OrderID" }).Select())
                 {
-                    item.Add(this.SetOrderSignStatus((int)row5["OrderID"], TSignStatus.Accept));
-                    item.Add(this.GetCreateTransLog((int)row5["OrderID"], string.Empty, string.Format("快件已安排接货! 车牌号为:【{0}】 驾驶员为:【{1}】 联系电话:【{2}】", TransRow["LicenseNumber"].ToString(), TransRow["DriverName"].ToString(), TransRow["DriverPhone"].ToString()), DateTime.Now, false));
+                    item.Add(this.SetOrderSignStatus((int)tOrderRow["OrderID"], TSignStatus.Accept));
+                    item.Add(this.GetCreateTransLog((int)tOrderRow["OrderID"], string.Empty, string.Format("快件已安排接货! 车牌号为:【{0}】 驾驶员为:【{1}】 联系电话:【{2}】", TransRow["LicenseNumber"].ToString(), TransRow["DriverName"].ToString(), TransRow["DriverPhone"].ToString()), DateTime.Now, false));
                 }
             }
             List<string> collection = this.EnabledReceiptDetails((int)TransRow["ID"], DateTime.Now.ToString());
@@ -467,41 +467,41 @@ namespace LMS.Data.Operation
         public List<string> GetSelectTransferInfo(DataRow TransRow, IEnumerable<CollectOrderValue> Collect)
         {
             int tTransID = (int)TransRow["ID"];
-            decimal num10 = (decimal)TransRow["TransPrice"];
-            string str2 = TransRow["OilCardID"].ToString();
+            decimal tTransPrice = (decimal)TransRow["TransPrice"];
+            string tOilCardID = TransRow["OilCardID"].ToString();
             string tTransNumber = TransRow["TransNo"].ToString();
-            decimal num2 = (decimal)TransRow["TransPrePay"];
-            decimal num3 = (decimal)TransRow["TransArrivePay"];
-            decimal num4 = (decimal)TransRow["TransBackPay"];
-            decimal num11 = (decimal)TransRow["TransMonthlyPay"];
-            decimal num5 = (decimal)TransRow["TransDeposit"];
-            decimal num6 = (decimal)TransRow["TransCollect"];
-            decimal num12 = (decimal)TransRow["TransBackCollect"];
-            decimal num7 = (decimal)TransRow["TransDeductPay"];
-            decimal num13 = (decimal)TransRow["TransBackArrive"];
-            decimal num8 = (decimal)TransRow["OilMoney"];
-            int num9 = (int)TransRow["NetWorkID"];
+            decimal tTransPrePay = (decimal)TransRow["TransPrePay"];
+            decimal tTransArrivePay = (decimal)TransRow["TransArrivePay"];
+            decimal tTransBackPay = (decimal)TransRow["TransBackPay"];
+            decimal tTransMonthlyPay = (decimal)TransRow["TransMonthlyPay"];
+            decimal tTransDeposit = (decimal)TransRow["TransDeposit"];
+            decimal tTransCollect = (decimal)TransRow["TransCollect"];
+            decimal tTransBackCollect = (decimal)TransRow["TransBackCollect"];
+            decimal tTransDeductPay = (decimal)TransRow["TransDeductPay"];
+            decimal tTransBackArrive = (decimal)TransRow["TransBackArrive"];
+            decimal tOilMoney = (decimal)TransRow["OilMoney"];
+            int tNetWorkID = (int)TransRow["NetWorkID"];
             List<string> item = new List<string>();
-            string sql = this.GetCreateNTransExpenses(tTransID, tTransNumber, TransRow["TransType"].ToString(), (DateTime)TransRow["TransTime"], num10, num6, num7, str2, num9);
+            string sql = this.GetCreateNTransExpenses(tTransID, tTransNumber, TransRow["TransType"].ToString(), (DateTime)TransRow["TransTime"], tTransPrice, tTransCollect, tTransDeductPay, tOilCardID, tNetWorkID);
             if (sql == null)
             {
                 return null;
             }
-            int num14 = this.MyDBOperation.ExecuteScalar(sql);
-            if (num14 <= 0)
+            int tExpensesID = this.MyDBOperation.ExecuteScalar(sql);
+            if (tExpensesID <= 0)
             {
                 return null;
             }
             DataRow nTransExpenses = null;
-            DataRow row3 = null;
+            DataRow tPaymentRow = null;
             DataTable transExpensesTable = this.GetTransExpensesTable(tTransID);
             if (transExpensesTable.Rows.Count == 1)
             {
                 nTransExpenses = transExpensesTable.Rows[0];
             }
-            if (num2 > 0M)
+            if (tTransPrePay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 0, num2, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 0, tTransPrePay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -511,31 +511,31 @@ namespace LMS.Data.Operation
                     return null;
                 }
             }
-            if (num3 > 0M)
+            if (tTransArrivePay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 2, num3, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 2, tTransArrivePay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
                     // Per-order arrival payments are recorded only in payment mode 0, when a
                     // back-arrival amount exists and a Collect list was supplied. Orders with a
                     // zero ArriveValue are skipped.
-                    if (((vCompanyFrame.PaymentMode == 0) && (num13 > 0M)) && (Collect != null))
+                    if (((vCompanyFrame.PaymentMode == 0) && (tTransBackArrive > 0M)) && (Collect != null))
                     {
-                        string dOCUMENTNO;
+                        string tPaymentNo;
                         // A single payment document is shared by the arrival and collection
                         // branches; it is created lazily by whichever runs first and inserted once
                         // near the end.
-                        if (row3 == null)
+                        if (tPaymentRow == null)
                         {
-                            dOCUMENTNO = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
-                            row3 = this.CreateNetWorkPaymentInfo(ClearEnabled.Done, dOCUMENTNO, OperationFrame.Operator, num9, num9);
+                            tPaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
+                            tPaymentRow = this.CreateNetWorkPaymentInfo(ClearEnabled.Done, tPaymentNo, OperationFrame.Operator, tNetWorkID, tNetWorkID);
                         }
-                        foreach (CollectOrderValue value2 in Collect)
+                        foreach (CollectOrderValue tOrderValue in Collect)
                         {
-                            if (value2.ArriveValue > 0M)
+                            if (tOrderValue.ArriveValue > 0M)
                             {
-                                sql = this.CreateNetWorkPaymentDetails(row3, null, value2.OrderID, value2.OrderNo, 2, value2.ArriveValue, value2.ArriveValue, 3, DateTime.Now.ToString(), OperationFrame.Operator, num9, DocumType.OrderType);
+                                sql = this.CreateNetWorkPaymentDetails(tPaymentRow, null, tOrderValue.OrderID, tOrderValue.OrderNo, 2, tOrderValue.ArriveValue, tOrderValue.ArriveValue, 3, DateTime.Now.ToString(), OperationFrame.Operator, tNetWorkID, DocumType.OrderType);
                                 if (sql == null)
                                 {
                                     return null;
@@ -550,9 +550,9 @@ namespace LMS.Data.Operation
                     return null;
                 }
             }
-            if (num4 > 0M)
+            if (tTransBackPay > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 3, num4, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 3, tTransBackPay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -562,9 +562,9 @@ namespace LMS.Data.Operation
                     return null;
                 }
             }
-            if (num5 > 0M)
+            if (tTransDeposit > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, num5, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.Uncollected);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, tTransDeposit, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.Uncollected);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -573,7 +573,7 @@ namespace LMS.Data.Operation
                 {
                     return null;
                 }
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, num5, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 14, tTransDeposit, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -583,27 +583,27 @@ namespace LMS.Data.Operation
                     return null;
                 }
             }
-            if (num6 > 0M)
+            if (tTransCollect > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, num6, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.Uncollected);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, tTransCollect, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.Uncollected);
                 if (sql != null)
                 {
                     item.Add(sql);
                     // Collection settlement follows the same rules as the arrival case, but is
                     // gated on the back-collect amount and uses each order's CollectValue.
-                    if (((num12 > 0M) && (vCompanyFrame.PaymentMode == 0)) && (Collect != null))
+                    if (((tTransBackCollect > 0M) && (vCompanyFrame.PaymentMode == 0)) && (Collect != null))
                     {
-                        string str5;
-                        if (row3 == null)
+                        string tPaymentNo;
+                        if (tPaymentRow == null)
                         {
-                            str5 = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
-                            row3 = this.CreateNetWorkPaymentInfo(ClearEnabled.Done, str5, OperationFrame.Operator, num9, num9);
+                            tPaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
+                            tPaymentRow = this.CreateNetWorkPaymentInfo(ClearEnabled.Done, tPaymentNo, OperationFrame.Operator, tNetWorkID, tNetWorkID);
                         }
-                        foreach (CollectOrderValue value3 in Collect)
+                        foreach (CollectOrderValue tOrderValue in Collect)
                         {
-                            if (value3.CollectValue > 0M)
+                            if (tOrderValue.CollectValue > 0M)
                             {
-                                sql = this.CreateNetWorkPaymentDetails(row3, null, value3.OrderID, value3.OrderNo, 1, value3.CollectValue, value3.CollectValue, 1, DateTime.Now.ToString(), OperationFrame.Operator, num9, DocumType.OrderType);
+                                sql = this.CreateNetWorkPaymentDetails(tPaymentRow, null, tOrderValue.OrderID, tOrderValue.OrderNo, 1, tOrderValue.CollectValue, tOrderValue.CollectValue, 1, DateTime.Now.ToString(), OperationFrame.Operator, tNetWorkID, DocumType.OrderType);
                                 if (sql == null)
                                 {
                                     return null;
@@ -617,17 +617,17 @@ namespace LMS.Data.Operation
                 {
                     return null;
                 }
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, num6, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 1, tTransCollect, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
                 }
             }
-            if (num7 > 0M)
+            if (tTransDeductPay > 0M)
             {
                 // Unlike the method above, deduction here is recorded as Uncollected rather than
                 // NPay.
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 11, num7, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.Uncollected);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 11, tTransDeductPay, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.Uncollected);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -637,9 +637,9 @@ namespace LMS.Data.Operation
                     return null;
                 }
             }
-            if (num8 > 0M)
+            if (tOilMoney > 0M)
             {
-                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 10, num8, DateTime.Now, OperationFrame.Operator, num9, 0, 0, ClearEnabled.NPay);
+                sql = this.GetCreateTransExpensesDetails(nTransExpenses, tTransID, tTransNumber, 10, tOilMoney, DateTime.Now, OperationFrame.Operator, tNetWorkID, 0, 0, ClearEnabled.NPay);
                 if (sql != null)
                 {
                     item.Add(sql);
@@ -650,9 +650,9 @@ namespace LMS.Data.Operation
                 }
             }
             item.Add(ConvertTo.ConvertToSQLUpDate(nTransExpenses, " where ID=" + nTransExpenses["ID"], true, 1, new string[0]));
-            if (row3 != null)
+            if (tPaymentRow != null)
             {
-                item.Add(ConvertTo.ConvertToSQLInsert(row3, true, 1, new string[0]));
+                item.Add(ConvertTo.ConvertToSQLInsert(tPaymentRow, true, 1, new string[0]));
             }
             // Only "派送" finishes at status 6 here; "直送" gets 2, which differs from
             // SetSelectTransferInfo.
@@ -672,10 +672,10 @@ namespace LMS.Data.Operation
             DataTable transDetailsTable = this.GetTransDetailsTable((int)TransRow["ID"], TransStatus.AcceptTrans);
             if (transDetailsTable.Rows.Count > 0)
             {
-                foreach (DataRow row5 in transDetailsTable.DefaultView.ToTable(true, new string[] { "OrderID" }).Select())
+                foreach (DataRow tOrderRow in transDetailsTable.DefaultView.ToTable(true, new string[] { "OrderID" }).Select())
                 {
-                    item.Add(this.SetOrderSignStatus((int)row5["OrderID"], TSignStatus.Accept));
-                    item.Add(this.GetCreateTransLog((int)row5["OrderID"], string.Empty, string.Format("快件已安排接货! 车牌号为:【{0}】 驾驶员为:【{1}】 联系电话:【{2}】", TransRow["LicenseNumber"].ToString(), TransRow["DriverName"].ToString(), TransRow["DriverPhone"].ToString()), DateTime.Now, false));
+                    item.Add(this.SetOrderSignStatus((int)tOrderRow["OrderID"], TSignStatus.Accept));
+                    item.Add(this.GetCreateTransLog((int)tOrderRow["OrderID"], string.Empty, string.Format("快件已安排接货! 车牌号为:【{0}】 驾驶员为:【{1}】 联系电话:【{2}】", TransRow["LicenseNumber"].ToString(), TransRow["DriverName"].ToString(), TransRow["DriverPhone"].ToString()), DateTime.Now, false));
                 }
             }
             List<string> collection = this.EnabledReceiptDetails((int)TransRow["ID"], DateTime.Now.ToString());
