@@ -90,22 +90,22 @@ namespace LMS.Operation.ChildSign
             e.GridPanel.Columns["CarrierName"].Visible = false;
             e.GridPanel.Columns["CarrierNo"].Visible = false;
             e.GridPanel.Columns["TransPhone"].Visible = false;
-            int num = 0;
-            decimal num2 = new decimal(0);
-            decimal num3 = new decimal(0);
-            decimal num4 = new decimal(0);
+            int TotalCount = 0;
+            decimal TotalCube = new decimal(0);
+            decimal TotalWeight = new decimal(0);
+            decimal TotalPrice = new decimal(0);
             foreach (GridRow row in e.GridPanel.Rows)
             {
                 // Each cast throws if a cell holds DBNull or a different numeric type, so these
                 // columns must come back non-null with exactly these types. For example, rows with
                 // TotalCount 3 and 5 give 8.
-                num += (int) row["TotalCount"].Value;
-                num2 += (decimal) row["TotalCube"].Value;
-                num3 += (decimal) row["TotalWeight"].Value;
-                num4 += (decimal) row["TransPrice"].Value;
+                TotalCount += (int) row["TotalCount"].Value;
+                TotalCube += (decimal) row["TotalCube"].Value;
+                TotalWeight += (decimal) row["TotalWeight"].Value;
+                TotalPrice += (decimal) row["TransPrice"].Value;
             }
             // Argument order must match TransCostString: count, cube, weight, freight.
-            e.GridPanel.Footer.Text = string.Format(TransCostString, new object[] { num, num2, num3, num4 });
+            e.GridPanel.Footer.Text = string.Format(TransCostString, new object[] { TotalCount, TotalCube, TotalWeight, TotalPrice });
             PanelHeadOperation.ClosePanelFilter(e.GridPanel);
             PanelHeadOperation.SetPanelHeadValue(e.GridPanel, LMS.Frame.TableFrame.vTableFrame.OutTransfer, new string[0]);
             MenuStripOperation.LoadMenuStripHead(e.GridPanel);
@@ -140,20 +140,20 @@ namespace LMS.Operation.ChildSign
             e.GridPanel.Columns["ID"].Visible = false;
             e.GridPanel.Columns["TransID"].Visible = false;
             e.GridPanel.Columns["OrderID"].Visible = false;
-            decimal num = new decimal(0);
-            decimal num2 = new decimal(0);
-            int num3 = 0;
-            decimal num4 = new decimal(0);
+            decimal TotalWeight = new decimal(0);
+            decimal TotalCube = new decimal(0);
+            int TotalCount = 0;
+            decimal TotalPrice = new decimal(0);
             foreach (GridRow row in e.GridPanel.Rows)
             {
-                num += (decimal) row["CargoWeight"].Value;
-                num2 += (decimal) row["CargoCube"].Value;
-                num3 += (int) row["CargoCount"].Value;
-                num4 += (decimal) row["TotalTransPrice"].Value;
+                TotalWeight += (decimal) row["CargoWeight"].Value;
+                TotalCube += (decimal) row["CargoCube"].Value;
+                TotalCount += (int) row["CargoCount"].Value;
+                TotalPrice += (decimal) row["TotalTransPrice"].Value;
             }
             // Argument order must match TransDetailsString, which differs from the vehicle footer:
             // weight, cube, count, freight.
-            e.GridPanel.Footer.Text = string.Format(TransDetailsString, new object[] { num, num2, num3, num4 });
+            e.GridPanel.Footer.Text = string.Format(TransDetailsString, new object[] { TotalWeight, TotalCube, TotalCount, TotalPrice });
             PanelHeadOperation.SetPanelHeadValue(e.GridPanel, LMS.Frame.TableFrame.vTableFrame.OutTransferDetails, new string[0]);
             this.MySuperGridOperation.CloseGridSelect(e.GridPanel);
             this.MySuperGridOperation.SetSuperGridColumnStyle(e.GridPanel, DevComponents.DotNetBar.SuperGrid.Style.Alignment.MiddleLeft);

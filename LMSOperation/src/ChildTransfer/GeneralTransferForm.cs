@@ -149,19 +149,19 @@ namespace LMS.Operation.ChildTransfer
             {
                 e.GridPanel.Columns[str].Visible = false;
             }
-            decimal num = 0M;
-            decimal num2 = 0M;
+            decimal TotalArrivePay = 0M;
+            decimal TotalCollectValue = 0M;
             // The footer totals cover all rows, ticked or not. The amount cells are cast straight
             // to decimal, so a null cell would throw.
             foreach (GridRow row in (CustomCollection<GridElement>)e.GridPanel.Rows)
             {
-                num += (decimal)row["ArrivePay"].Value;
-                num2 += (decimal)row["TotalCollectValue"].Value;
+                TotalArrivePay += (decimal)row["ArrivePay"].Value;
+                TotalCollectValue += (decimal)row["TotalCollectValue"].Value;
             }
             e.GridPanel.Columns["OrderNo"].Width = 0xc8;
             e.GridPanel.Columns["SelectButton"].HeaderText = "货款操作";
             e.GridPanel.Columns["SelectButton"].EditorType = typeof(GridCheckBoxXEditControl);
-            e.GridPanel.Footer.Text = string.Format("<div ailgn='left'>【合计到付:<font color='red'>{0}</font>】【合计代收货款:<font color='red'>{1}</font>】</div>", num, num2);
+            e.GridPanel.Footer.Text = string.Format("<div ailgn='left'>【合计到付:<font color='red'>{0}</font>】【合计代收货款:<font color='red'>{1}</font>】</div>", TotalArrivePay, TotalCollectValue);
             PanelHeadOperation.SetPanelHeadValue(e.GridPanel, vTableFrame.OutOrder, names);
             this.MySuperGridOperation.CloseGridSelect(e.GridPanel);
             this.MySuperGridOperation.SetSuperGridColumnStyle(e.GridPanel, Alignment.MiddleCenter);
@@ -655,11 +655,11 @@ namespace LMS.Operation.ChildTransfer
             this.MyTransValue.CollectValue = Convert.ToDecimal(this.CollectValueBox.Value);
             this.MyTransValue.TransDeductPay = Convert.ToDecimal(this.TransDeductPayBox.Value);
             System.Collections.Generic.List<CollectOrderValue> dBCollectOrderValue = new System.Collections.Generic.List<CollectOrderValue>();
-            string str2 = this.TransTypeBox.Text.Trim();
+            string vTransType = this.TransTypeBox.Text.Trim();
             // Each transport type checks a different set of fields. Any branch that returns false
             // leaves CallBak set to a message. If the checks pass and nothing is set to null,
             // CallBak stays empty, not null, so the worker still shows it as an error.
-            switch (str2)
+            switch (vTransType)
             {
                 // This type is checked in the same way as the other transport types.
                 case "接货":

@@ -171,10 +171,10 @@ using SystemFrame = LMS.Frame.SystemFrame;
             this.FormSet.Tables.Add(table);
             if (this.SelectPersonnelID > 0)
             {
-                DataTable table2 = this.MyClinetDBOperation.GetPersonnelTable(this.SelectPersonnelID);
-                if (table2.Rows.Count > 0)
+                DataTable PersonnelTable = this.MyClinetDBOperation.GetPersonnelTable(this.SelectPersonnelID);
+                if (PersonnelTable.Rows.Count > 0)
                 {
-                    this.SelectPersonnelRows = table2.Rows[0];
+                    this.SelectPersonnelRows = PersonnelTable.Rows[0];
                 }
             }
             if (this.CreateOperationLog)
