@@ -153,7 +153,7 @@ namespace LMS.Operation.ChildTransfer
             decimal TotalCollectValue = 0M;
             // The footer totals cover all rows, ticked or not. The amount cells are cast straight
             // to decimal, so a null cell would throw.
-            foreach (GridRow row in (CustomCollection<GridElement>)e.GridPanel.Rows)
+            foreach (GridRow row in e.GridPanel.Rows)
             {
                 TotalArrivePay += (decimal)row["ArrivePay"].Value;
                 TotalCollectValue += (decimal)row["TotalCollectValue"].Value;
