@@ -23,15 +23,17 @@ for dir in tests/LMS.Tests/*/; do
   fi
 done
 
-# run <results folder> <filter>: one test host under the time limit; 124 when it was stopped
+# run <results folder> <filter> <group number>: one test host under the time limit; 124 when it was stopped.
+# Each group looks for a free X display from a number of its own: a display just given up by the group before
+# can still be shutting down, and a client of the next server on that number was seen not to reach it.
 run() {
-  timeout -k 30 "$limit" xvfb-run -a -s "-screen 0 1280x1024x24" \
+  timeout -k 30 "$limit" xvfb-run -n $((99 + $3)) -a -s "-screen 0 1280x1024x24" \
     dotnet test tests/LMS.Tests/LMS.Tests.csproj --no-build -nologo --filter "$2" --logger trx --results-directory "$1"
 }
 
 for i in "${!groups[@]}"; do
   echo "== ${groups[$i]}"
-  run "$out/$i" "FullyQualifiedName~${groups[$i]}"
+  run "$out/$i" "FullyQualifiedName~${groups[$i]}" "$i"
   status=$?
   if [ $status -eq 124 ] || [ $status -eq 137 ]; then echo "== ${groups[$i]} was stopped (time limit $limit s)"; fi
 done
