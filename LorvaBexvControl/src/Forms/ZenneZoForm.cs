@@ -109,6 +109,23 @@ namespace LorvaBex.vControl.Forms
             LoadWorkerCompleted(sender, e);
         }
 
+        /// <summary>
+        /// 从后台线程把界面操作交给窗体; 窗体已关闭释放时不再执行
+        /// </summary>
+        protected void PostToForm(Action action)
+        {
+            try
+            {
+                if (!IsDisposed)
+                {
+                    BeginInvoke(action);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         #endregion
 
         #region 操作权限 (OperationLevel 缺少对应权限时调用, 子窗体关闭各自的按钮)

@@ -366,15 +366,6 @@ namespace LMS.Operation.ChildBase.ChildCargo {
             Close();
         }
 
-        private void PostToForm(Action action) {
-            try {
-                if (!IsDisposed) {
-                    BeginInvoke(action);
-                }
-            } catch (InvalidOperationException) {
-            }
-        }
-
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();

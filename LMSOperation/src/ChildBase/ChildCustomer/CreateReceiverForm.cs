@@ -282,20 +282,6 @@ namespace LMS.Operation.ChildBase.ChildCustomer
             }
         }
 
-        private void PostToForm(Action action)
-        {
-            try
-            {
-                if (!IsDisposed)
-                {
-                    BeginInvoke(action);
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
-
         /// <summary>
         /// 保存方法
         /// </summary>

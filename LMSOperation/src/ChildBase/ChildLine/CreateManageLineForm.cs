@@ -383,20 +383,6 @@ namespace LMS.Operation.ChildBase.ChildLine
 
 
 
-        private void PostToForm(Action action)
-        {
-            try
-            {
-                if (!IsDisposed)
-                {
-                    BeginInvoke(action);
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
-
         private void Save()
         {
             // The flag is cleared before validation. Every early return must set it back, or

@@ -281,20 +281,6 @@ using SystemFrame = LMS.Frame.SystemFrame;
             }
         }
 
-        private void PostToForm(Action action)
-        {
-            try
-            {
-                if (!IsDisposed)
-                {
-                    BeginInvoke(action);
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
-
         private void SavePersonnel()
         {
             ClinetDBOperation.PersonnelLevel SelectPersonnelLevel;

@@ -461,20 +461,6 @@ namespace LMS.Operation.ChildBusiness.ChildPlanOrder
             }
         }
 
-        private void PostToForm(Action action)
-        {
-            try
-            {
-                if (!IsDisposed)
-                {
-                    BeginInvoke(action);
-                }
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
-
         private void Save()
         {
             // isKeyDown guards against a second save while one is running. Every early return
