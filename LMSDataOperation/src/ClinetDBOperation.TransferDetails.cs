@@ -9,11 +9,12 @@ namespace LMS.Data.Operation
 public partial class ClinetDBOperation : IDisposable
 {
     #region "发车时使用的表"
-    public DataSet DestTransTable(int DestNetWorkID)
+    public DataSet DestTransTable(int DestNetWorkID, DateTime STime, DateTime ETime)
     {
         DataTable myDt = GetDestTransDetails(DestNetWorkID);
         DataTable transT = myDt.DefaultView.ToTable(true, "TransID");
-        string tSQL = string.Format("Select * from LMS_Transfer_Info where (TransStatus={0} OR TransStatus={1}) AND (", (int)TransStatus.Arrival, (int)TransStatus.Transing);
+        // Trips sent from the start of STime to the start of the day after ETime.
+        string tSQL = string.Format("Select * from LMS_Transfer_Info where (TransStatus={0} OR TransStatus={1}) AND TransTime>='{2}' AND TransTime<'{3}' AND (", (int)TransStatus.Arrival, (int)TransStatus.Transing, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
         if (transT.Rows.Count > 0)
         {
             for (int i = 0; i < transT.Rows.Count; i++)
@@ -54,6 +55,11 @@ public partial class ClinetDBOperation : IDisposable
                 myDt = dtr.CopyToDataTable();
                 myDt.TableName = "LMS_TransferDetails_Info";
             }
+        }
+        else
+        {
+            // No trip of the window: none of its goods either.
+            myDt = myDt.Clone();
         }
 
         DataSet myDs = new DataSet();

@@ -136,10 +136,6 @@ namespace LMS.Data.Operation
 				// Stored as the enum's integer value, matching the integer TransStatus comparisons
 				// used in the queries below.
 				chgRow["ArrivalStatus"] = (int)arriveStatus;
-				chgRow["CargoWeight"] = 0;
-				chgRow["CargoCube"] = 0;
-				chgRow["CargoCount"] = 0;
-				chgRow["TotalTransPrice"] = 0;
 				if (chgIsAdd)
 				{
 					chgRow["CargoWeight"] = (decimal)chgRow["CargoWeight"] + (decimal)sRow["CargoWeight"];
@@ -172,14 +168,14 @@ namespace LMS.Data.Operation
 				}
 				// The order is marked as in transit in the same batch as its detail row.
 				listSQL.Add(this.SetOrderSignStatus((int)sRow["OrderID"], TSignStatus.OrderTrans));
+				// Vehicle totals grow by the item loaded now, read before the split below empties
+				// its stock row, and the vehicle row is written once after the loop.
+				tRow["TotalCount"] = (int)tRow["TotalCount"] + (int)sRow["CargoCount"];
+				tRow["TotalCube"] = (decimal)tRow["TotalCube"] + (decimal)sRow["CargoCube"];
+				tRow["TotalWeight"] = (decimal)tRow["TotalWeight"] + (decimal)sRow["CargoWeight"];
 				// Builds the statement that takes the item's full CargoCount out of stock; a null
 				// result aborts the whole loading with nothing written.
 				sql = this.SplitStorageInfo(sRow, (int)sRow["CargoCount"]);
-				// Vehicle totals grow by what this detail row now holds, and the vehicle row is
-				// written once after the loop.
-				tRow["TotalCount"] = (int)tRow["TotalCount"] + (int)chgRow["CargoCount"];
-				tRow["TotalCube"] = (decimal)tRow["TotalCube"] + (decimal)chgRow["CargoCube"];
-				tRow["TotalWeight"] = (decimal)tRow["TotalWeight"] + (decimal)chgRow["CargoWeight"];
 				if (sql != null)
 				{
 					listSQL.Add(sql);

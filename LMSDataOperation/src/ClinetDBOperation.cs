@@ -336,11 +336,12 @@ namespace LMS.Data.Operation
                             CreateNetWorkPaymentDetails(vPaymentRow, null, (int)vRow["ID"], vRow["TransNo"].ToString(), 2, (decimal)vRow["TransArrivePay"], (decimal)vRow["TransArrivePay"], 3, DateTime.Now.ToString(), OperationFrame.Operator, OperationFrame.NetWorkID, DocumType.TransType);
                         }
                         vRow["TransStatus"] = 3;
-                        vSql.Add(ConvertTo.ConvertToSQLUpDate(vRow, string.Concat(" where ID=", vRow["ID"]), true));
                         vSql.Add(SetCarStatus((int)vRow["CarID"], NetWorkID, CarStatus.Standby));
                     }
                     for (int i = 0; i < CargoRow.Length; i++)
                     { vSql.AddRange(ArrivalOperation(vRow, CargoRow[i], OperationFrame.NetWorkID)); }
+                    // The trip row is written after the arrivals have lowered its totals.
+                    vSql.Add(ConvertTo.ConvertToSQLUpDate(vRow, string.Concat(" where ID=", vRow["ID"]), true));
                 }
                 if (ReceiptID.Length > 0)
                 { vSql.AddRange(GetArrivalReceiptDetails(ReceiptID, OperationFrame.NetWorkID)); }

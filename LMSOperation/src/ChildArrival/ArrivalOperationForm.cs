@@ -357,7 +357,7 @@ namespace LMS.Operation.ChildArrival
             
             MyClinetDBOperation = new ClinetDBOperation();
 
-            this.FormSet = MyClinetDBOperation.DestTransTable(OperationFrame.NetWorkID);
+            this.FormSet = MyClinetDBOperation.DestTransTable(OperationFrame.NetWorkID, this.STimeInput.Value, this.ETimeInput.Value);
 
             // Receipts are fetched for every loaded shipment row and added to the same DataSet, so
             // the relation below can join them.

@@ -280,6 +280,7 @@ namespace LMS.Operation.ChildTransfer
                 MyTransValue.TransPrepay = Convert.ToDecimal(TransPrepay.Value);//预付
                 MyTransValue.TransArrivepay = Convert.ToDecimal(TransArrivepayBox.Value);//到付
                 MyTransValue.TransBackpay = Convert.ToDecimal(TransBackpay.Value);//回付
+                MyTransValue.TransMonthlyPay = Convert.ToDecimal(TransMonthlyPay.Value);//月结
                 // TransBackCollect is only assigned while the switch is on. Otherwise MyTransValue
                 // keeps whatever it held before, which is zero on the first save of this form.
                 if (BackCollectSwitchButton.Value)

@@ -1030,6 +1030,7 @@ namespace LMS.Operation.ChildTransfer
             this.MyTransValue.TransPrepay = Convert.ToDecimal(this.TransPrepay.Value);
             this.MyTransValue.TransArrivepay = Convert.ToDecimal(this.TransArrivepayBox.Value);
             this.MyTransValue.TransBackpay = Convert.ToDecimal(this.TransBackpay.Value);
+            this.MyTransValue.TransMonthlyPay = Convert.ToDecimal(this.TransMonthlyPay.Value);
             // The collected-value refund is stored only when its switch is on. Otherwise
             // MyTransValue keeps whatever value it already held.
             if (this.BackCollectSwitchButton.Value)

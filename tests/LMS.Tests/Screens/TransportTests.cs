@@ -179,6 +179,20 @@ namespace LMS.Tests.Screens
                 trip = db.GetTransTable((int)trip["ID"]).Rows[0];
                 Assert.Equal(new object[] { 17, 8.5m }, new[] { trip["TotalCount"], trip["TotalWeight"] });
             }
+            // the 3 pieces left, selected and loaded with 批量装车, join the line that holds the 7 split before
+            using (var form = ShowWithTrip(trip))
+            {
+                Row(Field<SuperGridControl>(form, "StorageGridControl"), "OrderID", order["ID"]).IsSelected = true;
+                Click(form, "BatchTransButtonItem");
+                using (var db = Db())
+                    Assert.True(Pump(() => db.GetStorageTable((int)order["ID"], OperationFrame.NetWorkID).Rows.Count == 0), string.Join(" ", fixture.Messages));
+            }
+            using (var db = Db())
+            {
+                Assert.Equal(10, db.GetTransDetailsTable((int)trip["ID"]).Select("OrderID=" + order["ID"]).Single()["CargoCount"]);
+                trip = db.GetTransTable((int)trip["ID"]).Rows[0];
+                Assert.Equal(new object[] { 20, 10m }, new[] { trip["TotalCount"], trip["TotalWeight"] });
+            }
         }
 
         [Fact]
@@ -196,7 +210,8 @@ namespace LMS.Tests.Screens
         [Fact]
         public void Job33_BackPayAndMonthlyPayTakeWhatIsLeftOfTheFreight()
         {
-            using (var form = ShowLoaded(new EnabledTransExpenses((int)NewTrip()["ID"])))
+            int trip = (int)NewTrip()["ID"];
+            using (var form = ShowLoaded(new EnabledTransExpenses(trip)))
             {
                 var price = Field<DevComponents.Editors.DoubleInput>(form, "TransPriceBox");
                 var prepay = Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "CheckTransPrePay");
@@ -209,6 +224,10 @@ namespace LMS.Tests.Screens
                 price.Value = 800;
                 Field<DevComponents.DotNetBar.Controls.CheckBoxX>(form, "CheckTransMonthlyPay").Checked = true;
                 Assert.Equal(300, Field<DevComponents.Editors.DoubleInput>(form, "TransMonthlyPay").Value);
+                // saved, the trip holds both parts
+                Click(form, "SaveButtonItem");
+                using (var db = Db())
+                    Assert.True(Pump(() => (decimal)db.GetTransTable(trip).Rows[0]["TransMonthlyPay"] == 300m), string.Join(" ", fixture.Messages));
             }
         }
 
@@ -351,6 +370,26 @@ namespace LMS.Tests.Screens
             {
                 Assert.Equal(3, (int)db.GetTransTable((int)TransportData.Chain.Trip["ID"]).Rows[0]["TransStatus"]);
                 Assert.Single(db.GetStorageTable((int)TransportData.Chain.PickupOrder["ID"], TransportData.DestNetWorkID()).Rows);
+                // every piece is off the trip
+                Assert.Equal(0, (int)db.GetTransTable((int)TransportData.Chain.Trip["ID"]).Rows[0]["TotalCount"]);
+            }
+        }
+
+        [Fact]
+        public void Job36_ArrivalListKeepsToItsDateWindow()
+        {
+            DataRow order = NewOrder(), trip = NewTrip();
+            Load(trip, order);
+            Depart(trip);
+            AtDest();
+            using (var form = ShowLoaded(new LMS.Operation.ChildArrival.ArrivalOperationForm()))
+            {
+                Field<DevComponents.DotNetBar.SuperTabStrip>(form, "TransDetailsTabStrip").SelectedTab = Field<DevComponents.DotNetBar.SuperTabItem>(form, "TransDetailsTabItem");
+                Func<bool> listed = () => Field<SuperGridControl>(form, "ArrivalTransGridControl").PrimaryGrid.Rows.OfType<GridRow>().Any(r => Equals(r["TransID"].Value, trip["ID"]));
+                Assert.True(listed());
+                Field<System.Windows.Forms.DateTimePicker>(form, "STimeInput").Value = DateTime.Today.AddDays(1);
+                Reload(form);
+                Assert.False(listed());
             }
         }
     }
