@@ -423,6 +423,23 @@ namespace LMS.Data.Operation
          }
 
         /// <summary>
+        /// 修改货运日志
+        /// </summary>
+        public string EditTransLog(int ID, string TransLog, DateTime TransTime, bool TrasnLogType)
+        {
+            List<LMS.Frame.TableFrame.SerSqlParameter> ParameterList = new List<LMS.Frame.TableFrame.SerSqlParameter>();
+            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@TransLog", TransLog)));
+            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@TransTime", TransTime)));
+            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@TransLogType", TrasnLogType ? 1 : 0)));
+            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@ID", ID)));
+            if (this.MyDBOperation.ExecuteParamerterSql("Update LMS_TransLog_Info set TransLog=@TransLog,TransTime=@TransTime,TransLogType=@TransLogType where ID=@ID", ParameterList.ToArray()) > 0)
+            {
+                return null;
+            }
+            return "0X6000005";
+        }
+
+        /// <summary>
         /// 创建用车登元信息
         /// </summary>
         /// <param name="LicenseNumberID"></param>

@@ -145,7 +145,8 @@ namespace LMS.Operation.ChildTransfer
             string CallBack = null;
             System.DateTime TackTime = System.DateTime.Now;
             string TackMessage = null;
-            bool Tacktype = TackSwitchButton.Value;
+            // The switch is on for 查询信息 (TransLogType 0) and off for 系统信息 (1), as the load shows it.
+            bool Tacktype = !TackSwitchButton.Value;
             if (TackTimeInput.Text.Trim().Length == 0)
             {
                 ShowMessageBox.ShowInfoBox("请输入跟踪时间!", "提示", MessageBoxButtons.OK);
@@ -168,7 +169,7 @@ namespace LMS.Operation.ChildTransfer
                     vSelectDict.Add((int)dr["OrderID"], dr["OrderNo"].ToString());
                 }
             }
-            else
+            else if (SelectRow != null)
             {
                 vSelectDict.Add((int)SelectRow["ID"], SelectRow["OrderNo"].ToString());
             }
@@ -176,7 +177,8 @@ namespace LMS.Operation.ChildTransfer
             // the form is posted back to the UI thread with BeginInvoke.
             ThreadPool.QueueUserWorkItem((CreateTackThread) =>
                 {
-                    CallBack = MyClinetDBOperation.CreateTransLogs(vSelectDict, TackMessage, TackTime, Tacktype);
+                    // The edit constructor sets TackID, and its entry is updated in place.
+                    CallBack = TackID > 0 ? MyClinetDBOperation.EditTransLog(TackID, TackMessage, TackTime, Tacktype) : MyClinetDBOperation.CreateTransLogs(vSelectDict, TackMessage, TackTime, Tacktype);
                     // A non-null result is the error message to show, and the form then stays
                     // open.
                     if (CallBack == null)

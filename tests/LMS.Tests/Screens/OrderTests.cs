@@ -324,6 +324,23 @@ namespace LMS.Tests.Screens
                 ClickCell(orders, orderRow(), "OrderNo");
                 Assert.Equal(before + 1, logged());
                 Assert.Contains(Rows(logs), r => (string)r["TransLog"].Value == entry);
+
+                // the entry opened again from its line (double click) and saved with new text is changed in place, its type kept
+                string edited = Unique("已到达终点站");
+                GridRow line = Rows(logs).First(r => (string)r["TransLog"].Value == entry);
+                object type = line["TransLogType"].Value;
+                fixture.OnShown<CreateCarrierTackForm>(dialog =>
+                {
+                    Assert.True(Pump(() => Field<TextBoxX>(dialog, "TackMessageBox").Text == entry));
+                    Field<TextBoxX>(dialog, "TackMessageBox").Text = edited;
+                    Click(dialog, "SaveButtonItem");
+                    Assert.True(Pump(() => !dialog.Visible), "CreateCarrierTackForm did not close after saving: " + string.Join(" ", fixture.Messages));
+                });
+                TransportData.DoubleClick(line, "TransLog");
+                Reload(form);
+                ClickCell(orders, orderRow(), "OrderNo");
+                Assert.Equal(before + 1, logged());
+                Assert.Equal(type, Rows(logs).First(r => (string)r["TransLog"].Value == edited)["TransLogType"].Value);
             }
         }
 
