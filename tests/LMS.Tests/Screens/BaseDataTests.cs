@@ -249,6 +249,19 @@ namespace LMS.Tests.Screens
                 }, save: "SaveButton").Single(r => (string)r["UserName"].Value == name);
                 Assert.Equal(department, row["DepartmentName"].Value);
                 Assert.Equal(ScreenFixture.TestNetWorkName, row["NetWorkName"].Value);
+                // opened again (double click) and saved without touching the hire date, the person keeps it
+                int id = (int)row["ID"].Value;
+                TransportData.Sql("UPDATE LMS_Personnel_Info SET WorkTime=@p0 WHERE ID=@p1", new DateTime(2020, 3, 1), id);
+                bool closed = false;
+                fixture.OnShown<CreatePersonnelForm>(dialog =>
+                {
+                    Click(dialog, "SaveButton");
+                    closed = Pump(() => !dialog.Visible);
+                });
+                ClickCell(Field<SuperGridControl>(list, "PersonnelGridControl"), row, "UserName", doubleClick: true);
+                Assert.True(closed, "CreatePersonnelForm stayed open: " + string.Join(" ", fixture.Messages));
+                using (var db = Db())
+                    Assert.Equal(new DateTime(2020, 3, 1), Convert.ToDateTime(db.GetPersonnelTable(id).Rows[0]["WorkTime"]).Date);
             }
         }
 

@@ -216,6 +216,7 @@ using SystemFrame = LMS.Frame.SystemFrame;
                     this.DepartmentBox.SelectedValue = (int) this.SelectPersonnelRows["DepartmentID"];
                     this.PostBox.SelectedValue = (int) this.SelectPersonnelRows["PostID"];
                     this.UserAgeTimeBox.Value = Convert.ToDateTime(this.SelectPersonnelRows["AgeTime"]);
+                    this.WorkTimeBox.Value = Convert.ToDateTime(this.SelectPersonnelRows["WorkTime"]);
                     this.RemarksBox.Text = this.SelectPersonnelRows["Remarks"].ToString();
                     this.NetWorkBox.SelectedValue = (int) this.SelectPersonnelRows["NetWorkID"];
                     this.PersonnelGroupBox.SelectedValue = (int) this.SelectPersonnelRows["GroupID"];
