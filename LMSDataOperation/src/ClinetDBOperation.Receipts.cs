@@ -270,9 +270,10 @@ namespace LMS.Data.Operation
         /// This adds the names of the owning, destination and sending branches, each placed beside
         /// its ID column. Each step works on the table that the previous step produced.
         /// </summary>
-        public DataTable GetReceiptOrdersTable(int NetWorkID)
+        public DataTable GetReceiptOrdersTable(int NetWorkID, DateTime STime, DateTime ETime)
         {
-            string sql = string.Format("Select * from LMS_ReceiptDetails_Info where NetWorkID={0}",NetWorkID);
+            // Receipts of the waybills dated from the start of STime to the start of the day after ETime.
+            string sql = string.Format("Select * from LMS_ReceiptDetails_Info where NetWorkID={0} AND OrderID IN (Select ID from LMS_Order_Info where ReceiptDate>='{1}' AND ReceiptDate<'{2}')", NetWorkID, STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable OrderTable = MyDBOperation.FillToDataTable(sql);
             OrderTable.TableName = "LMS_ReceiptDetails_Info";
 

@@ -138,7 +138,7 @@ namespace LMS.Operation.ChildArrival
             FormSet = new DataSet();
             MyClinetDBOperation = new ClinetDBOperation();
             //将记录存入表集
-            FormSet.Tables.Add(MyClinetDBOperation.GetReceiptOrdersTable(OperationFrame.NetWorkID));
+            FormSet.Tables.Add(MyClinetDBOperation.GetReceiptOrdersTable(OperationFrame.NetWorkID, STimeInput.Value, ETimeInput.Value));
             //添加按钮列
             DataColumn ckownShipment = new DataColumn();
             ckownShipment.ColumnName = "BackReceipt";

@@ -74,6 +74,12 @@ namespace LMS.Tests.Screens
             DataRow trip = NewTrip();
             using (var form = ShowLoaded(new ReceiptsDetailsForm()))
             {
+                // a window that starts after the waybill's day leaves its receipt out
+                Field<System.Windows.Forms.DateTimePicker>(form, "STimeInput").Value = DateTime.Today.AddDays(1);
+                Reload(form);
+                Assert.DoesNotContain(Rows(Field<SuperGridControl>(form, "ReceiptsGridControl")), r => Equals(r["OrderID"].Value, order["ID"]));
+                Field<System.Windows.Forms.DateTimePicker>(form, "STimeInput").Value = DateTime.Today;
+                Reload(form);
                 Row(Field<SuperGridControl>(form, "ReceiptsGridControl"), "OrderID", order["ID"]).IsSelected = true;
                 fixture.OnShown<CreateReceiptsForm>(dialog =>
                 {
