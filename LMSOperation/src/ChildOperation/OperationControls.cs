@@ -92,17 +92,17 @@ namespace LMS.Operation.ChildOperation
         public DevComponents.DotNetBar.ButtonItem ParameButtonItem;
         private string FormGUID = "C1C158F0-2974-47BA-BE0D-3B8E119309D9";//窗体对应GUID
         /// <summary>
-        /// Callers must pass exactly FormGUID; any other value disposes the control at once, before
-        /// the lock checker below is created.
+        /// Callers must pass exactly FormGUID; any other value disposes the control at once, with
+        /// the lock checker it has just created.
         /// </summary>
         public OperationControls(string _GUID)
         {
             InitializeComponent();
+            ClinetLockOperation = new OperationCheck();
             if (!string.Equals(_GUID, FormGUID))
             {
                 Dispose();
             }
-            ClinetLockOperation = new OperationCheck();
         }
         /// <summary>
         /// Reacts to two window messages before normal handling; base.WndProc still runs for every

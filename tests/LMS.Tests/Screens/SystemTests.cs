@@ -249,6 +249,9 @@ namespace LMS.Tests.Screens
                 Assert.True(sideBar.PostButtonItem.Enabled);
                 Assert.False(sideBar.CarButtonItem.Enabled);
             }
+            // a side bar asked for with another GUID is disposed at once
+            using (var other = new OperationControls(Guid.NewGuid().ToString()))
+                Assert.True(other.IsDisposed);
             using (var posts = new PostDetailsForm())
             {
                 rights.CheckLevel(posts);
