@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net.Mail;
 using System.Runtime.CompilerServices;
@@ -17,8 +18,8 @@ namespace LorvaBex.Code
         private string mailPassword;
         public ExceptionMode(string Source, string vErr, string _CompanyName=null, string _Vesion=null, string _BackMessage=null)
         {
-            mailUser = "bug@reports.example";
-            mailPassword = "<SMTP_PASSWORD>";
+            mailUser = ConfigurationManager.AppSettings["ErrorMailUser"];
+            mailPassword = ConfigurationManager.AppSettings["ErrorMailPassword"];
             InitializeInstance(this);
 
             string message = Source;
@@ -53,8 +54,8 @@ namespace LorvaBex.Code
         }
         public ExceptionMode(Exception vErr, string _CompanyName = null, string _Vesion = null, string _BackMessage = null)
         {
-            mailUser = "bug@reports.example";
-            mailPassword = "<SMTP_PASSWORD>";
+            mailUser = ConfigurationManager.AppSettings["ErrorMailUser"];
+            mailPassword = ConfigurationManager.AppSettings["ErrorMailPassword"];
             InitializeInstance(this);
 
             // Source may be null. In that case the concatenation below gives an empty module name
