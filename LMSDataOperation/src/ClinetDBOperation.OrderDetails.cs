@@ -740,9 +740,10 @@ namespace LMS.Data.Operation
                 NewRow["EditTime"] = DateTime.Now.ToString();
                 DropSql.Add(ConvertTo.ConvertToSQLInsert(NewRow));
             }
-            // The log reads the order number from the first detail row. The order must therefore
-            // have at least one detail line when this is called.
-            DropSql.Add(GetCreateTransLog(_OrderID, MyTable1.Rows[0]["OrderNo"].ToString(), string.Format("订单编号【{0}】快件已进入【{1}】库存,等待装车", MyTable1.Rows[0]["OrderNo"].ToString(), SystemFrame.OperationFrame.NetWorkName), DateTime.Now, false));
+            // The log reads the order number from the first detail row; with no detail lines
+            // nothing is queued and the fixed code is returned.
+            if (MyTable1.Rows.Count > 0)
+                DropSql.Add(GetCreateTransLog(_OrderID, MyTable1.Rows[0]["OrderNo"].ToString(), string.Format("订单编号【{0}】快件已进入【{1}】库存,等待装车", MyTable1.Rows[0]["OrderNo"].ToString(), SystemFrame.OperationFrame.NetWorkName), DateTime.Now, false));
             if (DropSql.Count > 0)
             {
                 return MyDBOperation.ExecuteSqlList(DropSql.ToArray());
