@@ -129,8 +129,10 @@ namespace LMS.Operation.Class
                             {
                                 sb.Append(data[i].ToString("x2"));
                             }
-                            if ((from dbs in NewVersion.VersionMD.Values where dbs == sb.ToString().ToUpper() select dbs).SingleOrDefault<string>() != null)
+                            // A file whose hash is not among the version's drops the whole pack.
+                            if ((from dbs in NewVersion.VersionMD.Values where dbs == sb.ToString().ToUpper() select dbs).SingleOrDefault<string>() == null)
                             {
+                                Directory.Delete(vSystemFrame.PackPath, true);
                                 return;
                             }
                         }
