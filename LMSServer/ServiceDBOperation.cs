@@ -107,9 +107,9 @@ namespace LMS.Server
             return Run(ClinetMD, () => MyDBOperation.ExecuteSql(value, (vParamer ?? new SerSqlParameter[0]).Select(p => (DbParameter)p.ToSqlParameter()).ToArray()));
         }
 
-        public DataSet ExecSpDataSet(string value, DbParameter[] vParamer, string ClinetMD)
+        public DataSet ExecSpDataSet(string value, SerSqlParameter[] vParamer, string ClinetMD)
         {
-            return Run(ClinetMD, () => MyDBOperation.GetSpDataSet(value, vParamer));
+            return Run(ClinetMD, () => MyDBOperation.GetSpDataSet(value, (vParamer ?? new SerSqlParameter[0]).Select(p => (DbParameter)p.ToSqlParameter()).ToArray()));
         }
 
         /// <summary>

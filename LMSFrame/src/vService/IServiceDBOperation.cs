@@ -38,7 +38,7 @@ namespace LMS.Frame.vService
         /// <param name="ClinetMD"></param>
         /// <returns></returns>
         [OperationContract]
-        DataSet ExecSpDataSet(string value, System.Data.Common.DbParameter[] vParamer,string ClinetMD);
+        DataSet ExecSpDataSet(string value, SerSqlParameter[] vParamer,string ClinetMD);
 
         /// <summary>
         /// Execute Paramerter Sql Command;
