@@ -32,28 +32,13 @@ namespace LMS.Operation.Class
         {
             while (IsEnabled)
             {
-                // The deadline is checked field by field, not as a whole date, so a time is "past"
-                // only when year, month, day, hour and minute each reach the deadline's. Deadline
-                // 10:50 on day 5 is not reached at 11:10 on day 5 (minute 10 < 50) nor at 00:55 on
-                // day 6 (hour 0 < 10).
-                if (DateTime.Now.Year >= LockTimeValue.Year)
+                // The deadline is compared as a whole date and time.
+                if (DateTime.Now >= LockTimeValue)
                 {
-                    if (DateTime.Now.Month >= LockTimeValue.Month)
-                    {
-                        if (DateTime.Now.Day >= LockTimeValue.Day)
-                        {
-                            if (DateTime.Now.Hour >= LockTimeValue.Hour)
-                            {
-                                if (DateTime.Now.Minute >= LockTimeValue.Minute)
-                                {
-                                    // The worker ends after one lock request; Start must be called
-                                    // again to re-arm the timer.
-                                    NowLock();
-                                    return;
-                                }
-                            }
-                        }
-                    }
+                    // The worker ends after one lock request; Start must be called again to
+                    // re-arm the timer.
+                    NowLock();
+                    return;
                 }
                    
                 // The deadline is polled once a minute, so locking can come up to a minute late.
