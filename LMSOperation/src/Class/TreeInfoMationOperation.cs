@@ -77,14 +77,14 @@ namespace LMS.Operation.Class {
         /// <param name="DepartmnetEvnet">The departmnet evnet.</param>
         /// <param name="NodeCheck">if set to <c>true</c> [node check].</param>
         /// <param name="e">The personnel node click handler.</param>
-        /// <returns>Node.</returns>
+        /// <returns>Node[].</returns>
         [Obsolete("注意这里")]
-        public static Node SetDevAdvTreeNode_Personnel(DataRelation vRelation, Image vImage, Image PImage, Image MImage, EventHandler DepartmnetEvnet, bool NodeCheck = false, EventHandler e = null
+        public static Node[] SetDevAdvTreeNode_Personnel(DataRelation vRelation, Image vImage, Image PImage, Image MImage, EventHandler DepartmnetEvnet, bool NodeCheck = false, EventHandler e = null
             ) {
             var vSelect = vRelation.ChildTable.Select("SuperID=0");
-            Node vNode = null;
+            var vNodes = new Node[vSelect.Length];
             for (var i = 0; i < vSelect.Length; i++) {
-                vNode = new Node(vSelect[i]["DepartmentName"].ToString());
+                var vNode = vNodes[i] = new Node(vSelect[i]["DepartmentName"].ToString());
                 vNode.Name = "D" + vSelect[i]["ID"];
                 vNode.Image = vImage;
                 // The personnel rows come from the relation's ParentTable and the departments from
@@ -93,14 +93,11 @@ namespace LMS.Operation.Class {
                 CreatePersonnelNode(vNode, (int) vSelect[i]["ID"], PImage, MImage, vRelation.ParentTable, NodeCheck, e);
                 SetAdvTreePersonnelNode(vNode, (int) vSelect[i]["ID"], vRelation, vImage, PImage, MImage, DepartmnetEvnet,
                     NodeCheck, e);
+                vNode.Expanded = true;
             }
 
-
-            // If no row has SuperID 0, vNode is still null here and this line throws a
-            // NullReferenceException. With several root rows, only the last root built is expanded
-            // and returned; the others are discarded.
-            vNode.Expanded = true;
-            return vNode;
+            // One expanded node per root row; none when no row has SuperID 0.
+            return vNodes;
         }
 
         /// <summary>
