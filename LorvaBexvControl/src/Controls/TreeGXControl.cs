@@ -67,6 +67,7 @@ namespace LorvaBex.vControl.Controls
         private void DeparmentLabe_Click(object sender, EventArgs e)
         {
             this.Expanded = !this.Expanded;
+            this.Height = this.Expanded ? _originalHeight : DeparmentLabe.Height;
         }
 
         protected override void Dispose(bool disposing)
