@@ -371,7 +371,7 @@ namespace LMS.Data.Operation
         /// <param name="AuditValue">审核结果</param>
         /// <param name="Operator">审核员</param>
         /// <param name="OperatorTime">审核时间</param>
-        /// <returns>NULL-失败 |7000005-成功 | ERR-异常码</returns>
+        /// <returns>NULL-成功 |0X7000005-失败 | ERR-异常码</returns>
         [Obsolete("发运结算同日常费用结算未做")]
         public string AuditConvertsPayment(int[] PaymentID, int NetWorkID, string AuditTitel, string AuditValue, string Operator, DateTime OperatorTime, bool PaymentMode = false)
         {
