@@ -104,12 +104,20 @@ namespace LMS.Server
 
         public int ExecuteParamerterSql(string value, SerSqlParameter[] vParamer, string ClinetMD)
         {
-            return Run(ClinetMD, () => MyDBOperation.ExecuteSql(value, (vParamer ?? new SerSqlParameter[0]).Select(p => (DbParameter)p.ToSqlParameter()).ToArray()));
+            return Run(ClinetMD, () => MyDBOperation.ExecuteSql(value, ToDbParameters(vParamer)));
         }
 
         public DataSet ExecSpDataSet(string value, SerSqlParameter[] vParamer, string ClinetMD)
         {
-            return Run(ClinetMD, () => MyDBOperation.GetSpDataSet(value, (vParamer ?? new SerSqlParameter[0]).Select(p => (DbParameter)p.ToSqlParameter()).ToArray()));
+            return Run(ClinetMD, () => MyDBOperation.GetSpDataSet(value, ToDbParameters(vParamer)));
+        }
+
+        /// <summary>
+        /// 将经WCF传来的参数还原为 SqlParameter (null 视为无参数)
+        /// </summary>
+        static DbParameter[] ToDbParameters(SerSqlParameter[] vParamer)
+        {
+            return (vParamer ?? new SerSqlParameter[0]).Select(p => (DbParameter)p.ToSqlParameter()).ToArray();
         }
 
         /// <summary>

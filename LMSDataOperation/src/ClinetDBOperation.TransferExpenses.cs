@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using LorvaBex.Code;
 using LorvaBex.Data.Operation;
+using LMS.Frame.TableFrame;
+using System.Data.SqlClient;
 
 /// <summary>
 /// 客户区的数据查询操作
@@ -427,11 +429,11 @@ namespace LMS.Data.Operation
         /// </summary>
         public string EditTransLog(int ID, string TransLog, DateTime TransTime, bool TrasnLogType)
         {
-            List<LMS.Frame.TableFrame.SerSqlParameter> ParameterList = new List<LMS.Frame.TableFrame.SerSqlParameter>();
-            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@TransLog", TransLog)));
-            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@TransTime", TransTime)));
-            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@TransLogType", TrasnLogType ? 1 : 0)));
-            ParameterList.Add(new LMS.Frame.TableFrame.SerSqlParameter(new System.Data.SqlClient.SqlParameter("@ID", ID)));
+            List<SerSqlParameter> ParameterList = new List<SerSqlParameter>();
+            ParameterList.Add(new SerSqlParameter(new SqlParameter("@TransLog", TransLog)));
+            ParameterList.Add(new SerSqlParameter(new SqlParameter("@TransTime", TransTime)));
+            ParameterList.Add(new SerSqlParameter(new SqlParameter("@TransLogType", TrasnLogType ? 1 : 0)));
+            ParameterList.Add(new SerSqlParameter(new SqlParameter("@ID", ID)));
             if (this.MyDBOperation.ExecuteParamerterSql("Update LMS_TransLog_Info set TransLog=@TransLog,TransTime=@TransTime,TransLogType=@TransLogType where ID=@ID", ParameterList.ToArray()) > 0)
             {
                 return null;
