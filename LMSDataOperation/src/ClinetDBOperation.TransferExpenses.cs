@@ -237,9 +237,10 @@ namespace LMS.Data.Operation
             TempTable.TableName = "LMS_TransExpenses_Info";
             return TempTable;
         }
-        public DataTable GetTransExpensesTable()
+        public DataTable GetTransExpensesTable(DateTime STime, DateTime ETime)
         {
-            string TempSql = string.Format("select * from LMS_TransExpenses_Info ");
+            // Trips sent from the start of STime to the start of the day after ETime.
+            string TempSql = string.Format("select * from LMS_TransExpenses_Info where TransTime>='{0}' AND TransTime<'{1}'", STime.ToString("yyyy-MM-dd"), ETime.AddDays(1).ToString("yyyy-MM-dd"));
             DataTable TempTable = this.MyDBOperation.FillToDataTable(TempSql);
             TempTable.TableName = "LMS_TransExpenses_Info";
             return TempTable;

@@ -106,7 +106,7 @@ namespace LMS.Operation.ChildFinance
             }));
             DataSet vLoadSet = new DataSet();
             ClinetDBOperation vClinetDBOp = new ClinetDBOperation();
-            vLoadSet.Tables.Add(vClinetDBOp.GetTransExpensesTable());
+            vLoadSet.Tables.Add(vClinetDBOp.GetTransExpensesTable(STimeInput.Value, ETimeInput.Value));
             vLoadSet.Tables.Add(vClinetDBOp.GetTransExpensesDetails());
             FormSet = vLoadSet;
             // Only the first load is logged. Later reloads from date changes skip this.

@@ -131,9 +131,13 @@ namespace LMS.Tests.Screens
             Chain.Departed(); // freight 300, all prepaid, not yet paid
             using (var form = ShowLoaded(new TransClearingForm()))
             {
-                GridRow account = Row(Field<SuperGridControl>(form, "TransExpenGridControl"), "TransNo", Chain.Trip["TransNo"]);
+                var grid = Field<SuperGridControl>(form, "TransExpenGridControl");
+                GridRow account = Row(grid, "TransNo", Chain.Trip["TransNo"]);
                 Assert.Equal(300m, (decimal)account["TotalPayables"].Value);
                 Assert.NotEqual((int)ClinetDBOperation.ClearEnabled.Clear, (int)account["IsEnabled"].Value);
+                // a window that starts tomorrow leaves the trip's account out
+                Field<System.Windows.Forms.DateTimePicker>(form, "STimeInput").Value = DateTime.Today.AddDays(1);
+                Assert.True(Pump(() => !Rows(grid).Any(r => Equals(r["TransNo"].Value, Chain.Trip["TransNo"]))), "the list keeps a trip sent before its window");
             }
         }
 
