@@ -124,10 +124,8 @@ namespace LMS.Operation.Class {
                 vNode.NodeClick += NodeEvnet;
                 vNode.Image = vImage;
                 CreatePersonnelNode(vNode, (int) vSelect[j]["ID"], PImage, MImage, vRelation.ParentTable, NodeCheck, e);
-                // The personnel click handler e is not passed on at this depth. Staff nodes below
-                // the second level therefore have no click handler.
                 SetAdvTreePersonnelNode(vNode, (int) vSelect[j]["ID"], vRelation, vImage, PImage, MImage, NodeEvnet,
-                    NodeCheck);
+                    NodeCheck, e);
                 vNode.Expanded = true;
                 CNode.Nodes.Add(vNode);
             }
@@ -140,8 +138,8 @@ namespace LMS.Operation.Class {
         /// <param name="vImage">The v image.</param>
         /// <param name="CImage">The c image.</param>
         /// <param name="PostEvent">The post event.</param>
-        /// <returns>Node.</returns>
-        public static Node SetAdvTreeNode_Post(DataRelation vRelation, Image vImage, Image CImage
+        /// <returns>Node[].</returns>
+        public static Node[] SetAdvTreeNode_Post(DataRelation vRelation, Image vImage, Image CImage
             , EventHandler PostEvent) {
             var DepartmentTable = vRelation.ParentTable;
             var PostTable = vRelation.ChildTable;
@@ -149,18 +147,18 @@ namespace LMS.Operation.Class {
             // personnel tree. Post rows are matched on PostDepartment, not through the relation
             // itself.
             var vSelect = DepartmentTable.Select("SuperID=0");
-            Node vNode = null;
+            var vNodes = new Node[vSelect.Length];
             for (var i = 0; i < vSelect.Length; i++) {
-                vNode = new Node(vSelect[i]["DepartmentName"].ToString());
+                var vNode = vNodes[i] = new Node(vSelect[i]["DepartmentName"].ToString());
                 vNode.Image = vImage;
                 CreatePostAdvTree(vNode, (int) vSelect[i]["ID"], PostTable, CImage, PostEvent);
                 SetAdvTreePostNode(vNode, (int) vSelect[i]["ID"], vRelation, vImage, CImage, PostEvent);
+                vNode.Expanded = true;
             }
 
-            // This throws when no row has SuperID 0. Only the last root is kept, and unlike deeper
+            // One expanded node per root row; none when no row has SuperID 0. Unlike deeper
             // departments, root nodes get no Name and no click handler.
-            vNode.Expanded = true;
-            return vNode;
+            return vNodes;
         }
 
         /// <summary>
@@ -445,8 +443,9 @@ namespace LMS.Operation.Class {
             Image img = null;
             var vTable = new TreeData.TreeDataTableDataTable();
             // Every root department is added with an empty parent ID. Without a StartNode, only
-            // the first root is drawn.
+            // the first root is drawn, and with no root there is no chart.
             var vDepartmentSelectRows = DepartmentTable.Select("SuperID=0");
+            if (StartNode == null && vDepartmentSelectRows.Length == 0) return null;
             for (var i = 0; i < vDepartmentSelectRows.Length; i++) {
                 vTable.AddTreeDataTableRow(vDepartmentSelectRows[i]["ID"].ToString(), string.Empty,
                     vDepartmentSelectRows[i]["DepartmentName"].ToString(),

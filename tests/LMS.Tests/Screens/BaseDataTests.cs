@@ -195,6 +195,13 @@ namespace LMS.Tests.Screens
                 Assert.True(chartHeight(tops[0]) > chartHeight(tops[1]));
                 Assert.Equal(chartHeight(tops[1]), chartHeight(tops[2]));
             }
+            using (var frame = ShowLoaded(new DepartmentFrameForm()))
+            {
+                // with no department in its table there is no chart: the size slider empties the box
+                Field<DataSet>(frame, "FormSet").Tables["LMS_Department_Info"].Rows.Clear();
+                Field<DevComponents.DotNetBar.SliderItem>(frame, "FrameSize").Value = 5;
+                Assert.Null(Field<PictureBox>(frame, "FrameBox").Image);
+            }
             using (var list = ShowLoaded(new PersonnelDetailForm()))
             {
                 var tree = Field<AdvTree>(list, "DepartmentTree");
@@ -244,12 +251,12 @@ namespace LMS.Tests.Screens
                     Field<ComboBoxEx>(dialog, "DepartmentBox").SelectedValue = departmentID;
                     Field<ComboBoxEx>(dialog, "NetWorkBox").SelectedValue = fixture.NetWorkID;
                     Field<ComboBoxEx>(dialog, "PIDTypeBox").SelectedIndex = 0;
-                    Field<ComboBoxEx>(dialog, "PersonnelLevel").SelectedIndex = 0;
+                    Field<ComboBoxEx>(dialog, "PersonnelLevel").SelectedIndex = 1; // 驾驶人员
                     Field<ComboBoxEx>(dialog, "PersonnelGroupBox").SelectedValue = 0;
                 }, save: "SaveButton").Single(r => (string)r["UserName"].Value == name);
                 Assert.Equal(department, row["DepartmentName"].Value);
                 Assert.Equal(ScreenFixture.TestNetWorkName, row["NetWorkName"].Value);
-                // opened again (double click) and saved without touching the hire date, the person keeps it
+                // opened again (double click) and saved without touching the hire date or the level, the person keeps them
                 int id = (int)row["ID"].Value;
                 TransportData.Sql("UPDATE LMS_Personnel_Info SET WorkTime=@p0 WHERE ID=@p1", new DateTime(2020, 3, 1), id);
                 bool closed = false;
@@ -261,7 +268,10 @@ namespace LMS.Tests.Screens
                 ClickCell(Field<SuperGridControl>(list, "PersonnelGridControl"), row, "UserName", doubleClick: true);
                 Assert.True(closed, "CreatePersonnelForm stayed open: " + string.Join(" ", fixture.Messages));
                 using (var db = Db())
+                {
                     Assert.Equal(new DateTime(2020, 3, 1), Convert.ToDateTime(db.GetPersonnelTable(id).Rows[0]["WorkTime"]).Date);
+                    Assert.Equal((int)ClinetDBOperation.PersonnelLevel.DRIVER, db.GetPersonnelTable(id).Rows[0]["PersonnelType"]);
+                }
             }
         }
 

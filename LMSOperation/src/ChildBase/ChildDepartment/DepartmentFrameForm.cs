@@ -128,8 +128,10 @@ namespace LMS.Operation.ChildBase.ChildDepartment
         {
             var TempBmp = TreeInfoMationOperation.CreateSystemFrame(FormSet.Tables["LMS_Department_Info"], SelectNodeStr);
             // The slider runs 1 to 11 and is scaled by 0.1, giving a zoom of 0.1x to 1.1x; the
-            // default of 6 draws a 1000 x 800 chart at 600 x 480.
-            TempBmp = PicSized(new Bitmap(TempBmp), FrameSize.Value * 0.1);
+            // default of 6 draws a 1000 x 800 chart at 600 x 480. Without a department there is
+            // no chart, and the box is emptied.
+            if (TempBmp != null)
+                TempBmp = PicSized(new Bitmap(TempBmp), FrameSize.Value * 0.1);
 
             FrameBox.Image = TempBmp;
         }

@@ -220,6 +220,10 @@ using SystemFrame = LMS.Frame.SystemFrame;
                     this.RemarksBox.Text = this.SelectPersonnelRows["Remarks"].ToString();
                     this.NetWorkBox.SelectedValue = (int) this.SelectPersonnelRows["NetWorkID"];
                     this.PersonnelGroupBox.SelectedValue = (int) this.SelectPersonnelRows["GroupID"];
+                    if (object.Equals(this.SelectPersonnelRows["PersonnelType"], (int) ClinetDBOperation.PersonnelLevel.DRIVER))
+                        this.PersonnelLevel.Text = "驾驶人员";
+                    else if (object.Equals(this.SelectPersonnelRows["PersonnelType"], (int) ClinetDBOperation.PersonnelLevel.SALESMAN))
+                        this.PersonnelLevel.Text = "业务人员";
                     if (this.SelectPersonnelRows["PassWord"].ToString().Length > 0)
                     {
                         this.VPasswordBox.Text = des.DESDecode(this.SelectPersonnelRows["PassWord"].ToString(), null, null);
