@@ -295,7 +295,10 @@ namespace LMS.Tests.Screens
         public void Job29_TrackingByNumberShowsTheLogAndTakesAnEntry()
         {
             DataRow order = OpenWaybill(Unique("货物"));
-            string entry = Unique("已到达中转站");
+            string entry = Unique("已到达中转站"), bare = Unique("无日志");
+            // a waybill of the same day and outlet without any log line
+            TransportData.Sql("INSERT INTO LMS_Order_Info(OrderNo,ReceiptDate,NetWorkID,OrderType,SignStatus) SELECT @p0,ReceiptDate,NetWorkID,OrderType,SignStatus FROM LMS_Order_Info WHERE ID=@p1", bare, order["ID"]);
+            ClinetConfigFrame.PageCount = 100000;
             using (var form = ShowLoaded(new TailOrderDetailsForm()))
             {
                 var orders = Field<SuperGridControl>(form, "TailOrderGridControl");
@@ -341,6 +344,18 @@ namespace LMS.Tests.Screens
                 ClickCell(orders, orderRow(), "OrderNo");
                 Assert.Equal(before + 1, logged());
                 Assert.Equal(type, Rows(logs).First(r => (string)r["TransLog"].Value == edited)["TransLogType"].Value);
+
+                // the box cleared and a date changed, the list holds the waybills of the dates again; the waybill without
+                // log lines, clicked after one with lines, shows none
+                box.Text = string.Empty;
+                var start = Field<DateTimePicker>(form, "STimeInput");
+                start.Value = start.Value.AddDays(-1);
+                Reload(form);
+                Assert.Contains(Rows(orders), r => (string)r["OrderNo"].Value == bare);
+                ClickCell(orders, orderRow(), "OrderNo");
+                Assert.NotEmpty(Rows(logs));
+                ClickCell(orders, Rows(orders).Single(r => (string)r["OrderNo"].Value == bare), "OrderNo");
+                Assert.Empty(Rows(logs));
             }
         }
 

@@ -143,9 +143,8 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
             int OrderID = (int)e.GridCell.GridRow["ID"].Value;
             // OrderID is an int, so the filter expression needs no quoting.
             DataRow[] Rows = Formset.Tables["LMS_TransLog_Info"].Select("OrderID=" + OrderID);
-            // If the clicked order has no log rows, the detail grid is not rebound.
-            if (Rows.Length > 0)
-                TailDetailsGridControl.PrimaryGrid.DataSource = Rows.CopyToDataTable();
+            // If the clicked order has no log rows, the detail grid is bound to an empty copy.
+            TailDetailsGridControl.PrimaryGrid.DataSource = Rows.Length > 0 ? Rows.CopyToDataTable() : Formset.Tables["LMS_TransLog_Info"].Clone();
         }
 
         public void MenuStripClick(object sender, EventArgs e)
@@ -328,10 +327,12 @@ namespace LMS.Operation.ChildBusiness.ChildOrder
 
         private void OrderNoBox_TextChanged(object sender, EventArgs e)
         {
-            // Clearing the box rebinds the full, unpaged order table. OrderNo and SelectOrderTable
-            // keep their values.
+            // Clearing the box rebinds the full, unpaged order table and ends the lookup, so later
+            // loads list the date range again.
             if (OrderNoBox.Text.Trim().Length == 0)
             {
+                OrderNo = null;
+                SelectOrderTable = null;
                 TailOrderGridControl.PrimaryGrid.DataSource = Formset.Tables["LMS_Order_Info"];
             }
         }
