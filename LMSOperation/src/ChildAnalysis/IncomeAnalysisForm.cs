@@ -252,10 +252,9 @@ namespace LMS.Operation.ChildAnalysis
 
             this.FormProgressItem.IsRunning = true;
             STime = this.STimeInput.Value;
-            // The picker's value keeps its time of day, so the upper bound is the same clock time
-            // on the following day. With the "<=" test below, this brings in every record on the
-            // chosen end day, plus the next day up to that time.
-            ETime = this.ETimeInput.Value.AddDays(1);
+            // The upper bound is the start of the day after the chosen end day; with the "<" test
+            // below, this brings in every record on that day and none of the next.
+            ETime = this.ETimeInput.Value.Date.AddDays(1);
             YearValue = this.YearCheckBoxItem.Checked;
             MonthValue = this.MonthCheckBoxItem.Checked;
             NetWorkCheckValue = this.NetWorkCheckBoxItem.Checked;
@@ -279,7 +278,7 @@ namespace LMS.Operation.ChildAnalysis
                 // "1=1" lets every later condition begin with " AND", whichever of them are added.
                 SbSql.Append(" WHERE 1=1");
                 SbSql.Append(string.Format(" AND CREATETIME>='{0}'", STime));
-                SbSql.Append(string.Format(" AND CREATETIME<='{0}'", ETime));
+                SbSql.Append(string.Format(" AND CREATETIME<'{0}'", ETime));
                 if (YearValue)
                 {
                     // SQL Server CONVERT style 112 gives yyyymmdd. CHAR(4) keeps the year, CHAR(6)
@@ -435,9 +434,15 @@ namespace LMS.Operation.ChildAnalysis
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception Err)
                 {
-
+                    // An aborted run (a newer one replaced it) reports nothing.
+                    if (!(Err is ThreadAbortException))
+                        this.BeginInvoke(new Action(delegate()
+                        {
+                            this.FormProgressItem.IsRunning = false;
+                            ShowMessageBox.ShowInfoBox(Err.Message, "提示", MessageBoxButtons.OK);
+                        }));
                 }
             });
             // The worker runs at highest priority and is named so it can be picked out while

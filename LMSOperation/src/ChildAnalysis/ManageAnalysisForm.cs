@@ -237,9 +237,9 @@ namespace LMS.Operation.ChildAnalysis
 
            //生成日期条件
            _baseSqlCase.Append(string.Format(" AND TRANSTIME>='{0}'", this.STimeInput.Value));
-           // The upper bound is one day past the picked end value, so shipments later on the end
-           // day still fall inside the range.
-           _baseSqlCase.Append(string.Format(" AND TRANSTIME<='{0}'", this.ETimeInput.Value.AddDays(1)));
+           // The upper bound is the start of the day after the end day, so shipments later on the
+           // end day still fall inside the range, and none of the next day.
+           _baseSqlCase.Append(string.Format(" AND TRANSTIME<'{0}'", this.ETimeInput.Value.Date.AddDays(1)));
             //如果选择按年统计
             if (this.YearCheckBoxItem.Checked)
             {

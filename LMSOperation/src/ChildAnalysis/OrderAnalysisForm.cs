@@ -231,10 +231,9 @@ namespace LMS.Operation.ChildAnalysis
             // which it reads directly.
             DateTime StartDateTimeValue = this.STimeInput.Value;
 
-            // Adds one day to the end date so the range reaches past the picked moment; the filter
-            // below is inclusive, so with a 2024-03-10 14:00 end the query runs up to 2024-03-11
-            // 14:00.
-            DateTime EndDateTimeValue = this.ETimeInput.Value.AddDays(1);
+            // The start of the day after the end date; the filter below stops before it, so with a
+            // 2024-03-10 14:00 end the query takes all of 2024-03-10 and none of 2024-03-11.
+            DateTime EndDateTimeValue = this.ETimeInput.Value.Date.AddDays(1);
 
             Boolean YearCheckBoxValue = YearCheckBoxItem.Checked;
 
@@ -280,7 +279,7 @@ namespace LMS.Operation.ChildAnalysis
 
                 SBse.Append(string.Format(" AND RECEIPTDATE>='{0}'", StartDateTimeValue));
 
-                SBse.Append(string.Format(" AND RECEIPTDATE<='{0}'", EndDateTimeValue));
+                SBse.Append(string.Format(" AND RECEIPTDATE<'{0}'", EndDateTimeValue));
 
                 if (YearCheckBoxValue)
                 {

@@ -147,7 +147,7 @@ namespace LMS.Operation.ChildAnalysis
             string _tabletext = string.Empty;
             _baseSqlCase.Append(" WHERE 1=1");
             _baseSqlCase.Append(string.Format(" AND TRANSTIME>='{0:yyyy-MM-dd HH:mm:ss}'", STimeInput.Value));
-            _baseSqlCase.Append(string.Format(" AND TRANSTIME<='{0:yyyy-MM-dd HH:mm:ss}'", ETimeInput.Value.AddDays(1)));
+            _baseSqlCase.Append(string.Format(" AND TRANSTIME<'{0:yyyy-MM-dd HH:mm:ss}'", ETimeInput.Value.Date.AddDays(1)));
             // 统计粒度: 日期样式 112 (yyyymmdd) 的前 4/6/8 位分别按年/月/日分组; 标签的月取样式 101 (mm/dd/yyyy), 日取样式 105 (dd-mm-yyyy) 的前两位
             if (YearCheckBoxItem.Checked)
             {

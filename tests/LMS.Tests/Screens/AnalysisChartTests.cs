@@ -50,6 +50,9 @@ namespace LMS.Tests.Screens
                 foreach (var order in new[] { Tuple.Create("甲客户", 0), Tuple.Create("甲客户", 0), Tuple.Create("甲客户", 2), Tuple.Create("乙客户", 2) })
                     db.ExecuteSql("INSERT INTO LMS_Order_Info(OrderNo,ReceiptDate,NetWorkID,CustomerID,OrderType) VALUES(@p0,@p1,@p2,@p3,1)",
                         Guid.NewGuid().ToString("N"), day.AddDays(order.Item2).AddHours(10), netWork, id(order.Item1));
+                // one more of 甲客户 just after midnight after the end date (today): outside the window
+                db.ExecuteSql("INSERT INTO LMS_Order_Info(OrderNo,ReceiptDate,NetWorkID,CustomerID,OrderType) VALUES(@p0,@p1,@p2,@p3,1)",
+                    Guid.NewGuid().ToString("N"), DateTime.Today.AddDays(1).AddMinutes(1), netWork, id("甲客户"));
             }
 
             using (var form = ShowLoaded(new OrderAnalysisForm()))
