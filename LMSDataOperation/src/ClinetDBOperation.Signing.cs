@@ -229,9 +229,9 @@ namespace LMS.Data.Operation
                 if (PaymentRow == null)
                 {
                     // Payment number: "PAYMENT", the current date as yyyyMMdd, "0000", the
-                    // logged-in branch ID, then hundredths of a second. Two numbers made by the
-                    // same branch within the same hundredth, on the same day, would be equal.
-                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                    // logged-in branch ID, then the time as HHmmss and hundredths of a second. Two
+                    // numbers made by the same branch within the same hundredth would be equal.
+                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                     // Freight-collect is booked from this signing branch to the branch held on the
                     // order's expenses row.
@@ -258,7 +258,7 @@ namespace LMS.Data.Operation
                 #region 代收
                 if (PaymentRow == null)
                 {
-                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                     // The cash-on-delivery header names this branch on both sides, unlike the
                     // freight-collect header.
@@ -505,7 +505,7 @@ namespace LMS.Data.Operation
                 if (PaymentRow == null)
                 {
                     // Same payment number pattern as in CreateOrderSign.
-                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                     PaymentRow = CreateNetWorkPaymentInfo(ClearEnabled.Done, PaymentNo, SystemFrame.OperationFrame.Operator, NetWorkID, (int)vExpensesRow["NetWorkID"]);
                 }
@@ -528,7 +528,7 @@ namespace LMS.Data.Operation
                 #region 代收
                 if (PaymentRow == null)
                 {
-                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                     // Unlike CreateOrderSign, cash-on-delivery here is booked towards the order's
                     // expenses branch.
@@ -630,7 +630,7 @@ namespace LMS.Data.Operation
                 #region 到付
                 if (PaymentRow == null)
                 {
-                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                     PaymentRow = CreateNetWorkPaymentInfo(ClearEnabled.Done, PaymentNo, SystemFrame.OperationFrame.Operator, NetWorkID, (int)vExpensesRow["NetWorkID"]);
                 }
@@ -654,7 +654,7 @@ namespace LMS.Data.Operation
                 #region 代收
                 if (PaymentRow == null)
                 {
-                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                    string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                     PaymentRow = CreateNetWorkPaymentInfo(ClearEnabled.Done, PaymentNo, SystemFrame.OperationFrame.Operator, NetWorkID, (int)vExpensesRow["NetWorkID"]);
                 }
@@ -744,7 +744,7 @@ namespace LMS.Data.Operation
                         #region 到付
                         if (PaymentRow == null)
                         {
-                            string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                            string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                             // The header's counterpart branch comes from the first order that
                             // needs a payment. Later orders reuse that header.
@@ -770,7 +770,7 @@ namespace LMS.Data.Operation
                         #region 代收
                         if (PaymentRow == null)
                         {
-                            string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
+                            string PaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, SystemFrame.OperationFrame.NetWorkID, DateTime.Now);
 
                             PaymentRow = CreateNetWorkPaymentInfo(ClearEnabled.Done, PaymentNo, SystemFrame.OperationFrame.Operator, NetWorkID, (int)vExpensesRow["NetWorkID"]);
                         }

@@ -528,7 +528,7 @@ namespace LMS.Data.Operation
                         // near the end.
                         if (tPaymentRow == null)
                         {
-                            tPaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
+                            tPaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
                             tPaymentRow = this.CreateNetWorkPaymentInfo(ClearEnabled.Done, tPaymentNo, OperationFrame.Operator, tNetWorkID, tNetWorkID);
                         }
                         foreach (CollectOrderValue tOrderValue in Collect)
@@ -596,7 +596,7 @@ namespace LMS.Data.Operation
                         string tPaymentNo;
                         if (tPaymentRow == null)
                         {
-                            tPaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
+                            tPaymentNo = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
                             tPaymentRow = this.CreateNetWorkPaymentInfo(ClearEnabled.Done, tPaymentNo, OperationFrame.Operator, tNetWorkID, tNetWorkID);
                         }
                         foreach (CollectOrderValue tOrderValue in Collect)

@@ -331,7 +331,7 @@ namespace LMS.Data.Operation
                     {
                         if ((decimal)vRow["TransArrivePay"] > 0)
                         {
-                            string PaymentCode = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:ff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
+                            string PaymentCode = string.Format("PAYMENT{0:yyyyMMdd}0000{1}{2:HHmmssff}", DateTime.Now, OperationFrame.NetWorkID, DateTime.Now);
                             DataRow vPaymentRow = CreateNetWorkPaymentInfo(ClearEnabled.Uncollected, PaymentCode,OperationFrame.Operator, OperationFrame.NetWorkID, OperationFrame.NetWorkID);
                             CreateNetWorkPaymentDetails(vPaymentRow, null, (int)vRow["ID"], vRow["TransNo"].ToString(), 2, (decimal)vRow["TransArrivePay"], (decimal)vRow["TransArrivePay"], 3, DateTime.Now.ToString(), OperationFrame.Operator, OperationFrame.NetWorkID, DocumType.TransType);
                         }
