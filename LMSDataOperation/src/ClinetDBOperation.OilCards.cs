@@ -130,7 +130,7 @@ namespace LMS.Data.Operation
 		/// <param name="GroupID">人员组ID</param>
 		public string CreateGroupLevelInfo(int GroupID, int ModuleID, int Power)
 		{
-			string LS_SQL = string.Format(@"SELECT * FROM LMS_GROUP_LEVEL WHERE MODULEID={0}", ModuleID);
+			string LS_SQL = string.Format(@"SELECT * FROM LMS_GROUP_LEVEL WHERE MODULEID={0} AND GROUPID={1}", ModuleID, GroupID);
 			DataTable LS_Table = MyDBOperation.FillToDataTable(LS_SQL);
 			LS_Table.TableName = "LMS_GROUP_LEVEL";
 

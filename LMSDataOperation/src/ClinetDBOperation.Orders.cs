@@ -157,10 +157,9 @@ namespace LMS.Data.Operation
                     DataRow ExpenTableRw = null;
                     // The header is executed at once, outside the batch, because its row has to
                     // exist before GetOrderExpensesTable can read it back. If the insert affects
-                    // no rows, the order is removed through DeleteOrderOperation before returning.
+                    // no rows, the provisional order is left as it was (its update has not run).
                     if (MyDBOperation.ExecuteSql(cmdstr) <= 0)  //添加到数据库失败
                     {
-                        DeleteOrderOperation(tTransID);
                         return "0X7000001";
                     }
                     // ExpenTableRw is set only when exactly one expenses row exists for the order.

@@ -472,7 +472,7 @@ namespace LMS.Operation.ChildTransfer
                     ThreadPool.QueueUserWorkItem((EnabledTransThread) =>
                         {
                             var Return = MyClinetDBOperation.SetSelectTransferInfo(SelectTransValue, MyCollectOrderValue);
-                            if (PrintMode)//是否需要自动打印发运单
+                            if (PrintMode && Return == null)//是否需要自动打印发运单
                             {
                                 PrintTransReports();
                             }
