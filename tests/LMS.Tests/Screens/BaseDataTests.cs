@@ -267,11 +267,11 @@ namespace LMS.Tests.Screens
                 });
                 ClickCell(Field<SuperGridControl>(list, "PersonnelGridControl"), row, "UserName", doubleClick: true);
                 Assert.True(closed, "CreatePersonnelForm stayed open: " + string.Join(" ", fixture.Messages));
+                DataRow person;
                 using (var db = Db())
-                {
-                    Assert.Equal(new DateTime(2020, 3, 1), Convert.ToDateTime(db.GetPersonnelTable(id).Rows[0]["WorkTime"]).Date);
-                    Assert.Equal((int)ClinetDBOperation.PersonnelLevel.DRIVER, db.GetPersonnelTable(id).Rows[0]["PersonnelType"]);
-                }
+                    person = db.GetPersonnelTable(id).Rows[0];
+                Assert.Equal(new DateTime(2020, 3, 1), Convert.ToDateTime(person["WorkTime"]).Date);
+                Assert.Equal((int)ClinetDBOperation.PersonnelLevel.DRIVER, person["PersonnelType"]);
             }
         }
 

@@ -137,7 +137,8 @@ namespace LMS.Tests.Screens
                 Assert.NotEqual((int)ClinetDBOperation.ClearEnabled.Clear, (int)account["IsEnabled"].Value);
                 // a window that starts tomorrow leaves the trip's account out
                 Field<System.Windows.Forms.DateTimePicker>(form, "STimeInput").Value = DateTime.Today.AddDays(1);
-                Assert.True(Pump(() => !Rows(grid).Any(r => Equals(r["TransNo"].Value, Chain.Trip["TransNo"]))), "the list keeps a trip sent before its window");
+                Reload(form);
+                Assert.DoesNotContain(Rows(grid), r => Equals(r["TransNo"].Value, Chain.Trip["TransNo"]));
             }
         }
 
