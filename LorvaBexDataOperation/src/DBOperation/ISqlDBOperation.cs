@@ -44,6 +44,8 @@ namespace LorvaBex.Data.Operation.DBOperation
         /// <param name="sql">查询语句</param>
         /// <param name="vals">对应语句中字段位置值</param>
         /// <returns></returns>
+        /// <remarks>With params object[], a DbParameter[] argument binds to the DbParameter[] overload, not
+        /// here.</remarks>
         int ExecuteSql(string sql, params object[] vals);
 
         /// <summary>
@@ -78,6 +80,8 @@ namespace LorvaBex.Data.Operation.DBOperation
         /// <param name="tbl">用于接收过程返回值的数据表对象</param>
         /// <param name="dbParams">用于过程传入值的DbParameter的数组</param>
         /// <returns></returns>
+        /// <remarks>Since dbParams is params after the optional tbl, passing parameters positionally
+        /// requires supplying tbl, possibly null.</remarks>
         DataTable GetSpTable(string spName, DataTable tbl = null, params DbParameter[] dbParams);
 
         /// <summary>
